@@ -1,0 +1,48 @@
+using TelsaVan.ShopUserPc.Controls;
+using TelsaVan.ShopUserPc.Object.OrderInfo;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using TelsaVan.ShopUserPc.Config;
+using TelsaVan.ShopUserPc.Protocol;
+using TelsaVan.ShopUserPc.Protocol.Request;
+using TelsaVan.ShopUserPc.Protocol.VO;
+using TelsaVan.ShopUserPc.Utility;
+using TelsaVan.ShopUserPc.Object;
+using System.Windows.Forms;
+using Lanlabex.Utility;
+using MyUtility;
+using Newtonsoft.Json;
+using DevExpress.Utils.DirectXPaint;
+using DevExpress.XtraBars.Docking.Helpers;
+using TelsaVan.ShopUserPc.Core;
+using DevExpress.XtraEditors;
+using TelsaVan.ShopUserPc.Object.CommonInfo;
+using TelsaVan.ShopUserPc.Object.OrderInfo.SubInfo;
+
+namespace TelsaVan.ShopUserPc.FormOrder
+{
+    [ComVisible(true)]
+    [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
+    public partial class FormObvaTra : FormOrderBase
+    {
+        /// <summary>
+        /// Callback signature carrying a single long key.
+        /// </summary>
+        public delegate void DlgObvaTrabackFunc(long key);
+
+        /// <summary>
+        /// Handler signature that receives the form raising the event.
+        /// </summary>
+        public delegate void OnCloseEventHandler(FormObvaTra form);
+
+        enum SUB_TAB_PAGE_TYPE
+        {
+            /// <summary>
+            /// MENU follows ADDRESS and takes the value 1 implicitly; inserting a member between
+            /// them shifts it.
+            /// </summary>
+            ADDRESS = 0,
+            MENU,
+        }
+    }
+}

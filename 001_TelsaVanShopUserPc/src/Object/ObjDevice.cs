@@ -1,0 +1,18 @@
+using System;
+using CallalioPcLibrary;
+using Lanlabex.Api;
+
+namespace TelsaVan.ShopUserPc.Object
+{
+    public class ObjDevice
+    {
+
+        /// <summary>
+        /// Does nothing with the given time.
+        /// </summary>
+        public void UpdateLocalDateTime(DateTime _datetime)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace TelsaVan.ShopUserPc.UserControls
+{
+    /// <summary>
+    /// Both sender and args are plain objects, so handlers must cast them to whatever the raising
+    /// control sends.
+    /// </summary>
+    public delegate void ValueChangedEventHandler(Object sender, Object args);
+
+    internal interface IAddressSelectControl
+    {
+        event ValueChangedEventHandler _eventHandlerAddressSelect;
+
+        void ClearData();
+    }
+}
