@@ -4,12 +4,6 @@ using System.Linq;
 
 namespace Lanlabex.Utility
 {
-    public interface IKnRecycleObj<TObj>
-    {
-        void InitObj();                      // 기본값 초기화
-        void CopyObj(TObj source);           // 데이타 복사
-    }
-
     /// <summary>
     /// Pooled FIFO queue. Create hands out a reset object and queues it. Pop copies the oldest
     /// object into the caller's object and recycles it.

@@ -20,7 +20,7 @@ namespace Lanlabex.Utility
     /// <summary>
     /// Stateless static helpers shared across the app.
     /// </summary>
-    internal class KnUtil
+    internal static class KnUtil
     {
         //note: string buffer는 native code에서만 사용하자!!
 
@@ -355,7 +355,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Cuts at the space and then strips commas, so "12,500 won" gives 12500.
         /// </summary>
-        public static int FormatInt32FromMoneyFormat(string value)
+        public static int FormatInt32FromMoneyFormat(this string value)
         {
             if (null == value || "" == value)
                 return 0;
@@ -420,7 +420,7 @@ namespace Lanlabex.Utility
             return 0;
         }
 
-        public static int ParseInt32(string value)
+        public static int ParseInt32(this string value)
         {
             if (null == value || "" == value)
                 return 0;
@@ -466,7 +466,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Strips hyphens and then trims: " 010-1234 " gives "0101234".
         /// </summary>
-        public static string ParseNormalString(string value)
+        public static string ParseNormalString(this string value)
         {
             if (null == value || "" == value)
                 return "";
@@ -500,7 +500,7 @@ namespace Lanlabex.Utility
         /// DBNull from a column maps to null. Any other value that is not byte[] throws
         /// InvalidCastException.
         /// </summary>
-        public static byte[] ParseSqlBinary(object value)
+        public static byte[] ParseSqlBinary(this object value)
         {
             if (null == value || DBNull.Value == value)
                 return null;
@@ -648,7 +648,7 @@ namespace Lanlabex.Utility
             }
         }
 
-        public static string GetDataRowString(System.Data.DataRow dr, string columnName)
+        public static string GetDataRowString(this System.Data.DataRow dr, string columnName)
         {
             // A DBNull cell is not null, so it yields DBNull's ToString, which is "".
             if (dr.Table.Columns.Contains(columnName) && null != dr[columnName])
@@ -656,7 +656,7 @@ namespace Lanlabex.Utility
             return "";
         }
 
-        public static Int64 GetDataRowInt64(System.Data.DataRow dr, string columnName)
+        public static Int64 GetDataRowInt64(this System.Data.DataRow dr, string columnName)
         {
             // A missing column, a DBNull cell or unparsable text all give 0, because TryParse
             // leaves 0 on failure.
@@ -670,7 +670,7 @@ namespace Lanlabex.Utility
             return 0;
         }
 
-        public static int GetDataRowInt32(System.Data.DataRow dr, string columnName)
+        public static int GetDataRowInt32(this System.Data.DataRow dr, string columnName)
         {
             if (null != dr && dr.Table.Columns.Contains(columnName))
             {
@@ -682,7 +682,7 @@ namespace Lanlabex.Utility
             return 0;
         }
 
-        public static double GetDataRowDouble(System.Data.DataRow dr, string columnName)
+        public static double GetDataRowDouble(this System.Data.DataRow dr, string columnName)
         {
             if (null != dr && dr.Table.Columns.Contains(columnName))
             {
@@ -694,7 +694,7 @@ namespace Lanlabex.Utility
             return 0;
         }
 
-        public static DateTime GetDataRowDateTime(System.Data.DataRow dr, string columnName)
+        public static DateTime GetDataRowDateTime(this System.Data.DataRow dr, string columnName)
         {
             if (null != dr && dr.Table.Columns.Contains(columnName))
             {
@@ -707,7 +707,7 @@ namespace Lanlabex.Utility
             return DateTime.MinValue;
         }
 
-        public static bool SetDataRowData(System.Data.DataRow dr, string columnName, object data)
+        public static bool SetDataRowData(this System.Data.DataRow dr, string columnName, object data)
         {
             // Returns false instead of throwing when the column is missing.
             if (dr.Table.Columns.Contains(columnName))
