@@ -1,7 +1,6 @@
 namespace TelsaVan.ShopUserPc
 {
     using Lanlabex.Utility;
-    using Lanlabex.Utility.Sound;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -11,18 +10,12 @@ namespace TelsaVan.ShopUserPc
     using TelsaVan.ShopUserPc;
     using TelsaVan.ShopUserPc.AppMain;
     using TelsaVan.ShopUserPc.Controller;
-    using TelsaVan.ShopUserPc.Device;
     using TelsaVan.ShopUserPc.FormDialog;
     using TelsaVan.ShopUserPc.FormOrder;
-    using TelsaVan.ShopUserPc.FormOrder.SubForm;
     using TelsaVan.ShopUserPc.MainTabSubForm;
-    using TelsaVan.ShopUserPc.MainTabSubForm.SubForm;
     using TelsaVan.ShopUserPc.Model;
     using TelsaVan.ShopUserPc.Object;
-    using TelsaVan.ShopUserPc.Object.Order;
-    using TelsaVan.ShopUserPc.Object.Sync;
     using TelsaVan.ShopUserPc.UserControls;
-    using TelsaVan.ShopUserPc.UserControls.Order;
 
     public partial class FormAppMain : DevExpress.XtraBars.FluentDesignSystem.FluentDesignForm
     {

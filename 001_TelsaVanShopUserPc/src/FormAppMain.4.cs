@@ -21,7 +21,6 @@ using DevExpress.XtraSplashScreen;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
 using TelsaVan.ShopUserPc.AppMain;
-using TelsaVan.ShopUserPc.Common;
 using TelsaVan.ShopUserPc.Controller;
 using TelsaVan.ShopUserPc.FormDialog;
 using TelsaVan.ShopUserPc.FormOrder;

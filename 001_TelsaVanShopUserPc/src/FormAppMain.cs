@@ -13,7 +13,6 @@ using System.Collections;
 using System.IO;
 using Newtonsoft.Json;
 using System.Net.WebSockets;
-using KTPCBIZLIB;
 using Lanlabex.Utility;
 using System.Runtime.InteropServices;
 using TelsaVan.ShopUserPc.FormOrder;

@@ -1,7 +1,5 @@
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.Singleton;
-using TelsaVan.ShopUserPc.CallalioLog;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,7 +7,6 @@ using Lanlabex.Utility;
 
 
 using TelsaVan.ShopUserPc.AppMain;
-using TelsaVan.ShopUserPc.AppMain.io_header;
 using TelsaVan.ShopUserPc.Parser;
 using TelsaVan.ShopUserPc.Object;
 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using Lanlabex.Utility;
 
-using TelsaVan.ShopUserPc.Service;
 using TelsaVan.ShopUserPc.Object;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Utility;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Controller;
-using TelsaVan.ShopUserPc.DataBase.DataSet;
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.Utility;
 using TelsaVan.ShopUserPc.Object;

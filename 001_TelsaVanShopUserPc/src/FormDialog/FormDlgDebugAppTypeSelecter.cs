@@ -1,4 +1,4 @@
-using TelsaVan.ShopUserPc.AppMain.AppCore;
+using static TelsaVan.ShopUserPc.AppMain.AppCore;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

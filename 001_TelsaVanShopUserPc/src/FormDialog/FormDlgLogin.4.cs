@@ -1,11 +1,7 @@
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.AppMain;
-using TelsaVan.ShopUserPc.Common.AppCode;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Properties;
-using TelsaVan.ShopUserPc.Support;
-using TelsaVan.ShopUserPc.Support.Helper;
-using CallalioPcLibrary;
 using System;
 using System.Windows.Forms;
 

@@ -8,13 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Win32;
-using TelsaVan.ShopUserPc.BarcodeDevice;
-using TelsaVan.ShopUserPc.JsonData;
-using TelsaVan.ShopUserPc.Util;
-using TelsaVan.ShopUserPc.ViewCustom;
-using CallalioPcLibrary.Service;
-using CallalioPcLibrary.Service.Dto.Shop;
-using CallalioPcLibrary.Util;
 
 namespace TelsaVan.ShopUserPc.FormDialog
 {

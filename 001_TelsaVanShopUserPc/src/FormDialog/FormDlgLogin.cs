@@ -3,12 +3,8 @@ namespace TelsaVan.ShopUserPc.FormDialog
     using System.Collections;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Lanlabex.SncNetJson;
     using TelsaVan.ShopUserPc.AppMain;
-    using TelsaVan.ShopUserPc.Biz;
     using TelsaVan.ShopUserPc.Model;
-    using TelsaVan.ShopUserPc.Speech;
-    using TelsaVan.ShopUserPc.UI.ContextControl;
     using TelsaVan.ShopUserPc.Utility;
     using Lanlabex.Utility;
 

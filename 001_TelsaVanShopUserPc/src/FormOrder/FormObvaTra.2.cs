@@ -18,13 +18,9 @@ using Callalio.PcLibrary;
 using Lanlabex.Utility;
 
 using TelsaVan.ShopUserPc.AppMain;
-using TelsaVan.ShopUserPc.Util;
 using TelsaVan.ShopUserPc.Object;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Controls;
-using TelsaVan.ShopUserPc.FormCommon;
-using TelsaVan.ShopUserPc.FormMap;
-using TelsaVan.ShopUserPc.FormSearch;
 using TelsaVan.ShopUserPc.Controller;
 
 namespace TelsaVan.ShopUserPc.FormOrder

@@ -24,14 +24,11 @@ using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.FormPopup;
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.FormOrderControl;
 using TelsaVan.ShopUserPc.Utility;
 using TelsaVan.ShopUserPc.UserControls;
 using TelsaVan.ShopUserPc.Properties;
 
 using DevExpress.XtraBars;
-using TelsaVan.ShopUserPc.FormUnifyControl;
-using TelsaVan.ShopUserPc.FormOrderExpressControl;
 
 namespace TelsaVan.ShopUserPc.FormOrder
 {

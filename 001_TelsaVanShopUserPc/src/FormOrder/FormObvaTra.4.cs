@@ -1,23 +1,15 @@
 using TelsaVan.ShopUserPc.Controls;
-using TelsaVan.ShopUserPc.Object.OrderInfo;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
-using TelsaVan.ShopUserPc.Config;
 using TelsaVan.ShopUserPc.Protocol;
-using TelsaVan.ShopUserPc.Protocol.Request;
-using TelsaVan.ShopUserPc.Protocol.VO;
 using TelsaVan.ShopUserPc.Utility;
 using TelsaVan.ShopUserPc.Object;
 using System.Windows.Forms;
 using Lanlabex.Utility;
-using MyUtility;
 using Newtonsoft.Json;
 using DevExpress.Utils.DirectXPaint;
 using DevExpress.XtraBars.Docking.Helpers;
-using TelsaVan.ShopUserPc.Core;
 using DevExpress.XtraEditors;
-using TelsaVan.ShopUserPc.Object.CommonInfo;
-using TelsaVan.ShopUserPc.Object.OrderInfo.SubInfo;
 
 namespace TelsaVan.ShopUserPc.FormOrder
 {

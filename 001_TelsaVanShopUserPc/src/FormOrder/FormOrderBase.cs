@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Object.OrderInfo;
 using TelsaVan.ShopUserPc.Protocol;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;

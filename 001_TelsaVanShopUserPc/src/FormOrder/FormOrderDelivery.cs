@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Controls;
-using TelsaVan.ShopUserPc.FormNotice;
 using TelsaVan.ShopUserPc.FormPopup;
-using TelsaVan.ShopUserPc.Helper;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Object;
 using TelsaVan.ShopUserPc.UserControls;

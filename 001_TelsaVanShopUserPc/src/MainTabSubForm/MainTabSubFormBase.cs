@@ -8,12 +8,9 @@ using DevExpress.XtraBars;
 
 using Lanlabex.Utility;
 
-using TelsaVan.ShopUserPc.Logic;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Utility;
 using TelsaVan.ShopUserPc.MainTabSubForm;
-using TelsaVan.ShopUserPc.ContentsFormSub;
-using TelsaVan.ShopUserPc.Enum;
 
 namespace TelsaVan.ShopUserPc.MainTabSubForm
 {

@@ -7,12 +7,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Lanlabex.Utility;
 
-using CallalioPcLibrary;
 
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Protocol;
-using TelsaVan.ShopUserPc.Protocol.ProtocolBase;
-using TelsaVan.ShopUserPc.Protocol.ProtocolShopUserPc;
+using static TelsaVan.ShopUserPc.Protocol.ProtocolBase;
+using static TelsaVan.ShopUserPc.Protocol.ProtocolShopUserPc;
 
 namespace TelsaVan.ShopUserPc.Model
 {

@@ -9,8 +9,8 @@ using Lanlabex.Utility;
 
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Protocol;
-using TelsaVan.ShopUserPc.Protocol.ProtocolBase;
-using TelsaVan.ShopUserPc.Protocol.ProtocolTelServerUser;
+using static TelsaVan.ShopUserPc.Protocol.ProtocolBase;
+using static TelsaVan.ShopUserPc.Protocol.ProtocolTelServerUser;
 
 namespace TelsaVan.ShopUserPc.Model
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TelsaVan.ShopUserPc.AppMain;
-using CallalioPcLibrary.Object;
 using Lanlabex.Utility;
 
 

@@ -4,7 +4,6 @@ using System.Data;
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Model;
-using Lanlabex.Api;
 
 namespace TelsaVan.ShopUserPc.Object {
     /// <summary>

@@ -4,8 +4,6 @@ using System.Data;
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Model;
-using CallalioPcLibrary;
-using Lanlabex.Api;
 
 namespace TelsaVan.ShopUserPc.Object
 {

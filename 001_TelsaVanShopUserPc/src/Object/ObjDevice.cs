@@ -1,6 +1,4 @@
 using System;
-using CallalioPcLibrary;
-using Lanlabex.Api;
 
 namespace TelsaVan.ShopUserPc.Object
 {

@@ -1,16 +1,7 @@
 using Lanlabex.Utility;
 using Callalio.PcLibrary;
-using Callalio.PcLibrary.Object;
-using Callalio.PcLibrary.Utility;
-using TelsaVan.ShopUserPc.DbConnecter;
-using TelsaVan.ShopUserPc.DbConnecter.Query;
-using TelsaVan.ShopUserPc.Default;
-using TelsaVan.ShopUserPc.Gps.KakaoMap;
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.Object.Db;
-using TelsaVan.ShopUserPc.Object.Transfer;
 using TelsaVan.ShopUserPc.Properties;
-using TelsaVan.ShopUserPc.View.MAIN.Dialog;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using Lanlabex.Utility;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using LanlabexDBUtil;
 
 namespace TelsaVan.ShopUserPc.Object
 {

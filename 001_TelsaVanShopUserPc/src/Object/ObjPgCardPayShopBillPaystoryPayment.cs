@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 /* 사용자 라이브러리 */
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.View;
 using TelsaVan.ShopUserPc.AppMain;
 using Lanlabex.Utility;
 

@@ -5,7 +5,6 @@ using System.Data;
 using Callalio.PcLibrary;
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.Handler;
 using TelsaVan.ShopUserPc.AppMain;
 
 namespace TelsaVan.ShopUserPc.Object

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Config;
 
 using Callalio.PcLibrary;
 

@@ -1,7 +1,6 @@
 using Lanlabex.Utility;
 using Newtonsoft.Json.Linq;
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Object.OuterApi.Yogiyo;
 using Callalio.PcLibrary;
 using System;
 using System.Text;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Callalio.PcLibrary;
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Config;
 
 using Lanlabex.Utility;
 

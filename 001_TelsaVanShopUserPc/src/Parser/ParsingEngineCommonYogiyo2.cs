@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Biz;
 using System.Net.Json;
-using Callalio.Utility;
-using Callalio.Utility.Data;
 
 using Lanlabex.Utility;
 using Callalio.PcLibrary;

@@ -2,10 +2,7 @@ using System;
 
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Biz;
 using System.Net.Json;
-using Callalio.Utility;
-using Callalio.Utility.Data;
 using Callalio.PcLibrary;
 
 namespace TelsaVan.ShopUserPc.Parser

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lanlabex.Print;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Lanlabex.Utility;
-using Lanlabex.DateTimeWork;
-using Lanlabex.Data;
 using TelsaVan.ShopUserPc;
 using TelsaVan.ShopUserPc.FormDialog;
 using TelsaVan.ShopUserPc.Model;
@@ -16,7 +13,6 @@ using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Object;
 using TelsaVan.ShopUserPc.Controls;
 using TelsaVan.ShopUserPc.Utility;
-using KTPCBIZLib;
 using System.Net.Json;
 
 

@@ -1,16 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Lanlabex.Utility;
-using Lanlabex.Utility.ServiceConnect;
-using TelsaVan.Common;
 using TelsaVan.ShopUserPc.AppMain;
-using TelsaVan.ShopUserPc.Common;
 using TelsaVan.ShopUserPc.Controller;
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.Net;
-using TelsaVan.ShopUserPc.PopBox;
 using TelsaVan.ShopUserPc.SubTabSubForm;
-using TelsaVan.ShopUserPc.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

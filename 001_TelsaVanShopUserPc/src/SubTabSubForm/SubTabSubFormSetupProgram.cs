@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanlabex.Utility;
+using Callalio.PcLibrary;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Controls;
 using TelsaVan.ShopUserPc.Model;

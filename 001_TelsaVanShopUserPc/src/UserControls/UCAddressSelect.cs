@@ -14,7 +14,6 @@ using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Object;
 using TelsaVan.ShopUserPc.Utility;
 using Callalio.PcLibrary;
-using KTTable.UI.Main;
 
 
 namespace TelsaVan.ShopUserPc.UserControls

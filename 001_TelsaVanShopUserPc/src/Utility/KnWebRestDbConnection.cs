@@ -10,7 +10,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Web;
-using CallalioPcLibrary.Procedures;
 using TelsaVan.ShopUserPc.AppMain;
 
 /* 
