@@ -38,7 +38,7 @@ namespace ShopServer
             {
                 return CardGateway(req);
             }
-            if (!host.EndsWith(".example"))
+            if (!IsServedHost(host))
             {
                 // no other network here: only the stand-in's own hosts answer
                 return HttpResponse.Text(502, "text/plain; charset=utf-8", "no route to host " + host);
@@ -53,6 +53,12 @@ namespace ShopServer
             if (path == "/verify/bankaccountname/v1/validate") return BankAccountName(req);
             if (path == "/help") return Static("help.html");
             return HttpResponse.NotFound(host + path);
+        }
+
+        /// <summary>The stand-in's own hosts (brand, rest, files, third-party, gateways); there is no other network here.</summary>
+        public static bool IsServedHost(string host)
+        {
+            return host.ToLowerInvariant().EndsWith(".example");
         }
 
         #region brand service
@@ -109,7 +115,7 @@ namespace ShopServer
                 case "map/WebGeoAPIV2_1.aspx": return GeoApi(req);
                 case "map/WebMapDirectionAPI.aspx": return DirectionApi(req);
             }
-            if (page.StartsWith("map/") && page.EndsWith(".html"))
+            if (page.StartsWith("map/") && (page.EndsWith(".html") || page.EndsWith(".js")))
             {
                 return Static(page);
             }
@@ -297,7 +303,8 @@ namespace ShopServer
             {
                 return HttpResponse.NotFound(relativePath);
             }
-            return new HttpResponse { ContentType = "text/html; charset=utf-8", Body = File.ReadAllBytes(file) };
+            string type = file.EndsWith(".js") ? "application/javascript; charset=utf-8" : "text/html; charset=utf-8";
+            return new HttpResponse { ContentType = type, Body = File.ReadAllBytes(file) };
         }
 
         #endregion

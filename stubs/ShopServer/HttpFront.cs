@@ -140,6 +140,11 @@ namespace ShopServer
                         {
                             // https through the proxy: acknowledge the tunnel, then speak TLS as the target host
                             tunnelHost = parts[1].Split(':')[0];
+                            if (!Handlers.IsServedHost(tunnelHost))
+                            {
+                                WriteResponse(stream, HttpResponse.Text(502, "text/plain; charset=utf-8", "no route to host " + tunnelHost), true, false);
+                                return;
+                            }
                             byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
                             stream.Write(ok, 0, ok.Length);
                             var ssl = new SslStream(stream, false);
