@@ -22,23 +22,39 @@ namespace ShopServer
         }
 
         /// <summary>
-        /// schema.sql and seed.sql run once, when the schema is absent; every other *.sql file (procedures,
-        /// re-runnable by CREATE OR REPLACE / IF NOT EXISTS) runs on each start, in name order.
+        /// schema.sql and seed.sql run when the schema is absent or they changed since it was loaded (the old
+        /// tables and data are then dropped); every other *.sql file (procedures, re-runnable by CREATE OR
+        /// REPLACE / IF NOT EXISTS) runs on each start, in name order.
         /// </summary>
         public static void LoadSql(string sqlDir)
         {
+            string schemaFile = Path.Combine(sqlDir, "schema.sql"), seedFile = Path.Combine(sqlDir, "seed.sql");
+            string hash;
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+            {
+                hash = BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(File.ReadAllText(schemaFile) + File.ReadAllText(seedFile))));
+            }
             using (var conn = Open())
             {
-                bool hasSchema;
-                using (var cmd = new NpgsqlCommand("select to_regclass('public.brand') is not null", conn))
+                string loaded = null;
+                using (var cmd = new NpgsqlCommand("select to_regclass('public.srv_setting') is not null", conn))
                 {
-                    hasSchema = (bool)cmd.ExecuteScalar();
+                    if ((bool)cmd.ExecuteScalar())
+                    {
+                        cmd.CommandText = "select value from srv_setting where name = 'schema_hash'";
+                        loaded = cmd.ExecuteScalar() as string;
+                    }
                 }
                 var files = new List<string>();
-                if (!hasSchema)
+                if (loaded != hash)
                 {
-                    files.Add(Path.Combine(sqlDir, "schema.sql"));
-                    files.Add(Path.Combine(sqlDir, "seed.sql"));
+                    Program.Log("schema {0}: loading schema.sql and seed.sql", loaded == null ? "absent" : "changed");
+                    using (var cmd = new NpgsqlCommand("drop schema if exists public cascade; create schema public", conn))
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    files.Add(schemaFile);
+                    files.Add(seedFile);
                 }
                 files.AddRange(Directory.GetFiles(sqlDir, "*.sql")
                     .Where(f => Path.GetFileName(f) != "schema.sql" && Path.GetFileName(f) != "seed.sql")
@@ -50,6 +66,11 @@ namespace ShopServer
                     {
                         cmd.ExecuteNonQuery();
                     }
+                }
+                using (var cmd = new NpgsqlCommand("insert into srv_setting (name, value) values ('schema_hash', @p0) on conflict (name) do update set value = excluded.value", conn))
+                {
+                    cmd.Parameters.AddWithValue("p0", hash);
+                    cmd.ExecuteNonQuery();
                 }
             }
         }

@@ -1,11 +1,12 @@
 -- Stands in for the back-end's database: the tables behind the stand-in's web services and stored
--- procedures. Loaded once by ShopServer when the schema is absent (then seed.sql). Other sql/*.sql files
--- (procedures: CREATE OR REPLACE FUNCTION, and tables they add: CREATE TABLE IF NOT EXISTS) run on every
--- start in name order. Procedure functions are named like the client's procedures (lower-cased by
+-- procedures. ShopServer loads it (then seed.sql) when the schema is absent or either file changed, after
+-- dropping the old schema. Other sql/*.sql files (procedures: CREATE OR REPLACE FUNCTION, and tables they
+-- add: CREATE TABLE IF NOT EXISTS) run on every start in name order; restart the stand-in to load them
+-- (stubs/ShopServer/start.sh --restart). Procedure functions are named like the client's procedures (lower-cased by
 -- PostgreSQL) and take the client's parameter names without '@'; "result rows" have the columns
 -- result_code int, result_value bigint, result_message text.
 
--- settings the server writes at start (sync_server_port) and tests change (billing_approve)
+-- settings the server writes at start (sync_server_port, schema_hash) and tests change (billing_approve)
 create table srv_setting (
     name  text primary key,
     value text not null default ''
