@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
         {
             AppearanceObject a = ActiveAppearance;
             AppearanceObject n = fProperties.Appearance;
-            Color back = a.Options.UseBackColor ? a.BackColor : n.GetBackColor(DefaultEditBackColor);
+            Color back = a.Options.UseBackColor ? a.BackColor : n.GetBackColor(DefaultEditBackColor);  // Empty: the parent's colour
             if (!a.Options.UseBackColor && fProperties.ReadOnly && (fProperties as RepositoryItemTextEdit)?.UseReadOnlyAppearance == true && !n.Options.UseBackColor)
                 back = SystemColors.Control;
             BackColor = back;
@@ -965,7 +965,7 @@ namespace DevExpress.XtraEditors
 
         public override string EditorTypeName => "CheckEdit";
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
-        protected override Color DefaultEditBackColor => Parent?.BackColor ?? SystemColors.Control;
+        protected override Color DefaultEditBackColor => Color.Empty;
 
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
@@ -1036,7 +1036,7 @@ namespace DevExpress.XtraEditors
 
         public override string EditorTypeName => "TrackBarControl";
         public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;
-        protected override Color DefaultEditBackColor => Parent?.BackColor ?? SystemColors.Control;
+        protected override Color DefaultEditBackColor => Color.Empty;
 
         public event EventHandler ValueChanged;
 

@@ -195,6 +195,8 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public override string EditorTypeName => "PopupBaseEdit";
+
+        protected override bool NeededKeysContains(Keys key) => key == Keys.F4 || base.NeededKeysContains(key);
         public AppearanceObject AppearanceDropDown { get; }
         public Size PopupFormMinSize { get; set; }
 
@@ -224,6 +226,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string EditorTypeName => "ComboBoxEdit";
         public ComboBoxItemCollection Items { get; }
+
+        protected override bool NeededKeysContains(Keys key)
+        {
+            return key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown || key == Keys.F4 || base.NeededKeysContains(key);
+        }
         public AppearanceObject AppearanceItemHighlight { get; }
         public AppearanceObject AppearanceItemSelected { get; }
         public int DropDownRows { get => dropDownRows; set { dropDownRows = Math.Max(1, value); OnPropertiesChanged(); } }
@@ -263,6 +270,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
         public override string EditorTypeName => "TimeEdit";
+
+        protected override bool NeededKeysContains(Keys key) => key == Keys.Up || key == Keys.Down || base.NeededKeysContains(key);
         /// <summary>The .NET format the time is shown in.</summary>
         public string TimeFormat { get; set; } = "HH:mm:ss";
     }
