@@ -171,6 +171,11 @@ namespace ShopServer
                         int q = target.IndexOf('?');
                         req.Path = HttpUtility.UrlDecode(q < 0 ? target : target.Substring(0, q));
                         if (q >= 0) req.Query = HttpUtility.ParseQueryString(target.Substring(q + 1), Encoding.UTF8);
+                        if (req.Header("Expect").Equals("100-continue", StringComparison.OrdinalIgnoreCase))
+                        {
+                            byte[] cont = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
+                            stream.Write(cont, 0, cont.Length);
+                        }
                         req.Body = ReadBody(reader, headers);
 
                         HttpResponse resp;
