@@ -70,8 +70,10 @@ namespace DevExpress.XtraPrinting
                     if (columns[c].Summary.Count == 0) continue;
                     GridColumnSummaryItem item = columns[c].Summary[0];
                     object value = item.SummaryValue;
+                    // A number is written as such in value mode when the summary shows it; a label-only summary ("합계") is written as its text.
+                    bool numeric = value != null && !(value is string) && (string.IsNullOrEmpty(item.DisplayFormat) || item.DisplayFormat.Contains("{0"));
                     Put(sheet, ex, SheetAreaType.TotalFooter, r, c, columns[c], GridControlInvalid, value,
-                        options.TextExportMode == TextExportMode.Text ? (object)item.GetDisplayText() : value, BiffSheet.XfGeneral);
+                        options.TextExportMode == TextExportMode.Value && numeric ? value : item.GetDisplayText(), BiffSheet.XfGeneral);
                 }
 
             File.WriteAllBytes(path, BiffWriter.Build(sheet));

@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected virtual int VisibleIndexOffset => 0;
 
-        internal int GetVisibleIndex(GridColumn column)
+        internal virtual int GetVisibleIndex(GridColumn column)
         {
             int i = VisibleColumns.IndexOf(column);
             return i < 0 ? -1 : i + VisibleIndexOffset;
@@ -178,6 +178,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void Rebuild(int prevHandle, bool bound)
         {
             if (rebuilding) return;
+            object prevKey = focusedKey;
             rebuilding = true;
             try
             {
@@ -237,7 +238,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 rebuilding = false;
             }
             OnRowsChanged();
-            if (prevHandle != focusedRowHandle || bound) RaiseFocusedRowChanged(prevHandle, focusedRowHandle);
+            if (prevHandle != focusedRowHandle || prevKey != focusedKey || bound) RaiseFocusedRowChanged(prevHandle, focusedRowHandle);
         }
 
         /// <summary>Called after the shown rows were recomputed.</summary>

@@ -35,6 +35,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
+            checkBoxSelectorColumn.Visible = true;
+            checkBoxSelectorColumn.View = this;
             foreach (AppearanceObject a in Appearance.All) a.Changed += (s, e) => LayoutChanged();
         }
 
@@ -78,6 +80,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool CheckBoxSelector => OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
 
         protected override int VisibleIndexOffset => CheckBoxSelector ? 1 : 0;
+
+        // The check box column of CheckBoxRowSelect mode comes first.
+        internal override int GetVisibleIndex(GridColumn column) => column == checkBoxSelectorColumn ? 0 : base.GetVisibleIndex(column);
 
         public int TopRowIndex
         {
