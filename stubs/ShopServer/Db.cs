@@ -119,17 +119,17 @@ namespace ShopServer
         /// </summary>
         public static DataTable CallProcedure(string procedureName, List<KeyValuePair<string, string>> values)
         {
-            string fn = procedureName.ToLowerInvariant();
+            string fn = null;
             using (var conn = Open())
             {
                 List<ProcArg> args = null;
                 bool returnsVoid = false;
                 int bestMatch = -1;
                 using (var cmd = new NpgsqlCommand(
-                    "select p.proargnames, array(select format_type(t, null) from unnest(p.proargtypes::oid[]) with ordinality u(t, n) order by n), p.prorettype = 'void'::regtype " +
-                    "from pg_proc p join pg_namespace n on n.oid = p.pronamespace where n.nspname = 'public' and p.proname = @p0", conn))
+                    "select p.proargnames, array(select format_type(t, null) from unnest(p.proargtypes::oid[]) with ordinality u(t, n) order by n), p.prorettype = 'void'::regtype, " +
+                    "quote_ident(p.proname) from pg_proc p join pg_namespace n on n.oid = p.pronamespace where n.nspname = 'public' and lower(p.proname) = lower(@p0)", conn))
                 {
-                    cmd.Parameters.AddWithValue("p0", fn);
+                    cmd.Parameters.AddWithValue("p0", procedureName);
                     using (var reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())
@@ -141,12 +141,13 @@ namespace ShopServer
                             {
                                 candidate.Add(new ProcArg { Name = i < names.Length ? names[i] : "", Type = types[i] });
                             }
-                            int match = candidate.Count(a => values.Any(v => ParamName(v.Key) == a.Name));
+                            int match = candidate.Count(a => values.Any(v => ParamName(v.Key) == a.Name.ToLowerInvariant()));
                             if (match > bestMatch)
                             {
                                 bestMatch = match;
                                 args = candidate;
                                 returnsVoid = reader.GetBoolean(2);
+                                fn = reader.GetString(3);
                             }
                         }
                     }
@@ -161,13 +162,14 @@ namespace ShopServer
                 foreach (var kv in values)
                 {
                     string name = ParamName(kv.Key);
-                    ProcArg arg = args.FirstOrDefault(a => a.Name == name);
-                    if (arg == null || parts.Any(p => p.StartsWith(name + " =>"))) continue;
+                    ProcArg arg = args.FirstOrDefault(a => a.Name.ToLowerInvariant() == name);
+                    string quoted = "\"" + (arg == null ? "" : arg.Name.Replace("\"", "\"\"")) + "\"";
+                    if (arg == null || parts.Any(p => p.StartsWith(quoted + " =>"))) continue;
                     string p = "p" + call.Parameters.Count;
                     bool isText = arg.Type == "text" || arg.Type.StartsWith("character");
                     object value = (kv.Value.Length == 0 && !isText) ? (object)DBNull.Value : kv.Value;
                     call.Parameters.AddWithValue(p, NpgsqlTypes.NpgsqlDbType.Text, value);
-                    parts.Add(string.Format("{0} => @{1}::{2}", name, p, arg.Type));
+                    parts.Add(string.Format("{0} => @{1}::{2}", quoted, p, arg.Type));
                 }
                 call.CommandText = string.Format("select * from public.{0}({1})", fn, string.Join(", ", parts));
                 using (call)

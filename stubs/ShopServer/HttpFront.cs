@@ -109,7 +109,8 @@ namespace ShopServer
                 while (true)
                 {
                     TcpClient client = _listener.AcceptTcpClient();
-                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                    // a thread per connection: keep-alive connections block in reads
+                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             });
             t.IsBackground = true;
