@@ -41,6 +41,13 @@ namespace TelsaVan.ShopUserPc
         private const Int32 TIMER_WATCH_DOG_TICK_INTERVAL = 2000;
         private const Int32 TIMER_TICK_CALL_STATE_SEC = 60;
         private const Double MIN_GAB_SEC_LOAD_CONFIG_AND_CALLSTATE = 10;
+        private enum FORM_MODE
+        {
+            MODE_NONE,
+            MODE_INIT,
+            MODE_START_THREAD,
+            MODE_RUNNING
+        }
         private FORM_MODE _currMode = FORM_MODE.MODE_NONE;
         private FormWindowState _curWindowState = FormWindowState.Maximized;
         private Point _currFormLocation = new Point(0, 0);
@@ -53,7 +60,7 @@ namespace TelsaVan.ShopUserPc
         /// </summary>
         private KnPooledQueue<ObjPacketEvent> _poolEvent = new KnPooledQueue<ObjPacketEvent>(100);
         private ObjPacketEvent _readEvent = new ObjPacketEvent();
-        private Object _lockEvent = new object();
+        private object _lockEvent = new object();
         private Boolean _isWaitParsingEvent = false;
         private const Int32 TIMER_TICK_SYNCSERVER_RECONNECT = 10;
         private const Int32 TIMER_TICK_ALIVE = 15;
@@ -66,7 +73,7 @@ namespace TelsaVan.ShopUserPc
         private ObjSystemMessageToClient _objSystemMessage = new ObjSystemMessageToClient();
         private Boolean _isExitAppWithSystemMessage = false;
         private ObjShopConfigAndCallState _objShopConfigAndCallState = new ObjShopConfigAndCallState();
-        private Object _objLockShopOrderRegistrationSetting = new object();
+        private object _objLockShopOrderRegistrationSetting = new object();
         private ObjShopOrderRegistrationSetting _shopOrderRegistrationSetting = new ObjShopOrderRegistrationSetting();
         /// <summary>
         /// -99999 is a value the real setting is not expected to take, so the first comparison
@@ -134,7 +141,7 @@ namespace TelsaVan.ShopUserPc
         /// </summary>
         private const int FORM_ORDER_DELIVERY_ADDCOUNT = 3;
         private Queue<FormOrderDelivery> _queueFormOrderDelivery = new Queue<FormOrderDelivery>();
-        private Object _lockQueueFormOrderDelivery = new Object();
+        private object _lockQueueFormOrderDelivery = new object();
 
         private MainTabSubFormDeliveryList _mainTabDeliveryList;
         private MainTabSubFormCallList _mainTabCallList;
@@ -145,7 +152,7 @@ namespace TelsaVan.ShopUserPc
         /// <summary>
         /// Lock object guarding _dicExternApiOrder.
         /// </summary>
-        private Object _dicOrderChecking = new object();
+        private object _dicOrderChecking = new object();
         /// <summary>
         /// External app orders keyed by string, with the time each was recorded.
         /// </summary>

@@ -79,7 +79,28 @@ namespace TelsaVan.ShopUserPc.AppMain
             UFO = 42,
             HANDAEATS = 43,
             CALMEVEX = 44,
-            PELNEFEN_ETC = 1102
+            PELNEFEN_ETC = 1102,
+
+            // Other names some files use for the brands above (same value, same brand icon).
+            DORMELIX = RUNNINGMAN,
+            CALBETIX = DV20,
+            RENLEFEN = JALMETODELIVERY,
+            DORVEVEL = ONROAD,
+            WELLEVO = ANGELDELIVERY,
+            SOLREFEN = WELRITECDELIVERY,
+            ZENVALIN = WINNERDELIVERY,
+            LANDELIA = HERODELIVERY,
+            SOLRINIX = GGR,
+            ELRONOR = LEGENDSTATION,
+            HGBRADAREX = HGSAFEDELIVERY,
+            MIVETEC = HGSAFEDELIVERY,
+            RALVATEC = TEAMRIDERS,
+            BRADAREX = SAFEDELIVERY,
+            DORROVIA = OBRANEXCONNECT,
+            GALDERIX = HANDAEATS,
+
+            // A brand no app key selects here.
+            NYUM = 1103
         };
 
 
@@ -269,7 +290,8 @@ namespace TelsaVan.ShopUserPc.AppMain
             MODE_UPDATE,
             MODE_LOGIN,
             MODE_MAIN,
-            MODE_EXIT
+            MODE_EXIT,
+            UNKNOWN
         };
         APP_MODE _curAppMode = APP_MODE.MODE_NONE;
 

@@ -5,7 +5,7 @@ namespace TelsaVan.ShopUserPc.AppMain
     public class ZenComboBoxItem
     {
         public string Value { get; set; }
-        public Object Key { get; set; }
+        public object Key { get; set; }
 
         /// <summary>
         /// Combo boxes show an item through ToString, so the visible text is Value while Key stays
@@ -22,7 +22,7 @@ namespace TelsaVan.ShopUserPc.AppMain
             Value = "";
         }
 
-        public ZenComboBoxItem(Object key, string value)
+        public ZenComboBoxItem(object key, string value)
         {
             Key = key;
             Value = value;

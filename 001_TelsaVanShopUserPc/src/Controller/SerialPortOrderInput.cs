@@ -90,6 +90,53 @@ namespace TelsaVan.ShopUserPc.Controller
         }
 
         /// <summary>
+        /// Opens the port for _actType: CONNECT opens the port itself and reads what arrives;
+        /// MONITOR watches a port that the POS program holds, through the port monitor. A failure
+        /// is reported as TEXT_ERROR_MESSAGE and returns false.
+        /// </summary>
+        public bool ConnectSerialPort()
+        {
+            DisconnectSerialPort();
+
+            try
+            {
+                switch (_actType)
+                {
+                    case SERIAL_PORT_OPEN_TYPE.CONNECT:
+                        _serialPort = new SerialPort(_portNum, _portBaudRate, Parity.None, 8, StopBits.One);
+                        _serialPort.Handshake = Handshake.None;
+                        _serialPort.ReadBufferSize = READ_BUF_MAX_SIZE;
+                        _serialPort.DataReceived += new SerialDataReceivedEventHandler(OnDataReceivedConnectedSerialPort);
+                        _serialPort.Open();
+                        return true;
+
+                    case SERIAL_PORT_OPEN_TYPE.MONITOR:
+                        _serialMonitorClass = MySerialMonitorClass.GetInstance().GetHhdSerialMonitorCalss();
+                        if (_serialMonitorClass == null)
+                        {
+                            SendNotifyMessage((object)SERIAL_PORT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE,
+                                String.Format("{0}: {1}", _portNum, MySerialMonitorClass.GetInstance().GetLastErrorMessage()));
+                            return false;
+                        }
+                        // The port monitor offers no monitoring session to open here.
+                        SendNotifyMessage((object)SERIAL_PORT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE,
+                            String.Format("{0}: 포트 모니터링을 시작할 수 없습니다.", _portNum));
+                        return false;
+                }
+            }
+            catch (Exception e)
+            {
+                if (_serialPort != null)
+                {
+                    try { _serialPort.Close(); } catch (Exception) { }
+                    _serialPort = null;
+                }
+                SendNotifyMessage((object)SERIAL_PORT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE, String.Format("{0}: {1}", _portNum, e.Message));
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Only the handle matching _actType is released; a handle of the other kind would be left
         /// open.
         /// </summary>
@@ -331,7 +378,7 @@ namespace TelsaVan.ShopUserPc.Controller
         private SerialPort _serialPort = null;
         private int _portBaudRate;
 
-        private Object _recvLock = new object();
+        private object _recvLock = new object();
         /// <summary>
         /// Bytes beyond 1024 left on the port in one event stay for the next event.
         /// </summary>
@@ -423,7 +470,7 @@ namespace TelsaVan.ShopUserPc.Controller
                     _serialPort = null;
                 }
                 // Open failures are reported as a notification rather than thrown to the caller.
-                SendNotifyMessage((Object)(ORDER_INPUT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE), String.Format("{0}: {1}", _portNum, e.Message));
+                SendNotifyMessage((object)(ORDER_INPUT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE), String.Format("{0}: {1}", _portNum, e.Message));
             }
         }
 

@@ -444,7 +444,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.CbSMSCallNum.Items.Clear();
             if (this._axKTPCBizX1 != null)
             {
-                Object objPhoneList = this._axKTPCBizX1.GetPhoneList();
+                object objPhoneList = this._axKTPCBizX1.GetPhoneList();
                 if (objPhoneList != null)
                 {
                     Array arrObj = (Array)objPhoneList;
@@ -452,7 +452,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
                     {
                         for (int i = 0; i < arrObj.Length; i++)
                         {
-                            Object objX = arrObj.GetValue(i);
+                            object objX = arrObj.GetValue(i);
                             // Elements that are not COM objects, or do not implement IKTDPhone,
                             // are skipped without a row.
                             if (objX.GetType().IsCOMObject == true)

@@ -68,7 +68,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.Cursor = Cursors.WaitCursor;
 
             // Only a sub-brand of NONE uses the app-type layout.
-            if (AppCore.Instance.GetAppSubBrandType() == AppDefine.APP_SUB_BRAND_TYPE.NONE)
+            if (AppCore.Instance.GetAppSubBrandType() == AppCore.APP_SUB_BRAND_TYPE.NONE)
             {
                 this.SetBrandDlgControlFormByAppType();
             }

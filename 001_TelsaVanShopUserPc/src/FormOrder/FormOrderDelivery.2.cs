@@ -652,7 +652,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                     if (null != webMapRouteResult && webMapRouteResult._isSuccess)
                     {
                         _order.locate_distance = webMapRouteResult._distance;
-                        _order.locate_info_flag = (_order.locate_info_flag | ObjOrder.LOCATE_INFO_FLAG.DELIVERY_COST_ARV_LOCATE_ROUTE_DISTANCE);
+                        _order.locate_info_flag = (_order.locate_info_flag | (int)ObjOrder.LOCATE_INFO_FLAG.DELIVERY_COST_ARV_LOCATE_ROUTE_DISTANCE);
                     }                    
                 }
 
@@ -662,7 +662,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 {
                     // The arguments go in as y before x for each point.
                     _order.locate_distance = (int)KnUtil.GetDistanceBetweenPoints(_order.dpt_locate_crypt_y, _order.dpt_locate_crypt_x, _order.arv_locate_crypt_y, _order.arv_locate_crypt_x);
-                    _order.locate_info_flag = (_order.locate_info_flag & ~ObjOrder.LOCATE_INFO_FLAG.DELIVERY_COST_ARV_LOCATE_ROUTE_DISTANCE);
+                    _order.locate_info_flag = (_order.locate_info_flag & ~(int)ObjOrder.LOCATE_INFO_FLAG.DELIVERY_COST_ARV_LOCATE_ROUTE_DISTANCE);
                 }
             }
 

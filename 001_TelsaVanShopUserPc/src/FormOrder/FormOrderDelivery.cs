@@ -31,7 +31,17 @@ namespace TelsaVan.ShopUserPc.FormOrder
 
     #region Member Variable
 
-        public delegate void DlgObvaTrabackFunc(FormOrderDelivery form);
+        public enum DELIVERYORDERPOPUPTYPE
+        {
+            NEW,        // 신규 오더
+            SAVED,      // 저장된 오더 상세
+            COPY,       // 오더 복사
+            EXTERN,     // 연동(외부) 오더
+            ONECLICK    // 원클릭 오더
+        }
+
+        public delegate void DlgObvaTrabackFunc(long key);
+        public delegate void OnCloseEventHandler(FormOrderDelivery form);
         private DlgObvaTrabackFunc _deliveryObvaTraback;
         
         private ObjOrder _order = new ObjOrder();

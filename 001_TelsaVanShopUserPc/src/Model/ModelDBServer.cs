@@ -255,7 +255,11 @@ namespace TelsaVan.ShopUserPc.Model {
             csp_PgCardPayRequestGompay_ObjSave,
         }
 
-        public static DataTable DbConnect(Dictionary<string, object> parameter, PROCEDURE procedure, bool loginKeyAdd = true) {
+        /// <summary>
+        /// useTrans: the procedure is one request to the proxy, which runs it as a whole, so there
+        /// is nothing more to do for it here.
+        /// </summary>
+        public static DataTable DbConnect(Dictionary<string, object> parameter, PROCEDURE procedure, bool loginKeyAdd = true, bool useTrans = false) {
             using(var dbConnect = ModelDBServer.GetConnection()) {
                 if(dbConnect.OpenDB()) {
                     if(loginKeyAdd) {

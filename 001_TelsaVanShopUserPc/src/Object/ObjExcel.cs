@@ -22,6 +22,68 @@ namespace TelsaVan.ShopUserPc.Object
         }
 
         /// <summary>
+        /// Reads the first sheet of the workbook into dt: one column per visible grid column (named
+        /// by its FieldName, in grid order) and one row per sheet row below the header. dt stays
+        /// null when the header row does not match the grid's captions.
+        /// </summary>
+        public void GetDataList(string fileName, GridColumnCollection columns)
+        {
+            dt = null;
+
+            Excel.Application app = null;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet sheet = null;
+            Excel.Range range = null;
+            try
+            {
+                app = new Excel.Application();
+                workbook = app.Workbooks.Open(fileName);
+                sheet = (Excel.Worksheet)workbook.Worksheets[1];
+                range = sheet.UsedRange;
+
+                object[,] data = range.get_Value(Type.Missing) as object[,];
+                if (data == null || !CheckForm(data, columns))
+                {
+                    return;
+                }
+
+                string[] fieldNames = columns.Where(w => w.Visible).Select(s => s.FieldName).ToArray();
+                DataTable table = new DataTable();
+                foreach (string fieldName in fieldNames)
+                {
+                    table.Columns.Add(fieldName);
+                }
+
+                // Value arrays are 1-based: row 1 is the header.
+                int colCount = Math.Min(fieldNames.Length, data.GetLength(1));
+                for (var r = 2; r <= data.GetLength(0); r++)
+                {
+                    DataRow row = table.NewRow();
+                    for (var c = 1; c <= colCount; c++)
+                    {
+                        row[c - 1] = (data[r, c] == null ? "" : data[r, c].ToString());
+                    }
+                    table.Rows.Add(row);
+                }
+
+                dt = table;
+            }
+            finally
+            {
+                if (workbook != null) workbook.Close(false);
+                if (app != null) app.Quit();
+                // Only objects of a running Excel (COM) hold anything to release.
+                foreach (object excelObject in new object[] { range, sheet, workbook, app })
+                {
+                    if (excelObject != null && Marshal.IsComObject(excelObject))
+                    {
+                        ReleaseExcelObject(excelObject);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Assigning null to obj only clears the local copy; the caller still holds its own
         /// reference.
         /// </summary>

@@ -1154,7 +1154,51 @@ namespace TelsaVan.ShopUserPc.Object
             NAVER_PAY = 21,
             CACAO_PAY,
             BAOKIM_PAY = 31,
-            CUST_PAY_TYPE_END
+            CUST_PAY_TYPE_END,
+
+            PREPAY_FINISH = PRE_PAYMENT
+        }
+
+        // The same pay type codes (customer_pay_type_cd) under the names some parsers and forms use.
+        public enum CUST_PAY_TYPE
+        {
+            CASH = CUSTOMER_PAY_TYPE.CASH,
+            CARD = CUSTOMER_PAY_TYPE.CARD,
+            FIRST_PAID = CUSTOMER_PAY_TYPE.PRE_PAYMENT
+        }
+
+        public enum CUSTOMER_PAY_TYPE_CD
+        {
+            ON_DELIVERY = CUSTOMER_PAY_TYPE.CASH,   // 현금 (만나서 결제)
+            WAIT = CUSTOMER_PAY_TYPE.CASH,          // 결제수단 미확인: 현금으로 접수
+            CARD = CUSTOMER_PAY_TYPE.CARD,
+            ALREADY_PAY = CUSTOMER_PAY_TYPE.PRE_PAYMENT
+        }
+
+        public enum O_CUSTOMER_PAY_TYPE
+        {
+            CASH_POST = CUSTOMER_PAY_TYPE.CASH,
+            CARD_POST = CUSTOMER_PAY_TYPE.CARD,
+            CARD_PRE = CUSTOMER_PAY_TYPE.PRE_PAYMENT
+        }
+
+        public enum CUSTOEMR_PAY_TYPE
+        {
+            CASH = CUSTOMER_PAY_TYPE.CASH,
+            CARD = CUSTOMER_PAY_TYPE.CARD,
+            ACOUNT = CUSTOMER_PAY_TYPE.PRE_PAYMENT
+        }
+
+        // state_cd under the names the parsers and the order form use (see STATE_TYPE).
+        public enum ORDER_STATE
+        {
+            CALL_RECEIPT = STATE_TYPE.ORDER_STATE_0
+        }
+
+        public enum STATE
+        {
+            WAIT = STATE_TYPE.ORDER_STATE_0,    // 보류
+            ACCEPT = STATE_TYPE.ORDER_STATE_2   // 접수
         }
 
         public enum DRIVER_CONFIG_FLAG
@@ -1164,7 +1208,8 @@ namespace TelsaVan.ShopUserPc.Object
 
         public enum LOCATE_INFO_FLAG
         {
-            IS_REAL_DISTANCE = 0b_0000_0000_0000_0001
+            IS_REAL_DISTANCE = 0b_0000_0000_0000_0001,
+            DELIVERY_COST_ARV_LOCATE_ROUTE_DISTANCE = IS_REAL_DISTANCE
 
         }
 
@@ -1214,6 +1259,9 @@ namespace TelsaVan.ShopUserPc.Object
             DELIVERY = 10,
             DELIVERY_SELF,
             QUICK = 20,
+
+            NORMAL = DELIVERY,
+            SELF = DELIVERY_SELF
         }
 
         /// <summary>
@@ -1363,6 +1411,11 @@ namespace TelsaVan.ShopUserPc.Object
                 case 2: return Color.FromArgb(29, 149, 72);
                 default: return Color.FromArgb(0, 0, 0);
             }
+        }
+
+        public static Color GetCustPayTypeColor(CUSTOEMR_PAY_TYPE _pay_type)
+        {
+            return GetCustPayTypeColor((int)_pay_type);
         }
 
         /// <summary>

@@ -1153,6 +1153,22 @@ namespace TelsaVan.ShopUserPc.Object
             return false;
         }
 
+        /// <summary>
+        /// Prefix that marks a rider's phrase (the same one the setup page's memo list shows).
+        /// </summary>
+        public string GetDriverPrefix()
+        {
+            return "[라이더] ";
+        }
+
+        /// <summary>
+        /// Prefix that marks a customer's phrase.
+        /// </summary>
+        public string GetCustomerPrefix()
+        {
+            return "[고객] ";
+        }
+
         #endregion
     }
 }

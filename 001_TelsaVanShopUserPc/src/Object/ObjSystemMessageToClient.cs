@@ -89,6 +89,12 @@ namespace TelsaVan.ShopUserPc.Object
         /// <summary>
         /// Sets or clears only the bits of _flag, leaving other option bits untouched.
         /// </summary>
+        [Flags]
+        public enum OPTION_FLAG
+        {
+            NONE = 0
+        }
+
         public void SetOptionFlag(OPTION_FLAG _flag, bool _is_set)
         {
             if (_is_set) option_flag |= (int)_flag;

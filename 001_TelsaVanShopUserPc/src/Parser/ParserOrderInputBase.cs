@@ -15,6 +15,7 @@ namespace TelsaVan.ShopUserPc.Parser
         public enum PARSER_NOTIFY_WHAT
         {
             PARSING_ORDER_OK = 0,             // 파싱된 결과 처리 => parsingObj
+            ORDER_OBJECT = PARSING_ORDER_OK,  // the same notification under the name the controller reads
         }
 
         /// <summary>

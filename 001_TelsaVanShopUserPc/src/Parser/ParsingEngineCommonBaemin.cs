@@ -14,7 +14,7 @@ namespace TelsaVan.ShopUserPc.Parser
     /// </summary>
     class ParsingEngineCommonBaemin : ParsingEngineBase
     {
-        public bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
+        public override bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
         {
             try
             {

@@ -11,7 +11,7 @@ namespace TelsaVan.ShopUserPc.Parser
         /// Amount, received amount, address and then phone are read in that order, because each
         /// step moves the shared offset forward.
         /// </summary>
-        public bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
+        public override bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
         {
             bool resultDesc = true;
             try

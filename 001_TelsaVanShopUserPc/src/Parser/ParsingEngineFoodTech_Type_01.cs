@@ -17,7 +17,7 @@ namespace TelsaVan.ShopUserPc.Parser
 		/// Returns false only when an exception was thrown and logged; fields written before the
 		/// failure stay set on desObj.
 		/// </summary>
-		public bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
+		public override bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
 		{
 			bool flag = true;
 			try

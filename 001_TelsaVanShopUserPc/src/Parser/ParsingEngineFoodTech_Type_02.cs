@@ -13,7 +13,7 @@ namespace TelsaVan.ShopUserPc.Parser
 	/// </summary>
 	internal class ParsingEngineFoodTech_Type_02 : ParsingEngineBase
 	{
-		public bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
+		public override bool ProcParsing(string recvDataString, string orderNumHead, ref ObjOrder desObj)
 		{
 			bool flag = true;
 			try

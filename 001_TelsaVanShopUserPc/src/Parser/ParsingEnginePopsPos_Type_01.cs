@@ -18,7 +18,7 @@ namespace TelsaVan.ShopUserPc.Parser
         /// Returns false only when an exception escapes, after logging its message. Fields assigned
         /// before the exception stay set on desObj.
         /// </summary>
-        public bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
+        public override bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
         {
             try
             {

@@ -16,7 +16,7 @@ namespace TelsaVan.ShopUserPc.Parser
         /// Returns false when the delivery marker line is missing or any step throws. desObj may
         /// already be partly filled when false is returned.
         /// </summary>
-        public bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
+        public override bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
         {
             try
             {

@@ -140,7 +140,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                Dictionary<String, Object> paraDic = new Dictionary<string, object>() 
+                Dictionary<String, object> paraDic = new Dictionary<string, object>() 
                 { 
                     {"@_shop_id", AppCore.Instance.GetLoginUserShopID()} 
                 };
@@ -226,7 +226,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             SetPanelData();
         }
 
-        private void Panel_MessagePanelClick(Object sender, Object args)
+        private void Panel_MessagePanelClick(object sender, object args)
         {
             if (!(sender is UCMessagePanel))
                 return;

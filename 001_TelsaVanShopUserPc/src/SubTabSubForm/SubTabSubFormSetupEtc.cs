@@ -250,7 +250,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                var param = new Dictionary<String, Object>() { { "@_shop_id", AppCore.Instance.GetLoginUserShopID() } };
+                var param = new Dictionary<String, object>() { { "@_shop_id", AppCore.Instance.GetLoginUserShopID() } };
                 DataTable dt = ModelDBServer.DbConnect(param, ModelDBServer.PROCEDURE.csp_ShopDenyDriver_List, true);
                 // A null result leaves the previous rows in the grid.
                 if (dt != null)

@@ -6,7 +6,7 @@ namespace TelsaVan.ShopUserPc.UserControls
     /// Both sender and args are plain objects, so handlers must cast them to whatever the raising
     /// control sends.
     /// </summary>
-    public delegate void ValueChangedEventHandler(Object sender, Object args);
+    public delegate void ValueChangedEventHandler(object sender, object args);
 
     internal interface IAddressSelectControl
     {

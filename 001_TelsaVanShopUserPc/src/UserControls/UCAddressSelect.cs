@@ -347,7 +347,7 @@ namespace TelsaVan.ShopUserPc.UserControls
 				Cursor = Cursors.WaitCursor;
 
 
-				DataTable dataTable = ModelDBServer.DbConnect(new Dictionary<String, Object> {
+				DataTable dataTable = ModelDBServer.DbConnect(new Dictionary<String, object> {
 					{ "@_shop_id", AppCore.Instance.GetLoginUserShopID() },
 					{ "@_locate_name", _filterAddressString }
 				}, ModelDBServer.PROCEDURE.csp_CompanyDeliveryLocate_List2, true);
@@ -393,7 +393,7 @@ namespace TelsaVan.ShopUserPc.UserControls
 						int arv_locate_level_2_code = KnUtil.GetDataRowInt32(dataRow, "arv_locate_level_2_code");
 						int arv_locate_level_3_code = KnUtil.GetDataRowInt32(dataRow, "arv_locate_level_3_code");
 
-						LocateDataTable = ModelDBServer.DbConnect(new Dictionary<String, Object> {
+						LocateDataTable = ModelDBServer.DbConnect(new Dictionary<String, object> {
 							{ "@_shop_id", AppCore.Instance.GetLoginUserShopID() },
 							{ "@_locate_level_1_code", arv_locate_level_1_code },
 							{ "@_locate_level_2_code", arv_locate_level_2_code },

@@ -77,7 +77,7 @@ namespace TelsaVan.ShopUserPc.Utility
                 }
 
                 Assembly typeAssembly = type.Assembly;
-                if ((typeAssembly != typeof(Object).Assembly && typeAssembly != typeof(DataTable).Assembly)
+                if ((typeAssembly != typeof(object).Assembly && typeAssembly != typeof(DataTable).Assembly)
                     || typeof(Delegate).IsAssignableFrom(type)
                     || type.FullName == "System.DelegateSerializationHolder")
                 {
