@@ -1053,7 +1053,8 @@ namespace DevExpress.XtraEditors
             {
                 int v;
                 try { v = Convert.ToInt32(value ?? 0, CultureInfo.InvariantCulture); } catch (Exception) { v = 0; }
-                base.EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, v));
+                // while the settings are being initialised the range may not be final yet
+                base.EditValue = IsInitializing || Properties.IsLockUpdate ? v : Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, v));
             }
         }
 
