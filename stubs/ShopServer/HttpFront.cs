@@ -26,7 +26,6 @@ namespace ShopServer
         public NameValueCollection Query = new NameValueCollection();
         public Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public byte[] Body = new byte[0];
-        public bool Direct; // asked of the stand-in itself, not through it as a proxy
 
         public string Header(string name)
         {
@@ -167,7 +166,6 @@ namespace ShopServer
                         else
                         {
                             req.Host = tunnelHost ?? req.Header("Host").Split(':')[0];
-                            req.Direct = tunnelHost == null;
                         }
                         int q = target.IndexOf('?');
                         req.Path = HttpUtility.UrlDecode(q < 0 ? target : target.Substring(0, q));

@@ -2,7 +2,8 @@
 -- procedures. ShopServer loads it (then seed.sql) when the schema is absent or either file changed, after
 -- dropping the old schema. Other sql/*.sql files (procedures: CREATE OR REPLACE FUNCTION, and tables they
 -- add: CREATE TABLE IF NOT EXISTS) run on every start in name order; restart the stand-in to load them
--- (stubs/ShopServer/start.sh --restart). Procedure functions are named like the client's procedures (lower-cased by
+-- (stubs/ShopServer/start.sh --restart). A procedure file that needs more columns on the tables here adds
+-- them with ALTER TABLE ... ADD COLUMN IF NOT EXISTS; its own seed rows use ON CONFLICT DO NOTHING. Procedure functions are named like the client's procedures (lower-cased by
 -- PostgreSQL) and take the client's parameter names without '@'; "result rows" have the columns
 -- result_code int, result_value bigint, result_message text.
 
