@@ -1,0 +1,136 @@
+// Stands in for the serial port monitoring COM control (Interop.hhdspmcLib: SerialMonitor,
+// SerialMonitorClass, Device, Monitoring). There is no COM here: Devices lists this machine's
+// serial ports (/dev/ttyS<n> named COM<n+1>, other ttys by their device path) with the process
+// that holds each one open, found under /proc.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Interop.hhdspmcLib
+{
+    public interface SerialMonitor
+    {
+        IEnumerable Devices { get; }
+        void InstallLicense(string licenseFilePath);
+    }
+
+    public class SerialMonitorClass : SerialMonitor
+    {
+        byte[] license;
+
+        /// <summary>The serial ports of this machine.</summary>
+        public IEnumerable Devices
+        {
+            get
+            {
+                List<Device> devices = new List<Device>();
+                Dictionary<string, string> holders = FindPortHolders();
+                foreach (string path in PortPaths())
+                {
+                    string holder;
+                    holders.TryGetValue(path, out holder);
+                    devices.Add(new Device(PortName(path), holder ?? ""));
+                }
+                return devices;
+            }
+        }
+
+        /// <summary>Reads the licence file; a missing or unreadable file throws, as the control's licence check does.</summary>
+        public void InstallLicense(string licenseFilePath)
+        {
+            byte[] data = File.ReadAllBytes(licenseFilePath);
+            if (data.Length == 0) throw new InvalidDataException("Empty license file: " + licenseFilePath);
+            license = data;
+        }
+
+        static IEnumerable<string> PortPaths()
+        {
+            if (!Directory.Exists("/dev")) yield break;
+            foreach (string pattern in new[] { "ttyS*", "ttyUSB*", "ttyACM*" })
+            {
+                string[] found = Directory.GetFiles("/dev", pattern);
+                Array.Sort(found, (a, b) => a.Length != b.Length ? a.Length - b.Length : string.CompareOrdinal(a, b));
+                foreach (string path in found) yield return path;
+            }
+        }
+
+        static string PortName(string path)
+        {
+            string name = Path.GetFileName(path);
+            int n;
+            if (name.StartsWith("ttyS", StringComparison.Ordinal) && int.TryParse(name.Substring(4), out n)) return "COM" + (n + 1);
+            return path;
+        }
+
+        /// <summary>Device path → name of a process that has it open.</summary>
+        static Dictionary<string, string> FindPortHolders()
+        {
+            Dictionary<string, string> holders = new Dictionary<string, string>();
+            if (!Directory.Exists("/proc")) return holders;
+            foreach (string procDir in Directory.GetDirectories("/proc"))
+            {
+                int pid;
+                if (!int.TryParse(Path.GetFileName(procDir), out pid)) continue;
+                try
+                {
+                    string comm = File.ReadAllText(Path.Combine(procDir, "comm")).Trim();
+                    foreach (string fd in Directory.GetFiles(Path.Combine(procDir, "fd")))
+                    {
+                        string target = ReadLink(fd);
+                        if (target != null && target.StartsWith("/dev/tty", StringComparison.Ordinal) && !holders.ContainsKey(target)) holders[target] = comm;
+                    }
+                }
+                catch (Exception)
+                {
+                    // processes of other users or ones that ended meanwhile
+                }
+            }
+            return holders;
+        }
+
+        static string ReadLink(string path)
+        {
+            try
+            {
+                // Mono's FileSystemInfo has no link target; the kernel's readlink does.
+                System.Text.StringBuilder sb = new System.Text.StringBuilder(512);
+                int n = readlink(path, sb, sb.Capacity);
+                return n > 0 ? sb.ToString(0, n) : null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
+        static extern int readlink(string path, System.Text.StringBuilder buf, int bufsiz);
+    }
+
+    public class Device
+    {
+        public Device(string port, string openedBy)
+        {
+            Port = port;
+            OpenedBy = openedBy;
+        }
+
+        /// <summary>Port name, e.g. "COM1".</summary>
+        public string Port { get; }
+
+        /// <summary>Name of the process that holds the port open, or "".</summary>
+        public string OpenedBy { get; }
+    }
+
+    /// <summary>A monitoring session on one port.</summary>
+    public class Monitoring
+    {
+        public bool Connected { get; private set; }
+
+        public void Disconnect()
+        {
+            Connected = false;
+        }
+    }
+}
