@@ -155,7 +155,12 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterInfo FilterInfo
         {
             get => filterInfo;
-            set { filterInfo = value ?? ColumnFilterInfo.Empty; View?.OnDataShapeChanged(); }
+            set
+            {
+                View?.ValidateFilter(value);
+                filterInfo = value ?? ColumnFilterInfo.Empty;
+                View?.OnDataShapeChanged();
+            }
         }
 
         public void ClearFilter()

@@ -114,6 +114,7 @@ namespace DevExpress.XtraGrid.Views.Base
             list = null;
             listProperties = null;
             selection.Clear();
+            filterChecks.Clear();
             dataSource = value;
 
             object source = value;
@@ -189,9 +190,15 @@ namespace DevExpress.XtraGrid.Views.Base
                     DataTable table = dataView.Table;
                     for (int i = 0; i < table.Rows.Count; i++)
                         if (table.Rows[i].RowState != DataRowState.Deleted && !sourceIndex.ContainsKey(table.Rows[i])) sourceIndex[table.Rows[i]] = i;
-                    dataView.RowFilter = BuildRowFilter();
-                    dataView.Sort = string.Join(", ", SortedColumns.Where(c => table.Columns.Contains(c.FieldName))
+                    string filter = BuildRowFilter();
+                    string sort = string.Join(", ", SortedColumns.Where(c => table.Columns.Contains(c.FieldName))
                         .Select(c => "[" + c.FieldName.Replace("]", "\\]") + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
+                    if (dataView.RowFilter != filter)
+                    {
+                        try { dataView.RowFilter = filter; }
+                        catch (Exception) { dataView.RowFilter = ""; }
+                    }
+                    if (dataView.Sort != sort) dataView.Sort = sort;
                     foreach (DataRowView v in dataView) newRows.Add(v);
                 }
                 else if (list != null)
@@ -238,7 +245,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 rebuilding = false;
             }
             OnRowsChanged();
-            if (prevHandle != focusedRowHandle || prevKey != focusedKey || bound) RaiseFocusedRowChanged(prevHandle, focusedRowHandle);
+            if (prevHandle != focusedRowHandle || prevKey != focusedKey) RaiseFocusedRowChanged(prevHandle, focusedRowHandle);
         }
 
         /// <summary>Called after the shown rows were recomputed.</summary>
@@ -248,8 +255,42 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             List<string> parts = new List<string>();
             foreach (GridColumn c in Columns)
-                if (!c.FilterInfo.IsEmpty) parts.Add("(" + c.FilterInfo.FilterString + ")");
+                if (!c.FilterInfo.IsEmpty && IsValidFilter(c.FilterInfo.FilterString)) parts.Add("(" + TextLike(c.FilterInfo.FilterString) + ")");
             return string.Join(" AND ", parts);
+        }
+
+        /// <summary>LIKE compares a number column by its text, as the criteria language does.</summary>
+        string TextLike(string filter)
+        {
+            if (dataView == null) return filter;
+            return System.Text.RegularExpressions.Regex.Replace(filter, @"\[([^\]]+)\](?=\s+LIKE\b)", m =>
+            {
+                DataColumn dc = dataView.Table.Columns[m.Groups[1].Value];
+                return dc != null && dc.DataType != typeof(string) ? "CONVERT(" + m.Value + ", 'System.String')" : m.Value;
+            }, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+
+        readonly Dictionary<string, bool> filterChecks = new Dictionary<string, bool>();
+
+        bool IsValidFilter(string filter)
+        {
+            if (dataView == null) return true;
+            if (filterChecks.TryGetValue(filter, out bool valid)) return valid;
+            try
+            {
+                using (DataView probe = new DataView(dataView.Table.Clone())) probe.RowFilter = filter;
+                valid = true;
+            }
+            catch (Exception) { valid = false; }
+            filterChecks[filter] = valid;
+            return valid;
+        }
+
+        /// <summary>Throws when the filter can't be read against the bound table, as the column's FilterInfo setter does.</summary>
+        internal void ValidateFilter(ColumnFilterInfo filter)
+        {
+            if (dataView == null || filter == null || filter.IsEmpty) return;
+            using (DataView probe = new DataView(dataView.Table.Clone())) probe.RowFilter = filter.FilterString;
         }
 
         bool MatchesFind(object row, int handle)
