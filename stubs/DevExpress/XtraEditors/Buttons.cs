@@ -65,7 +65,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; }
         public AppearanceObject AppearanceDisabled { get; }
         public SimpleButtonImageOptions ImageOptions { get; }
-        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set { SetStyle(ControlStyles.Selectable, value); TabStop = value; } }
         public BorderStyles ButtonStyle { get => BorderStyle; set => BorderStyle = value; }
         public DefaultBoolean ShowFocusRectangle { get; set; } = DefaultBoolean.Default;
@@ -178,8 +177,6 @@ namespace DevExpress.XtraEditors
 
         public CheckButton() { }
 
-        public CheckButton(bool check) { isChecked = check; }
-
         public event EventHandler CheckedChanged;
 
         [DefaultValue(false)]
@@ -199,8 +196,6 @@ namespace DevExpress.XtraEditors
         [DefaultValue(-1)]
         public int GroupIndex { get => groupIndex; set { groupIndex = value; if (isChecked) UncheckGroup(); } }
 
-        public bool AllowAllUnchecked { get; set; }
-
         protected override bool IsDrawnPressed => isChecked || base.IsDrawnPressed;
 
         protected virtual void OnCheckedChanged(EventArgs e) { CheckedChanged?.Invoke(this, e); }
@@ -214,7 +209,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnClick(EventArgs e)
         {
-            if (groupIndex < 0 || !isChecked || AllowAllUnchecked) Checked = !isChecked;
+            if (groupIndex < 0 || !isChecked) Checked = !isChecked;
             base.OnClick(e);
         }
     }

@@ -30,12 +30,6 @@ namespace DevExpress.XtraEditors
 
     public static class XtraInputBox
     {
-        public static string Show(string prompt, string title, string defaultResponse)
-        {
-            object r = Show(new XtraInputBoxArgs { Prompt = prompt, Caption = title, DefaultResponse = defaultResponse });
-            return r?.ToString();
-        }
-
         /// <summary>Shows the dialog; returns the editor's value on OK, else null.</summary>
         public static object Show(XtraInputBoxArgs args)
         {

@@ -59,7 +59,6 @@ namespace DevExpress.XtraEditors
         protected internal BaseEditViewInfo ViewInfo { get; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
 
         [Bindable(true)]
@@ -69,20 +68,11 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value)) return;
-                if (EditValueChanging != null)
-                {
-                    ChangingEventArgs ce = new ChangingEventArgs(editValue, value);
-                    EditValueChanging(this, ce);
-                    if (ce.Cancel) return;
-                    value = ce.NewValue;
-                }
                 editValue = value;
-                IsModified = true;
                 OnEditValueChanged();
             }
         }
 
-        public bool IsModified { get; set; }
         public bool ReadOnly { get => fProperties.ReadOnly; set => fProperties.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; PerformLayout(); Invalidate(); } }
@@ -202,15 +192,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-
     /// <summary>The text box inside a text editor; passes its keys and clicks on to the editor.</summary>
     public class TextBoxMaskBox : TextBox
     {
@@ -276,7 +257,6 @@ namespace DevExpress.XtraEditors
 
         public int SelectionStart { get => maskBox.SelectionStart; set => maskBox.SelectionStart = value; }
         public int SelectionLength { get => maskBox.SelectionLength; set => maskBox.SelectionLength = value; }
-        public string SelectedText { get => maskBox.SelectedText; set => maskBox.SelectedText = value; }
         public void Select(int start, int length) { maskBox.Select(start, length); }
         public void SelectAll() { maskBox.SelectAll(); }
         public void DeselectAll() { maskBox.DeselectAll(); }
@@ -331,7 +311,6 @@ namespace DevExpress.XtraEditors
                 try { EditValue = ParseEditValue(maskBox.Text); }
                 finally { editing = false; }
             }
-            else IsModified = true;
             OnTextChanged(EventArgs.Empty);
         }
 
@@ -393,7 +372,6 @@ namespace DevExpress.XtraEditors
             maskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             maskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
             maskBox.PasswordChar = p.PasswordChar;
-            maskBox.CharacterCasing = p.CharacterCasing;
             maskBox.TextAlign = p.Appearance.TextOptions.ToHorizontalAlignment();
             maskBox.AcceptsReturn = AcceptsReturn;
             maskBox.AcceptsTab = AcceptsTab;
@@ -511,7 +489,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
 
         ButtonEditViewInfo ButtonInfo => ViewInfo as ButtonEditViewInfo;
 
@@ -525,9 +502,7 @@ namespace DevExpress.XtraEditors
         /// <summary>A button of the editor was pressed (mouse up on it).</summary>
         protected virtual void OnClickButton(EditorButton button)
         {
-            ButtonPressedEventArgs e = new ButtonPressedEventArgs(button);
-            Properties.RaiseButtonPressed(e);
-            Properties.RaiseButtonClick(e);
+            Properties.RaiseButtonClick(new ButtonPressedEventArgs(button));
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -594,9 +569,6 @@ namespace DevExpress.XtraEditors
         public override string EditorTypeName => "PopupBaseEdit";
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
 
-        public event EventHandler Popup;
-        public event EventHandler Closed;
-
         public bool IsPopupOpen => popupForm != null && popupForm.Visible;
         protected PopupBaseForm PopupForm => popupForm;
 
@@ -618,7 +590,6 @@ namespace DevExpress.XtraEditors
             popupForm.Show(FindForm());
             popupForm.Activate();
             popupForm.FocusContent();
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void ClosePopup() { popupForm?.ClosePopup(); }
@@ -630,7 +601,6 @@ namespace DevExpress.XtraEditors
             popupForm = null;
             popupClosedAt = DateTime.Now;
             if (!IsDisposed && FindForm() != null) Focus();
-            Closed?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The button that opens the popup: the first visible button.</summary>
@@ -683,7 +653,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public int SelectedIndex
         {
@@ -734,8 +703,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnSelectedIndexChanged(EventArgs e)
         {
             SelectedIndexChanged?.Invoke(this, e);
-            SelectedValueChanged?.Invoke(this, e);
-            Properties.RaiseSelectedIndexChanged(e);
         }
 
         protected override PopupBaseForm CreatePopupForm() => new ComboBoxPopupListBoxForm(this);
@@ -968,18 +935,11 @@ namespace DevExpress.XtraEditors
         protected override Color DefaultEditBackColor => Color.Empty;
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
 
         public bool Checked
         {
             get => EditValue is bool b ? b : Equals(EditValue, Properties.ValueChecked);
             set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked;
-        }
-
-        public CheckState CheckState
-        {
-            get => Checked ? CheckState.Checked : CheckState.Unchecked;
-            set => Checked = value != CheckState.Unchecked;
         }
 
         public override string Text { get => Properties.Caption; set { if (Properties != null) Properties.Caption = value; } }
@@ -988,7 +948,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
 
         void Toggle() { if (!Properties.ReadOnly && Enabled) Checked = !Checked; }

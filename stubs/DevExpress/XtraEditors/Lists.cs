@@ -55,7 +55,7 @@ namespace DevExpress.XtraEditors
         {
             box = new ListBox { Dock = DockStyle.Fill, DrawMode = DrawMode.OwnerDrawFixed, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
             box.DrawItem += (s, e) => OnDrawListItem(e);
-            box.SelectedIndexChanged += (s, e) => { SelectedIndexChanged?.Invoke(this, e); SelectedValueChanged?.Invoke(this, e); };
+            box.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
             box.Click += (s, e) => OnClick(e);
             box.DoubleClick += (s, e) => OnDoubleClick(e);
             box.KeyDown += (s, e) => OnKeyDown(e);
@@ -85,19 +85,16 @@ namespace DevExpress.XtraEditors
 
         public event ListBoxDrawItemEventHandler DrawItem;
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public object DataSource { get => box.DataSource; set => box.DataSource = value; }
         public string DisplayMember { get => box.DisplayMember; set => box.DisplayMember = value; }
         public string ValueMember { get => box.ValueMember; set => box.ValueMember = value; }
-        public int ItemCount => box.Items.Count;
 
         public int SelectedIndex { get => box.SelectedIndex; set => box.SelectedIndex = value < box.Items.Count ? value : -1; }
         public object SelectedItem { get => box.SelectedItem; set => box.SelectedItem = value; }
         public object SelectedValue { get => box.DataSource != null ? box.SelectedValue : box.SelectedItem; set { if (box.DataSource != null) box.SelectedValue = value; else box.SelectedItem = value; } }
 
         public string GetItemText(object item) => box.GetItemText(item);
-        public object GetItem(int index) => index >= 0 && index < box.Items.Count ? box.Items[index] : null;
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
 

@@ -75,7 +75,7 @@ namespace DevExpress.XtraEditors.Popup
             BorderStyle = BorderStyle.None;
             IntegralHeight = false;
             Font = properties.AppearanceDropDown.GetFont(properties.Appearance.GetFont(Control.DefaultFont));
-            ItemHeight = Math.Max(Font.Height + 4, properties.DropDownItemHeight);
+            ItemHeight = Font.Height + 4;
             foreach (object o in properties.Items) Items.Add(o);
         }
 

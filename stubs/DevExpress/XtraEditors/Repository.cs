@@ -49,7 +49,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool IsLockUpdate => updateCount > 0;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) OnPropertiesChanged(); }
-        public void CancelUpdate() { if (updateCount > 0) updateCount--; }
         public virtual void BeginInit() { BeginUpdate(); }
         public virtual void EndInit() { EndUpdate(); }
 
@@ -102,7 +101,6 @@ namespace DevExpress.XtraEditors.Repository
         bool useSystemPasswordChar, allowFocused = true, useReadOnlyAppearance = true;
         char passwordChar;
         string nullValuePrompt;
-        CharacterCasing characterCasing;
 
         public RepositoryItemTextEdit()
         {
@@ -118,7 +116,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get => allowFocused; set { allowFocused = value; OnPropertiesChanged(); } }
         public bool UseReadOnlyAppearance { get => useReadOnlyAppearance; set { useReadOnlyAppearance = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get => nullValuePrompt; set { nullValuePrompt = value; OnPropertiesChanged(); } }
-        public CharacterCasing CharacterCasing { get => characterCasing; set { characterCasing = value; OnPropertiesChanged(); } }
 
         /// <summary>Whether the editor types into its text box (false: it shows its text itself).</summary>
         protected internal virtual bool UseMaskBox => true;
@@ -133,7 +130,7 @@ namespace DevExpress.XtraEditors.Repository
                 if (src == null) return;
                 maxLength = src.maxLength; useSystemPasswordChar = src.useSystemPasswordChar; passwordChar = src.passwordChar;
                 allowFocused = src.allowFocused; useReadOnlyAppearance = src.useReadOnlyAppearance;
-                nullValuePrompt = src.nullValuePrompt; characterCasing = src.characterCasing;
+                nullValuePrompt = src.nullValuePrompt;
                 Mask.Assign(src.Mask);
             }
             finally { EndUpdate(); }
@@ -164,11 +161,9 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
         protected internal override bool UseMaskBox => textEditStyle == TextEditStyles.Standard;
 
-        protected internal virtual void RaiseButtonPressed(ButtonPressedEventArgs e) { ButtonPressed?.Invoke(OwnerEdit, e); }
         protected internal virtual void RaiseButtonClick(ButtonPressedEventArgs e) { ButtonClick?.Invoke(OwnerEdit, e); }
 
         public override void Assign(RepositoryItem item)
@@ -198,7 +193,6 @@ namespace DevExpress.XtraEditors.Repository
 
         protected override bool NeededKeysContains(Keys key) => key == Keys.F4 || base.NeededKeysContains(key);
         public AppearanceObject AppearanceDropDown { get; }
-        public Size PopupFormMinSize { get; set; }
 
         public override void Assign(RepositoryItem item)
         {
@@ -234,17 +228,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceItemHighlight { get; }
         public AppearanceObject AppearanceItemSelected { get; }
         public int DropDownRows { get => dropDownRows; set { dropDownRows = Math.Max(1, value); OnPropertiesChanged(); } }
-        public int DropDownItemHeight { get; set; }
         public HighlightStyle HighlightedItemStyle { get => highlightedItemStyle; set { highlightedItemStyle = value; OnPropertiesChanged(); } }
-
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-
-        internal void RaiseSelectedIndexChanged(EventArgs e)
-        {
-            SelectedIndexChanged?.Invoke(OwnerEdit, e);
-            SelectedValueChanged?.Invoke(OwnerEdit, e);
-        }
 
         public override void Assign(RepositoryItem item)
         {
