@@ -41,7 +41,8 @@ fi
 
 # local CA and the certificate for the stand-in's https hosts
 if [ ! -f "$state/ca.crt" ] || [ ! -f "$state/server.pfx" ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=ShopServer Local CA" \
+  # a new subject for each new CA: Mono's store files certificates by subject hash
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=ShopServer Local CA $(date +%Y%m%d%H%M%S)" \
     -addext "basicConstraints=critical,CA:TRUE" -addext "keyUsage=critical,keyCertSign,cRLSign" \
     -keyout "$state/ca.key" -out "$state/ca.crt" 2>/dev/null
   cat > "$state/server.ext" <<'EOF'
@@ -61,6 +62,8 @@ trusted=/usr/local/share/ca-certificates/shopserver-local-ca.crt
 if ! cmp -s "$state/ca.crt" "$trusted"; then
   cp "$state/ca.crt" "$trusted"
   update-ca-certificates >/dev/null 2>&1
+  # Debian's hook passes it to Mono; once more, so that a replaced CA is surely in Mono's store
+  if command -v cert-sync >/dev/null; then cert-sync /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true; fi
 fi
 
 # build when needed
