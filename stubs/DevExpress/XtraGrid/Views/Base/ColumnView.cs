@@ -425,6 +425,32 @@ namespace DevExpress.XtraGrid.Views.Base
             catch (Exception) { return DBNull.Value; }
         }
 
+        internal bool CanAddRows => dataView != null;
+
+        /// <summary>Adds a row to the bound table with one field set (the new-item row's first edit) and focuses it.</summary>
+        internal void AddNewRow(GridColumn column, object value)
+        {
+            if (dataView == null || column == null) return;
+            DataTable table = dataView.Table;
+            DataColumn dc = table.Columns[column.FieldName];
+            if (dc == null) return;
+            DataRow row = table.NewRow();
+            try
+            {
+                row[dc] = ConvertTo(value, dc.DataType);
+                table.Rows.Add(row);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            int handle = rows.FindIndex(r => KeyOf(r) == row);
+            if (handle < 0) return;
+            FocusedRowHandle = handle;
+            FocusedColumn = column;
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, column, value));
+        }
+
         public void DeleteRow(int rowHandle)
         {
             object row = GetRowObject(rowHandle);

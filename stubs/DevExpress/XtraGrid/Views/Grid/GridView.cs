@@ -137,7 +137,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return boxes.Count == 0 ? RealIndicatorWidth : boxes.Last().X + boxes.Last().Width - bounds.X;
         }
 
-        int DataTop(Rectangle bounds) => bounds.Y + RealHeaderHeight;
+        // The new-item row: an empty row under the header whose first edit adds a row to the bound table.
+        bool NewItemRowShown => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && CanAddRows;
+
+        int NewItemRowTop(Rectangle bounds) => bounds.Y + RealHeaderHeight;
+
+        int DataTop(Rectangle bounds) => bounds.Y + RealHeaderHeight + (NewItemRowShown ? RealRowHeight : 0);
         int DataBottom(Rectangle bounds) => bounds.Bottom - RealFooterHeight;
         int FullRowsFit(Rectangle bounds) => Math.Max(1, (DataBottom(bounds) - DataTop(bounds)) / RealRowHeight);
 
@@ -178,6 +183,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (pt.X >= left && pt.X < left + box.Width) { column = box.Column; break; }
                 }
             hit.Column = column;
+            if (NewItemRowShown && pt.Y >= NewItemRowTop(bounds) && pt.Y < DataTop(bounds))
+            {
+                hit.RowHandle = GridControl.NewItemRowHandle;
+                hit.HitTest = inIndicator ? GridHitTest.RowIndicator : column != null && column != checkBoxSelectorColumn ? GridHitTest.RowCell : GridHitTest.Row;
+                return hit;
+            }
             if (pt.Y < DataTop(bounds))
             {
                 hit.HitTest = column != null ? GridHitTest.Column : GridHitTest.ColumnPanel;
@@ -211,6 +222,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.SetClip(bounds);
 
             if (RealHeaderHeight > 0) DrawHeader(g, bounds, boxes, hOffset);
+
+            if (NewItemRowShown) DrawNewItemRow(g, bounds, boxes, hOffset);
 
             int y = DataTop(bounds);
             int bottom = DataBottom(bounds);
@@ -366,6 +379,26 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DrawIndicator(g, new Rectangle(bounds.X, y, RealIndicatorWidth, h), handle, IndicatorKind.Row, handle == FocusedRowHandle);
         }
 
+        void DrawNewItemRow(Graphics g, Rectangle bounds, List<ColumnBox> boxes, int hOffset)
+        {
+            int y = NewItemRowTop(bounds), h = RealRowHeight;
+            int dataLeft = bounds.X + RealIndicatorWidth;
+            using (SolidBrush brush = new SolidBrush(Appearance.Row.GetBackColor(SystemColors.Window)))
+                g.FillRectangle(brush, dataLeft, y, bounds.Right - dataLeft, h);
+            DrawText(g, NewItemRowText, ViewFont, SystemColors.GrayText, Rectangle.FromLTRB(dataLeft, y, bounds.Right, y + h), HorzAlignment.Center);
+            using (Pen pen = new Pen(LineColor))
+            {
+                foreach (ColumnBox box in boxes) g.DrawLine(pen, box.X - hOffset + box.Width - 1, y, box.X - hOffset + box.Width - 1, y + h - 1);
+                g.DrawLine(pen, dataLeft, y + h - 1, bounds.Right, y + h - 1);
+            }
+            if (RealIndicatorWidth > 0)
+            {
+                Rectangle r = new Rectangle(bounds.X, y, RealIndicatorWidth, h);
+                using (SolidBrush brush = new SolidBrush(Appearance.HeaderPanel.GetBackColor(PanelColor))) g.FillRectangle(brush, r);
+                DrawText(g, "*", ViewFont, SystemColors.ControlText, r, HorzAlignment.Center);
+            }
+        }
+
         void DrawCell(Graphics g, Rectangle cell, int handle, object row, GridColumn column, AppearanceObject rowAppearance)
         {
             AppearanceObject a = Copy(rowAppearance);
@@ -472,20 +505,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsEditing => editor != null;
 
         /// <summary>Opens the in-place editor on the focused cell when it can be edited.</summary>
-        public void ShowEditor()
+        public void ShowEditor() => ShowEditor(FocusedRowHandle, FocusedColumn);
+
+        void ShowEditor(int handle, GridColumn column)
         {
             CloseEditor();
-            int handle = FocusedRowHandle;
-            GridColumn column = FocusedColumn;
-            if (GridControl == null || !IsValidRowHandle(handle) || !CanEdit(handle, column)) return;
+            bool newItem = handle == GridControl.NewItemRowHandle && NewItemRowShown;
+            if (GridControl == null || !IsValidRowHandle(handle) && !newItem || !CanEdit(handle, column)) return;
             RepositoryItem item = GetRowCellRepositoryItem(handle, column);
             if (item is RepositoryItemCheckEdit) return;
             Rectangle bounds = GridControl.ViewBounds;
             ColumnBox box = CalcColumns(bounds).FirstOrDefault(b => b.Column == column);
             if (box.Column == null) return;
             MakeRowVisible(handle);
-            Rectangle cell = new Rectangle(box.X - HOffset, DataTop(bounds) + (handle - TopRowIndex) * RealRowHeight, box.Width - 1, RealRowHeight - 1);
-            object value = GetRowCellValue(handle, column);
+            int top = newItem ? NewItemRowTop(bounds) : DataTop(bounds) + (handle - TopRowIndex) * RealRowHeight;
+            Rectangle cell = new Rectangle(box.X - HOffset, top, box.Width - 1, RealRowHeight - 1);
+            object value = newItem ? null : GetRowCellValue(handle, column);
             Control c;
             if (item is RepositoryItemComboBox combo)
             {
@@ -570,6 +605,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 newValue = cb.SelectedItem != null ? cb.SelectedItem : cb.Text;
             else
                 newValue = input.Text;
+            if (handle == GridControl.NewItemRowHandle)
+            {
+                if (newValue != null && Convert.ToString(newValue).Length > 0) AddNewRow(column, newValue is string ? newValue : newValue.ToString());
+                RemoveEditor(host);
+                return;
+            }
             object oldValue = GetRowCellValue(handle, column);
             if (newValue != null && !(newValue is string) && IsStringField(handle, column)) newValue = newValue.ToString();
             if (Convert.ToString(newValue) != ColumnView.FormatValue(oldValue) && IsValidRowHandle(handle))
@@ -630,6 +671,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (!hit.InRow) return;
             CloseEditor();
+            if (hit.RowHandle == GridControl.NewItemRowHandle)
+            {
+                if (e.Button == MouseButtons.Left && hit.HitTest == GridHitTest.RowCell) ShowEditor(GridControl.NewItemRowHandle, hit.Column);
+                return;
+            }
             int handle = hit.RowHandle;
             bool wasFocusedCell = handle == FocusedRowHandle && hit.Column != null && hit.Column == FocusedColumn;
             FocusedRowHandle = handle;
