@@ -131,7 +131,8 @@ namespace DevExpress.Utils
         public void ApplyTo(Control control)
         {
             if (control == null) return;
-            if (Options.UseBackColor && !backColor.IsEmpty) control.BackColor = backColor;
+            // a form takes no transparent back colour; it keeps its own then
+            if (Options.UseBackColor && !backColor.IsEmpty && (backColor.A == 255 || !(control is Form))) control.BackColor = backColor;
             if (Options.UseForeColor && !foreColor.IsEmpty) control.ForeColor = foreColor;
             if (Options.UseFont && font != null) control.Font = font;
         }

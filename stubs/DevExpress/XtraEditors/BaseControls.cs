@@ -30,6 +30,13 @@ namespace DevExpress.XtraEditors
             return a;
         }
 
+        /// <summary>The colour, or the first opaque back colour of the parents when it is see-through.</summary>
+        public static Color Opaque(Color c, Control control)
+        {
+            for (Control p = control.Parent; c.A < 255 && p != null; p = p.Parent) c = p.BackColor;
+            return c.A < 255 ? SystemColors.Window : c;
+        }
+
         public static void Paint(Graphics g, Control c, Rectangle r, string text, AppearanceObject a, ContentAlignment defaultAlign)
         {
             if (string.IsNullOrEmpty(text)) return;
@@ -52,7 +59,7 @@ namespace DevExpress.XtraEditors
 
         public BaseControl()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
             LookAndFeel = new UserLookAndFeel(this);
         }
 
@@ -101,6 +108,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraUserControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Appearance = AppearanceBinder.Bind(this);
             LookAndFeel = new UserLookAndFeel(this);
         }
@@ -113,6 +121,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraScrollableControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             AutoScroll = true;
             Appearance = AppearanceBinder.Bind(this);
             LookAndFeel = new UserLookAndFeel(this);
@@ -135,7 +144,7 @@ namespace DevExpress.XtraEditors
 
         public PanelControl()
         {
-            SetStyle(ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             Appearance = AppearanceBinder.Bind(this);
             LookAndFeel = new UserLookAndFeel(this);
         }

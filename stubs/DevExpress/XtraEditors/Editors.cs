@@ -376,7 +376,7 @@ namespace DevExpress.XtraEditors
             maskBox.AcceptsReturn = AcceptsReturn;
             maskBox.AcceptsTab = AcceptsTab;
             maskBox.TabStop = p.AllowFocused;
-            maskBox.BackColor = BackColor;
+            maskBox.BackColor = AppearanceBinder.Opaque(BackColor, this);
             maskBox.ForeColor = ForeColor;
             maskBox.Font = Font;
             maskBox.Visible = MaskBoxShown;
@@ -393,7 +393,7 @@ namespace DevExpress.XtraEditors
             PerformLayout();
         }
 
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (maskBox != null) maskBox.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (maskBox != null) maskBox.BackColor = AppearanceBinder.Opaque(BackColor, this); }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (maskBox != null) maskBox.ForeColor = ForeColor; }
         protected override void OnFontChanged(EventArgs e)
         {
@@ -1047,7 +1047,7 @@ namespace DevExpress.XtraEditors
             if (bar == null) return;
             base.OnPropertiesChanged();
             SyncBar();
-            bar.BackColor = BackColor;
+            bar.BackColor = AppearanceBinder.Opaque(BackColor, this);
             int v = Value;
             if (v < Properties.Minimum || v > Properties.Maximum) EditValue = v;
         }

@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
             AppearanceDisabled = ListAppearance();
             AppearanceHighlight = ListAppearance();
             AppearanceSelected = ListAppearance();
-            Appearance.Changed += (s, e) => { box.Font = Appearance.GetFont(Font); box.ItemHeight = box.Font.Height + 4; box.BackColor = Appearance.GetBackColor(SystemColors.Window); box.Invalidate(); };
+            Appearance.Changed += (s, e) => { box.Font = Appearance.GetFont(Font); box.ItemHeight = box.Font.Height + 4; box.BackColor = AppearanceBinder.Opaque(Appearance.GetBackColor(SystemColors.Window), this); box.Invalidate(); };
             Size = new Size(120, 95);
         }
 
