@@ -126,7 +126,10 @@ namespace ShopServer
                 bool returnsVoid = false;
                 int bestMatch = -1;
                 using (var cmd = new NpgsqlCommand(
-                    "select p.proargnames, array(select format_type(t, null) from unnest(p.proargtypes::oid[]) with ordinality u(t, n) order by n), p.prorettype = 'void'::regtype, " +
+                    // input parameters only: names of OUT / TABLE columns are left out
+                    "select array(select coalesce(p.proargnames[k], '') from generate_series(1, coalesce(array_length(p.proargmodes, 1), p.pronargs)) k " +
+                    "where p.proargmodes is null or p.proargmodes[k] in ('i', 'b', 'v') order by k), " +
+                    "array(select format_type(t, null) from unnest(p.proargtypes::oid[]) with ordinality u(t, n) order by n), p.prorettype = 'void'::regtype, " +
                     "quote_ident(p.proname) from pg_proc p join pg_namespace n on n.oid = p.pronamespace where n.nspname = 'public' and lower(p.proname) = lower(@p0)", conn))
                 {
                     cmd.Parameters.AddWithValue("p0", procedureName);
@@ -134,7 +137,7 @@ namespace ShopServer
                     {
                         while (reader.Read())
                         {
-                            string[] names = reader.IsDBNull(0) ? new string[0] : (string[])reader.GetValue(0);
+                            string[] names = (string[])reader.GetValue(0);
                             string[] types = (string[])reader.GetValue(1);
                             var candidate = new List<ProcArg>();
                             for (int i = 0; i < types.Length; i++)
