@@ -24,9 +24,9 @@ namespace ShopServer
         /// <summary>
         /// schema.sql and seed.sql run when the schema is absent or they changed since it was loaded (the old
         /// tables and data are then dropped); every other *.sql file (procedures, re-runnable by CREATE OR
-        /// REPLACE / IF NOT EXISTS) runs on each start, in name order.
+        /// REPLACE / IF NOT EXISTS) runs on each start, in name order. reset reloads schema and seed anyway.
         /// </summary>
-        public static void LoadSql(string sqlDir)
+        public static void LoadSql(string sqlDir, bool reset)
         {
             string schemaFile = Path.Combine(sqlDir, "schema.sql"), seedFile = Path.Combine(sqlDir, "seed.sql");
             string hash;
@@ -46,9 +46,9 @@ namespace ShopServer
                     }
                 }
                 var files = new List<string>();
-                if (loaded != hash)
+                if (loaded != hash || reset)
                 {
-                    Program.Log("schema {0}: loading schema.sql and seed.sql", loaded == null ? "absent" : "changed");
+                    Program.Log("schema {0}: loading schema.sql and seed.sql", loaded == null ? "absent" : loaded != hash ? "changed" : "reset");
                     using (var cmd = new NpgsqlCommand("drop schema if exists public cascade; create schema public", conn))
                     {
                         cmd.ExecuteNonQuery();

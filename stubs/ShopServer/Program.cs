@@ -33,6 +33,7 @@ namespace ShopServer
                 { "--pfx", "" },
                 { "--pfx-password", "" },
                 { "--db", "Host=127.0.0.1;Port=5432;Database=shopserver;Username=shopserver;Password=shopserver" },
+                { "--reset", "0" },
             };
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
@@ -44,7 +45,7 @@ namespace ShopServer
             Handlers.WwwDir = Path.Combine(home, "www");
             int syncPort = int.Parse(opt["--sync-port"]);
 
-            Db.LoadSql(Path.Combine(home, "sql"));
+            Db.LoadSql(Path.Combine(home, "sql"), opt["--reset"] == "1");
             Db.Scalar("insert into srv_setting (name, value) values ('sync_server_port', @p0) on conflict (name) do update set value = excluded.value",
                 syncPort.ToString());
 

@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts the back-end stand-in: PostgreSQL (Debian's cluster) with the shopserver database, a local CA
 # trusted by the machine (and, through Debian's hook, by Mono), then ShopServer.exe in the background.
-# Does nothing when it already runs; `start.sh --restart` stops it first (to load new sql/*.sql files).
+# Does nothing when it already runs; `start.sh --restart` stops it first (to load new sql/*.sql files),
+# `start.sh --reset` also reloads schema.sql and seed.sql (all stored data back to the seed).
 # Prints the http_proxy value that points a program at it.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -14,7 +15,9 @@ proxy="http://127.0.0.1:$proxy_port"
 
 running() { curl -s --noproxy '*' -o /dev/null -m 3 "http://127.0.0.1:$proxy_port/admin/billing"; }
 
-if [ "${1:-}" = "--restart" ] && [ -f "$state/server.pid" ]; then
+reset=0
+[ "${1:-}" = "--reset" ] && reset=1
+if { [ "${1:-}" = "--restart" ] || [ $reset = 1 ]; } && [ -f "$state/server.pid" ]; then
   kill "$(cat "$state/server.pid")" 2>/dev/null || true
   for _ in $(seq 1 20); do running || break; sleep 0.5; done
 fi
@@ -77,7 +80,7 @@ if [ ! -f "$exe" ] || [ -n "$(find "$here" -maxdepth 1 \( -name '*.cs' -o -name 
 fi
 
 nohup mono "$exe" --home "$here" --proxy-port "$proxy_port" --sync-port "$sync_port" \
-  --pfx "$state/server.pfx" --pfx-password shopserver >>"$state/server.log" 2>&1 &
+  --pfx "$state/server.pfx" --pfx-password shopserver --reset $reset >>"$state/server.log" 2>&1 &
 echo $! > "$state/server.pid"
 for _ in $(seq 1 60); do
   running && { echo "http_proxy=$proxy"; exit 0; }
