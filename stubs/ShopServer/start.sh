@@ -18,7 +18,8 @@ running() { curl -s --noproxy '*' -o /dev/null -m 3 "http://127.0.0.1:$proxy_por
 reset=0
 [ "${1:-}" = "--reset" ] && reset=1
 if { [ "${1:-}" = "--restart" ] || [ $reset = 1 ]; } && [ -f "$state/server.pid" ]; then
-  kill "$(cat "$state/server.pid")" 2>/dev/null || true
+  pid="$(cat "$state/server.pid")"
+  if grep -qs ShopServer.exe "/proc/$pid/cmdline"; then kill "$pid"; fi
   for _ in $(seq 1 20); do running || break; sleep 0.5; done
 fi
 if running; then
