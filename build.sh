@@ -17,7 +17,8 @@ fi
 
 # Services the tests use (the back-end stand-in and its PostgreSQL), when they are there.
 if [ -f stubs/ShopServer/start.sh ]; then
-  bash stubs/ShopServer/start.sh || exit 1
+  line=$(bash stubs/ShopServer/start.sh) || exit 1
+  export "$line" https_proxy="${line#http_proxy=}"
 fi
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
