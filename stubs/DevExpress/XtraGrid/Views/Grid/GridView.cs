@@ -341,6 +341,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             return a;
         }
 
+        /// <summary>Paints a row: each cell with the appearance and text the style and display-text
+        /// events give it, the grid lines, then the CustomDrawCell handlers over it; a handler's
+        /// changed appearance or text repaints its cell.</summary>
         void DrawRow(Graphics g, Rectangle bounds, List<ColumnBox> boxes, int hOffset, int handle, int y)
         {
             int h = RealRowHeight;
@@ -354,7 +357,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (SolidBrush brush = new SolidBrush(rowAppearance.BackColor))
                 g.FillRectangle(brush, dataLeft, y, bounds.Right - dataLeft, h);
             Region clip = g.Clip;
-            g.SetClip(Rectangle.Intersect(Rectangle.FromLTRB(dataLeft, y, bounds.Right, y + h), Rectangle.Round(clip.GetBounds(g))));
+            Rectangle area = Rectangle.Round(clip.GetBounds(g));
+            g.SetClip(Rectangle.Intersect(Rectangle.FromLTRB(dataLeft, y, bounds.Right, y + h), area));
+            List<CellPaint> cells = new List<CellPaint>();
             foreach (ColumnBox box in boxes)
             {
                 Rectangle cell = new Rectangle(box.X - hOffset, y, box.Width - (vLines ? 1 : 0), h - (hLines ? 1 : 0));
@@ -364,7 +369,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     DrawCheck(g, cell, IsRowSelected(handle));
                     continue;
                 }
-                DrawCell(g, cell, handle, row, box.Column, rowAppearance);
+                CellPaint paint = PrepareCell(cell, handle, row, box.Column, rowAppearance);
+                PaintCell(g, paint, paint.Appearance, paint.Text);
+                cells.Add(paint);
             }
             using (Pen pen = new Pen(Appearance.HorzLine.GetBackColor(LineColor)))
             {
@@ -372,6 +379,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                     foreach (ColumnBox box in boxes) g.DrawLine(pen, box.X - hOffset + box.Width - 1, y, box.X - hOffset + box.Width - 1, y + h - 1);
                 if (hLines) g.DrawLine(pen, dataLeft, y + h - 1, bounds.Right, y + h - 1);
             }
+            if (CustomDrawCell != null)
+            {
+                // Handlers may draw just outside the cell (lines over the row's borders).
+                Rectangle handlerClip = Rectangle.Intersect(Rectangle.FromLTRB(dataLeft, y - 1, bounds.Right, y + h), area);
+                foreach (CellPaint paint in cells)
+                {
+                    g.SetClip(handlerClip);
+                    AppearanceObject a = Copy(paint.Appearance);
+                    RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(g, paint.Bounds, a, handle, paint.Column, paint.Value, paint.Text);
+                    CustomDrawCell(this, e);
+                    if (!e.Handled && (e.DisplayText != paint.Text || a.BackColor != paint.Appearance.BackColor || a.ForeColor != paint.Appearance.ForeColor
+                        || !Equals(a.Font, paint.Appearance.Font) || a.TextOptions.HAlignment != paint.Appearance.TextOptions.HAlignment))
+                    {
+                        g.SetClip(Rectangle.Intersect(paint.Bounds, area));
+                        PaintCell(g, paint, a, e.DisplayText);
+                    }
+                }
+            }
+            g.SetClip(Rectangle.Intersect(Rectangle.FromLTRB(dataLeft, y, bounds.Right, y + h), area));
             if (FocusRectStyle == DrawFocusRectStyle.RowFocus && handle == FocusedRowHandle && GridControl.ContainsFocus)
                 ControlPaint.DrawFocusRectangle(g, Rectangle.FromLTRB(dataLeft, y, bounds.Right, y + h - 1));
             g.Clip = clip;
@@ -399,7 +425,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        void DrawCell(Graphics g, Rectangle cell, int handle, object row, GridColumn column, AppearanceObject rowAppearance)
+        class CellPaint
+        {
+            public Rectangle Bounds;
+            public int Handle;
+            public GridColumn Column;
+            public object Value;
+            public string Text;
+            public AppearanceObject Appearance;
+            public RepositoryItem Editor;
+        }
+
+        CellPaint PrepareCell(Rectangle cell, int handle, object row, GridColumn column, AppearanceObject rowAppearance)
         {
             AppearanceObject a = Copy(rowAppearance);
             Merge(a, column.AppearanceCell);
@@ -409,15 +446,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(handle, column, value, a));
             RepositoryItem editorItem = GetRowCellRepositoryItem(handle, column);
             string text = editorItem is RepositoryItemCheckEdit ? "" : GetDisplayText(row, handle, column);
-            RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(g, cell, a, handle, column, value, text);
-            CustomDrawCell?.Invoke(this, e);
-            if (e.Handled) return;
-            using (SolidBrush brush = new SolidBrush(a.GetBackColor(rowAppearance.BackColor))) g.FillRectangle(brush, cell);
-            if (editorItem is RepositoryItemCheckEdit check)
-                DrawCheck(g, cell, IsChecked(value, check));
+            return new CellPaint { Bounds = cell, Handle = handle, Column = column, Value = value, Text = text, Appearance = a, Editor = editorItem };
+        }
+
+        void PaintCell(Graphics g, CellPaint paint, AppearanceObject a, string text)
+        {
+            Rectangle cell = paint.Bounds;
+            using (SolidBrush brush = new SolidBrush(a.BackColor)) g.FillRectangle(brush, cell);
+            if (paint.Editor is RepositoryItemCheckEdit check)
+                DrawCheck(g, cell, IsChecked(paint.Value, check));
             else
-                DrawText(g, e.DisplayText, a.Font, a.GetForeColor(rowAppearance.ForeColor), Rectangle.Inflate(cell, -3, 0), a.TextOptions.HAlignment);
-            if (FocusRectStyle == DrawFocusRectStyle.CellFocus && handle == FocusedRowHandle && column == FocusedColumn && GridControl.ContainsFocus)
+                DrawText(g, text, a.Font, a.ForeColor, Rectangle.Inflate(cell, -3, 0), a.TextOptions.HAlignment);
+            if (FocusRectStyle == DrawFocusRectStyle.CellFocus && paint.Handle == FocusedRowHandle && paint.Column == FocusedColumn && GridControl.ContainsFocus)
                 ControlPaint.DrawFocusRectangle(g, cell);
         }
 
