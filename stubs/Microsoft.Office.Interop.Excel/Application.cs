@@ -1,8 +1,9 @@
 // Stands in for Excel's automation objects (Microsoft.Office.Interop.Excel: Application, Workbooks,
 // Workbook, Sheets, Worksheet and ranges) without COM: the workbook that the program fills in memory
-// is written as a real .xlsx file through ClosedXML, when the program calls Workbook.SaveAs/Save or
-// sets Application.Visible (then into EXCEL_OUTPUT_DIR, default /tmp/excel, and handed to the
-// desktop's viewer when there is one).
+// is written as a real file through NPOI (.xls as Excel 97-2003, otherwise .xlsx) when the program
+// calls Workbook.SaveAs/Save or sets Application.Visible (then into EXCEL_OUTPUT_DIR, default
+// /tmp/excel, and handed to the desktop's viewer when there is one); Workbooks.Open reads the cell
+// values of an .xls or .xlsx file.
 //
 // The program declares Excel's Range, Borders and Border interfaces itself
 // (001_TelsaVanShopUserPc/src/Microsoft/Office/Interop/Excel); they are not defined here. Ranges
@@ -13,7 +14,8 @@
 // ws.Cells[row, col] = value; ws.get_Range(ws.Cells[1, 1], ws.Cells[n, m]) (or ws.Range[...]) with
 // Value, Font.Bold/Size/Color, Interior.Color, HorizontalAlignment, NumberFormat, ColumnWidth,
 // WrapText, Merge(), Borders[...].LineStyle, Borders.Color, EntireColumn/Columns.AutoFit();
-// wb.SaveAs(path); app.Visible = true; wb.Close(); app.Quit().
+// wb.SaveAs(path); app.Visible = true; wb.Close(); app.Quit(). Reading: app.Workbooks.Open(path),
+// sheet.UsedRange.get_Value(Type.Missing) as object[,] (1-based).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,6 +87,19 @@ namespace Microsoft.Office.Interop.Excel
             return wb;
         }
 
+        /// <summary>Opens a workbook file (.xls or .xlsx) with its cell values.</summary>
+        public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null,
+            object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null,
+            object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
+        {
+            string path = Path.GetFullPath(Filename);
+            Workbook wb = new Workbook(app, Path.GetFileName(path));
+            WorkbookFile.Read(wb, path);
+            wb.Opened(path);
+            list.Add(wb);
+            return wb;
+        }
+
         public void Close()
         {
             foreach (Workbook wb in list.ToArray()) wb.Close();
@@ -119,14 +134,20 @@ namespace Microsoft.Office.Interop.Excel
 
         internal void Activate(Worksheet sheet) { active = sheet; }
 
-        /// <summary>Writes the workbook as .xlsx to the file (the other arguments of Excel's SaveAs are taken and not used).</summary>
+        internal void Opened(string path)
+        {
+            FullName = path;
+            Saved = true;
+        }
+
+        /// <summary>Writes the workbook to the file, .xls as Excel 97-2003 and otherwise .xlsx (the other arguments of Excel's SaveAs are taken and not used).</summary>
         public void SaveAs(object Filename, object FileFormat = null, object Password = null, object WriteResPassword = null,
             object ReadOnlyRecommended = null, object CreateBackup = null, object AccessMode = null, object ConflictResolution = null,
             object AddToMru = null, object TextCodepage = null, object TextVisualLayout = null, object Local = null)
         {
             string path = Path.GetFullPath(Convert.ToString(Filename));
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            WorkbookWriter.Write(this, path);
+            WorkbookFile.Write(this, path);
             FullName = path;
             Name = Path.GetFileName(path);
             Saved = true;

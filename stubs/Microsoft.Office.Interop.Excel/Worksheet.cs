@@ -40,6 +40,22 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic get_Range(object Cell1, object Cell2 = null) => Range[Cell1, Cell2];
 
+        /// <summary>The rectangle from the first to the last cell that holds anything (A1 on an empty sheet).</summary>
+        public dynamic UsedRange
+        {
+            get
+            {
+                if (cells.Count == 0) return new CellRange(this, 1, 1, 1, 1);
+                int r0 = int.MaxValue, c0 = int.MaxValue, r1 = 0, c1 = 0;
+                foreach (long key in cells.Keys)
+                {
+                    int r = (int)(key >> 16), c = (int)(key & 0xFFFF);
+                    r0 = Math.Min(r0, r); c0 = Math.Min(c0, c); r1 = Math.Max(r1, r); c1 = Math.Max(c1, c);
+                }
+                return new CellRange(this, r0, c0, r1, c1);
+            }
+        }
+
         public void Activate() { Parent.Activate(this); }
         public void Select(object Replace = null) { Parent.Activate(this); }
 
@@ -122,7 +138,7 @@ namespace Microsoft.Office.Interop.Excel
         internal int LastRow { get; }
         internal int LastColumn { get; }
 
-        public int Count => (LastRow - Row + 1) * (LastColumn - Column + 1);
+        public int Count => (int)Math.Min(int.MaxValue, (long)(LastRow - Row + 1) * (LastColumn - Column + 1));
 
         /// <summary>The cell at [row, column] counted from this range's top-left cell (1-based); setting it sets that cell's value.</summary>
         public dynamic this[object RowIndex, object ColumnIndex = null]
@@ -138,10 +154,21 @@ namespace Microsoft.Office.Interop.Excel
             return new CellRange(Worksheet, r, c, r, c);
         }
 
-        /// <summary>The top-left cell's value; setting it sets every cell (or, with a 2-D array, cell by cell).</summary>
+        /// <summary>
+        /// A single cell's value, or for more cells a 1-based object[rows, columns]; setting it sets
+        /// every cell (or, with a 2-D array, cell by cell).
+        /// </summary>
         public object Value
         {
-            get => Worksheet.Cell(Row, Column, false)?.Value;
+            get
+            {
+                if (Count == 1) return Worksheet.Cell(Row, Column, false)?.Value;
+                object[,] grid = (object[,])Array.CreateInstance(typeof(object), new[] { LastRow - Row + 1, LastColumn - Column + 1 }, new[] { 1, 1 });
+                for (int r = Row; r <= LastRow; r++)
+                    for (int c = Column; c <= LastColumn; c++)
+                        grid[r - Row + 1, c - Column + 1] = Worksheet.Cell(r, c, false)?.Value;
+                return grid;
+            }
             set
             {
                 if (value is object[,] grid)
