@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -14,8 +12,8 @@ using TelsaVan.ShopUserPc.AppMain;
 namespace Lanlabex.Utility
 {
     /// <summary>
-    /// Helpers around the DevExpress controls: message boxes, key/value combo boxes, list binding,
-    /// grid columns, summaries and styles, and error reporting.
+    /// Helpers around the DevExpress controls: message boxes, key/value combo boxes, grid columns,
+    /// summaries and styles, and error reporting.
     /// </summary>
     internal static class KnDevexpressFunc
     {
@@ -134,29 +132,6 @@ namespace Lanlabex.Utility
             if (0 > index || index >= combo.Properties.Items.Count)
                 return null;
             return combo.Properties.Items[index] as ZenComboBoxItem;
-        }
-        #endregion
-
-        #region ## list box ##
-        /// <summary>
-        /// Binds rows of strings to a list box: [0] of each row is its key (keyMember) and [1],
-        /// or [0] when there is no [1], the text shown (valueMember).
-        /// </summary>
-        public static void ControlDataBind(ListBoxControl listBox, List<List<string>> rows, string keyMember, string valueMember)
-        {
-            DataTable table = new DataTable();
-            table.Columns.Add(keyMember, typeof(string));
-            table.Columns.Add(valueMember, typeof(string));
-            foreach (List<string> row in rows)
-            {
-                if (0 < row.Count)
-                    table.Rows.Add(row[0], 1 < row.Count ? row[1] : row[0]);
-            }
-
-            listBox.DataSource = null;
-            listBox.ValueMember = keyMember;
-            listBox.DisplayMember = valueMember;
-            listBox.DataSource = table;
         }
         #endregion
 
