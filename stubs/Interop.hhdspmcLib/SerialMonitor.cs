@@ -1,11 +1,13 @@
 // Stands in for the serial port monitoring COM control (Interop.hhdspmcLib: SerialMonitor,
 // SerialMonitorClass, Device, Monitoring). There is no COM here: Devices lists this machine's
-// serial ports (/dev/ttyS<n> named COM<n+1>, other ttys by their device path) with the process
-// that holds each one open, found under /proc.
+// serial ports with the process that holds each one open, found under /proc: the COM<n> links in
+// the working directory (as the serial stand-in of stubs/native opens "COM3", e.g. a socat
+// pty,link=COM3), /dev/ttyS<n> as COM<n+1>, and other ttys by their device path.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace Interop.hhdspmcLib
 {
@@ -26,6 +28,14 @@ namespace Interop.hhdspmcLib
             {
                 List<Device> devices = new List<Device>();
                 Dictionary<string, string> holders = FindPortHolders();
+                foreach (string link in Directory.GetFiles(Directory.GetCurrentDirectory(), "COM*"))
+                {
+                    string name = Path.GetFileName(link);
+                    if (!Regex.IsMatch(name, "^COM[0-9]+$")) continue;
+                    string holder;
+                    holders.TryGetValue(ReadLink(link) ?? link, out holder);
+                    devices.Add(new Device(name, holder ?? ""));
+                }
                 foreach (string path in PortPaths())
                 {
                     string holder;
@@ -78,7 +88,7 @@ namespace Interop.hhdspmcLib
                     foreach (string fd in Directory.GetFiles(Path.Combine(procDir, "fd")))
                     {
                         string target = ReadLink(fd);
-                        if (target != null && target.StartsWith("/dev/tty", StringComparison.Ordinal) && !holders.ContainsKey(target)) holders[target] = comm;
+                        if (target != null && (target.StartsWith("/dev/tty", StringComparison.Ordinal) || target.StartsWith("/dev/pts/", StringComparison.Ordinal)) && !holders.ContainsKey(target)) holders[target] = comm;
                     }
                 }
                 catch (Exception)
