@@ -108,7 +108,8 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
                 }
                 else
                 {
-                    dic.Add("@_search_dt", KnUtil.GetIntDateYMD(dateedit_search.DateTime));
+                    dic.Add("@_fr_dt", KnUtil.GetIntDateYMD(dateedit_search.DateTime));
+                    dic.Add("@_to_dt", KnUtil.GetIntDateYMD(dateedit_search.DateTime));
                     dt = ModelDBServer.DbConnect(dic, ModelDBServer.PROCEDURE.csp_ShopCall_List_Past2, true);
                 }
 
