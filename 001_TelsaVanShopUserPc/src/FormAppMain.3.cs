@@ -908,7 +908,7 @@ namespace TelsaVan.ShopUserPc
                 if (0 != vendorID && 0 != ProductID)
                 {
                     _controllerUsbHid = new ControllerUsbHid(this.components, this.Handle, new ControllerUsbHid.UsbPortCidReceived(OnUsbPortCidRecieved));
-                    _controllerUsbHid.TryConnectToDevice(vendorID, ProductID);
+                    _controllerUsbHid.TryConnectToDevice(ProductID, vendorID);
                 }
                 else
                 {
