@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 
 namespace TelsaVan.ShopUserPc.FormOrder
 {
-    [ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class FormObvaTra : FormOrderBase
     {
