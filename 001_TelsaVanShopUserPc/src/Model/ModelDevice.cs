@@ -107,8 +107,7 @@ namespace TelsaVan.ShopUserPc.Model {
         public int ReadConfigLong(string section, string key, long defaultValue = 0) {
             KnConfig _config = KnConfig.getInstance();
             if(_config != null) {
-                // readLong's result is returned as int here, while the tagged overload returns
-                // long.
+                // readLong's result is returned as int here and by the tagged overload.
                 return _config.readLong(section, key, defaultValue);
             }
 
@@ -116,7 +115,7 @@ namespace TelsaVan.ShopUserPc.Model {
             return 0;
         }
 
-        public long ReadConfigLong(string section, string sectionTag, string key, long defaultValue) {
+        public int ReadConfigLong(string section, string sectionTag, string key, long defaultValue) {
             string re_section = section + "_" + sectionTag;
             return ReadConfigLong(re_section, key, defaultValue);
         }
