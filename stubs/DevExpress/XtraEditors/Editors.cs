@@ -240,7 +240,16 @@ namespace DevExpress.XtraEditors
         /// <summary>The text box the user types into, or null when the editor shows its text itself.</summary>
         public TextBox MaskBox => Properties.UseMaskBox ? maskBox : null;
         internal TextBoxMaskBox InnerMaskBox => maskBox;
-        bool MaskBoxShown => Properties.UseMaskBox;
+        bool MaskBoxShown => Properties.UseMaskBox && !ShowsPrompt;
+
+        /// <summary>An empty editor without focus shows its NullValuePrompt instead of the text box.</summary>
+        bool ShowsPrompt => !string.IsNullOrEmpty(Properties.NullValuePrompt) && maskBox.TextLength == 0 && (leaving || !ContainsFocus);
+
+        void UpdatePrompt()
+        {
+            if (maskBox.Visible != MaskBoxShown) maskBox.Visible = MaskBoxShown;
+            Invalidate();
+        }
 
         protected virtual bool AcceptsReturn => false;
         protected virtual bool AcceptsTab => false;
@@ -285,6 +294,7 @@ namespace DevExpress.XtraEditors
             updatingText = true;
             try { maskBox.Text = text ?? ""; }
             finally { updatingText = false; }
+            if (!string.IsNullOrEmpty(Properties.NullValuePrompt)) UpdatePrompt();
             OnTextChanged(EventArgs.Empty);
             Invalidate();
         }
@@ -330,6 +340,16 @@ namespace DevExpress.XtraEditors
                 maskBox.SelectionStart = Math.Max(0, formatted.Length - fromEnd);
             }
             finally { updatingText = false; }
+        }
+
+        bool leaving;
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            leaving = true;
+            try { UpdatePrompt(); }
+            finally { leaving = false; }
         }
 
         protected virtual void OnMaskBoxLeave()
@@ -432,6 +452,7 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
+            UpdatePrompt();
             if (MaskBoxShown && maskBox.CanFocus) maskBox.Focus();
         }
 
@@ -443,6 +464,14 @@ namespace DevExpress.XtraEditors
                 TextEditViewInfo vi = ViewInfo as TextEditViewInfo;
                 Rectangle r = vi != null ? vi.ContentRect : ClientRectangle;
                 r.Inflate(-2, 0);
+                if (ShowsPrompt)
+                {
+                    AppearanceObject prompt = new AppearanceObject();
+                    prompt.Assign(Properties.Appearance);
+                    prompt.ForeColor = SystemColors.GrayText;
+                    AppearanceBinder.Paint(e.Graphics, this, r, Properties.NullValuePrompt, prompt, ContentAlignment.MiddleLeft);
+                    return;
+                }
                 AppearanceBinder.Paint(e.Graphics, this, r, maskBox.Text, Properties.Appearance, ContentAlignment.MiddleLeft);
                 if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(r, 1, -1));
             }
