@@ -525,139 +525,7 @@ namespace TelsaVan.ShopUserPc.Controller
                                 ParserOrderInputBase.ObtainParserType(KnUtil.ParseInt32(config.input_type));
 
                         // Parser 서비스를 로딩한다.
-                        ParserOrderInputBase parser = null;
-                        switch (parserType)
-                        {
-                            case ParserOrderInputBase.PARSER_TYPE.BAEMIN:               // 배달의 민족
-                                parser = new ParserOrderInputBaemin();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.YOGIYO:               // 요기요
-                                parser = new ParserOrderInputYogiyo();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.DOMINO:               // 도미노
-                                parser = new ParserOrderInputDominoPizza();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.TWOSOME:              // 투썸
-                                parser = new ParserOrderInputTwosome();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.AGARAM:               // 아가람
-                                parser = new ParserOrderInputAgaram();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.YOGIYO2:              // 요기요
-                                parser = new ParserOrderInputYogiyo2();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.SPC:                  // SPC
-                                parser = new ParserOrderInputSPC();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FOODCAFE:             // 푸드카페
-                                parser = new ParserOrderInputFoodCafe();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.SMILEPOS:             // 스마일 pos
-                                parser = new ParserOrderInputSmilePos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FUSECRM:              // 퓨즈CRM
-                                parser = new ParserOrderInputFuseCRM();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.HOLLYSCOFFEE:             // HOLLYS COFFEE(할리스 커피)
-                                parser = new ParserOrderInputHollysCoffee();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.OKPOS:                // OKPOS
-                                parser = new ParserOrderInputOkPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FOODTECH:             // 남양푸드테크(Food Tech)
-                                parser = new ParserOrderInputFoodTech();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.NETPOS:               // 넷포스
-                                parser = new ParserOrderInputNetPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.UPR_CLOUD_POS:        // 유피알클라우드포스
-                                parser = new ParserOrderInputUPRCloudPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.MOMSTOUCH:            // 맘스터치
-                                parser = new ParserOrderInputMomsTouch();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.HUDADAQ:              // 후다닥
-                                parser = new ParserOrderInputHudadaq();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.CUBEPOS:              // 큐브포스
-                                parser = new ParserOrderInputCubePos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FUMPOS:               // FUM POS
-                                parser = new ParserOrderInputFumPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.SOLBIPOS:             // 솔비포스((주)퓨처포스는 타업체)
-                                parser = new ParserOrderInputSolbiPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.WAWACALL:             // WaWa Call
-                                parser = new ParserOrderInputWawaCall();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.POSFEED:              // 포스피드
-                                parser = new ParserOrderInputPosfeed();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.DONBERSHU:            // 돈버슈
-                                parser = new ParserOrderInputDonbershu();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.DONBERSHU2:           // 돈버슈2
-                                parser = new ParserOrderInputDonbershu2();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.SHOPANGEL:            // 샵엔젤
-                                parser = new ParserOrderInputShopAngel();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.DELGEN:               // 델젠
-                                parser = new ParserOrderInputDelgen();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BANANAPOS:            // 바나나포스
-                                parser = new ParserOrderInputBananapos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BAEDALLOVE_ALL:       // 배달의 사랑 전체포함
-                                parser = new ParserOrderInputBaedalLoveAll();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BAEDALLOVE_EXCEPT_BAEMIN:     // 배달의 사랑(배민제외)
-                                parser = new ParserOrderInputBaedalLoveExceptBaemin();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FIRSTDATA_ALL:        // 퍼스트데이타 전체포함
-                                parser = new ParserOrderInputFirstDataAll();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.FIRSTDATA_EXCEPT_BAEMIN:     // 퍼스트데이타(배민제외)
-                                parser = new ParserOrderInputFirstDataExceptBaemin();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.LOTTE_YO:             // 롯데리아요기요
-                                parser = new ParserOrderInputLotteYo();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BUGERKING:            // 버거킹
-                                parser = new ParserOrderInputBugerKing();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BASKINROBBINS:        // 베스킨라빈스
-                                parser = new ParserOrderInputBaskinRobbins();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.BONDOSIRAC:           // 본도시락
-                                parser = new ParserOrderInputBondosirac();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.POS_MASTER:           // 포스마스터
-                                parser = new ParserOrderInputPosMaster();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.POPS_POS:             // 팝스팝(PopsPOS)
-                                parser = new ParserOrderInputPopsPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.WEBPOS_CALVIVIO:          // (주)넥서스(네네포스)
-                                parser = new ParserOrderInputWebPosCalvivio();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.MPOS:                 // (주)앤유니테크(mPOS)
-                                parser = new ParserOrderInputMPos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.SUBWAY:               // 서브웨이
-                                parser = new ParserOrderInputSubway();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.EASYPOS:              // 이지포스
-                                parser = new ParserOrderInputEasypos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.UNIONPOS:             // 유니온포스
-                                parser = new ParserOrderInputUnionpos();
-                                break;
-                            case ParserOrderInputBase.PARSER_TYPE.CNTTECH_MRPIZZA:      // 씨엔티테크(미스터피자)
-                                parser = new ParserOrderInputCnttechMrpizza();
-                                break;
-                        }
+                        ParserOrderInputBase parser = ObtainParser(parserType);
 
                         // An unknown input type leaves the parser null, but the port is still
                         // opened with an empty parser name and its raw data is still forwarded.
@@ -709,6 +577,148 @@ namespace TelsaVan.ShopUserPc.Controller
                     this._countConnectFail++;
                 }
             } // end for
+        }
+
+        /// <summary>
+        /// 주문입력기 타입에 맞는 파서를 생성한다. 알 수 없는 타입은 null.
+        /// </summary>
+        public static ParserOrderInputBase ObtainParser(ParserOrderInputBase.PARSER_TYPE parserType)
+        {
+            ParserOrderInputBase parser = null;
+            switch (parserType)
+            {
+                case ParserOrderInputBase.PARSER_TYPE.BAEMIN:               // 배달의 민족
+                    parser = new ParserOrderInputBaemin();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.YOGIYO:               // 요기요
+                    parser = new ParserOrderInputYogiyo();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.DOMINO:               // 도미노
+                    parser = new ParserOrderInputDominoPizza();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.TWOSOME:              // 투썸
+                    parser = new ParserOrderInputTwosome();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.AGARAM:               // 아가람
+                    parser = new ParserOrderInputAgaram();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.YOGIYO2:              // 요기요
+                    parser = new ParserOrderInputYogiyo2();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.SPC:                  // SPC
+                    parser = new ParserOrderInputSPC();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FOODCAFE:             // 푸드카페
+                    parser = new ParserOrderInputFoodCafe();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.SMILEPOS:             // 스마일 pos
+                    parser = new ParserOrderInputSmilePos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FUSECRM:              // 퓨즈CRM
+                    parser = new ParserOrderInputFuseCRM();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.HOLLYSCOFFEE:             // HOLLYS COFFEE(할리스 커피)
+                    parser = new ParserOrderInputHollysCoffee();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.OKPOS:                // OKPOS
+                    parser = new ParserOrderInputOkPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FOODTECH:             // 남양푸드테크(Food Tech)
+                    parser = new ParserOrderInputFoodTech();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.NETPOS:               // 넷포스
+                    parser = new ParserOrderInputNetPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.UPR_CLOUD_POS:        // 유피알클라우드포스
+                    parser = new ParserOrderInputUPRCloudPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.MOMSTOUCH:            // 맘스터치
+                    parser = new ParserOrderInputMomsTouch();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.HUDADAQ:              // 후다닥
+                    parser = new ParserOrderInputHudadaq();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.CUBEPOS:              // 큐브포스
+                    parser = new ParserOrderInputCubePos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FUMPOS:               // FUM POS
+                    parser = new ParserOrderInputFumPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.SOLBIPOS:             // 솔비포스((주)퓨처포스는 타업체)
+                    parser = new ParserOrderInputSolbiPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.WAWACALL:             // WaWa Call
+                    parser = new ParserOrderInputWawaCall();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.POSFEED:              // 포스피드
+                    parser = new ParserOrderInputPosfeed();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.DONBERSHU:            // 돈버슈
+                    parser = new ParserOrderInputDonbershu();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.DONBERSHU2:           // 돈버슈2
+                    parser = new ParserOrderInputDonbershu2();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.SHOPANGEL:            // 샵엔젤
+                    parser = new ParserOrderInputShopAngel();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.DELGEN:               // 델젠
+                    parser = new ParserOrderInputDelgen();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BANANAPOS:            // 바나나포스
+                    parser = new ParserOrderInputBananapos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BAEDALLOVE_ALL:       // 배달의 사랑 전체포함
+                    parser = new ParserOrderInputBaedalLoveAll();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BAEDALLOVE_EXCEPT_BAEMIN:     // 배달의 사랑(배민제외)
+                    parser = new ParserOrderInputBaedalLoveExceptBaemin();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FIRSTDATA_ALL:        // 퍼스트데이타 전체포함
+                    parser = new ParserOrderInputFirstDataAll();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.FIRSTDATA_EXCEPT_BAEMIN:     // 퍼스트데이타(배민제외)
+                    parser = new ParserOrderInputFirstDataExceptBaemin();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.LOTTE_YO:             // 롯데리아요기요
+                    parser = new ParserOrderInputLotteYo();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BUGERKING:            // 버거킹
+                    parser = new ParserOrderInputBugerKing();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BASKINROBBINS:        // 베스킨라빈스
+                    parser = new ParserOrderInputBaskinRobbins();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.BONDOSIRAC:           // 본도시락
+                    parser = new ParserOrderInputBondosirac();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.POS_MASTER:           // 포스마스터
+                    parser = new ParserOrderInputPosMaster();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.POPS_POS:             // 팝스팝(PopsPOS)
+                    parser = new ParserOrderInputPopsPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.WEBPOS_CALVIVIO:          // (주)넥서스(네네포스)
+                    parser = new ParserOrderInputWebPosCalvivio();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.MPOS:                 // (주)앤유니테크(mPOS)
+                    parser = new ParserOrderInputMPos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.SUBWAY:               // 서브웨이
+                    parser = new ParserOrderInputSubway();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.EASYPOS:              // 이지포스
+                    parser = new ParserOrderInputEasypos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.UNIONPOS:             // 유니온포스
+                    parser = new ParserOrderInputUnionpos();
+                    break;
+                case ParserOrderInputBase.PARSER_TYPE.CNTTECH_MRPIZZA:      // 씨엔티테크(미스터피자)
+                    parser = new ParserOrderInputCnttechMrpizza();
+                    break;
+            }
+
+            return parser;
         }
 
         /// <summary>
