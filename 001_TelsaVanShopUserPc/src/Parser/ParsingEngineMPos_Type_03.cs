@@ -7,8 +7,8 @@ using TelsaVan.ShopUserPc.Object;
 namespace TelsaVan.ShopUserPc.Parser
 {
     /// <summary>
-    /// Slip with the phone on a "TEL" line: order number, phone, address (label line and its
-    /// continuation lines), request memo, pay type and total, read in that order with a shared offset.
+    /// Slip with the phone on a "TEL" line: phone, address (label line and its continuation lines),
+    /// request memo, pay type, total and order number, read in that order with a shared offset.
     /// </summary>
     class ParsingEngineMPos_Type_03 : ParsingEngineBase
     {
@@ -21,7 +21,6 @@ namespace TelsaVan.ShopUserPc.Parser
 
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
                 desObj.call_datetime = DateTime.Now;
-                desObj.extern_data_string = GetParsingValueOrderUniqueNumber(recvData, orderNumHead, ref lineOffset);
                 desObj.arv_person_tel_num = GetParsingValueCallNum(recvData, ref lineOffset);
                 desObj.arv_locate_address = GetParsingValueArvLocateAddress(recvData, ref lineOffset);
                 desObj.arv_locate_alternative_address = "";
@@ -30,6 +29,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 desObj.customer_pay_type_cd = GetParsingValueCustomerPayTypeCd(recvData, ref lineOffset);
                 desObj.customer_pay_type_memo = "";
                 desObj.customer_cost = GetParsingValueCustomerCost(recvData, ref lineOffset);
+                desObj.extern_data_string = GetParsingValueOrderUniqueNumber(recvData, orderNumHead, ref lineOffset);
                 desObj.order_biz_date = KnUtil.GetIntDateYMD(desObj.call_datetime);
 
                 desObj.state_cd = 0;
