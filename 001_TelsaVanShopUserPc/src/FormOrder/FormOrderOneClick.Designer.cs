@@ -60,6 +60,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             // 
             // BtnReload
             // 
+            this.BtnReload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BtnReload.BackColor = System.Drawing.Color.White;
             this.BtnReload.DisableBackColor = System.Drawing.Color.Empty;
             this.BtnReload.DisableForeColor = System.Drawing.Color.Empty;
@@ -77,6 +78,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             // 
             // BtnClose
             // 
+            this.BtnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BtnClose.BackColor = System.Drawing.Color.White;
             this.BtnClose.DisableBackColor = System.Drawing.Color.Empty;
             this.BtnClose.DisableForeColor = System.Drawing.Color.Empty;

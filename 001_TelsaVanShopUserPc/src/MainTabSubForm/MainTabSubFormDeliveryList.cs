@@ -55,6 +55,7 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
             gridView.OptionsCustomization.AllowQuickHideColumns = false;
             gridView.OptionsMenu.EnableColumnMenu = false;
             gridView.OptionsView.ShowIndicator = true;
+            gridView.OptionsView.ColumnAutoWidth = false;
             gridView.IndicatorWidth = 50;
 
             RemoteOrderColumnRefreshAll();
@@ -551,16 +552,13 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
         {
             try
             {
-                ColumnView view = (ColumnView)sender;
-                DataRow dr = view.GetDataRow(e.ListSourceRowIndex);
-                if (dr == null)
-                {
-                    dr = view.GetDataRow(e.RowHandle);
-                }
-                if (dr == null)
+                // The row is looked up by its place in the bound table, which does not change with
+                // the view's sorting.
+                if (_dtOrder == null || e.ListSourceRowIndex < 0 || e.ListSourceRowIndex >= _dtOrder.DefaultView.Count)
                 {
                     return;
                 }
+                DataRow dr = _dtOrder.DefaultView[e.ListSourceRowIndex].Row;
 
                 switch (e.Column.FieldName)
                 {
