@@ -617,6 +617,152 @@ language sql stable as $$
     order by p.view_seq, p.product_id
 $$;
 
+-- the request times the caller's shop takes (bit per 5 minutes from "now"; the client builds the tiles from it)
+alter table shop
+    add column if not exists req_order_time_flag int not null default 8191,
+    add column if not exists use_min_pickup_time_value int not null default 0,
+    add column if not exists use_delay_pickup_time_value int not null default 0;
+
+create or replace function csp_Shop_Order_Setup_Load(_login_key text)
+returns table (req_order_time_flag int, use_min_pickup_time_value int, use_delay_pickup_time_value int)
+language sql stable as $$
+    select sh.req_order_time_flag, sh.use_min_pickup_time_value, sh.use_delay_pickup_time_value
+    from shop sh join login_session_get(_login_key) s on s.shop_id = sh.shop_id
+$$;
+
+-- binds hold orders of the caller's shop ("101,105,230") into one delivery: all take the first one's id as
+-- bind_order_id and are received (state 2) with the chosen request time
+create or replace function csp_Order_BindOrderChange(_login_key text, _order_id_split_text text, _shop_request_time int default 0)
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+declare
+    v_shop_id int;
+    v_ids bigint[];
+    v_id bigint;
+begin
+    select shop_id into v_shop_id from login_session_get(_login_key);
+    select array_agg(x::bigint order by ord) into v_ids
+    from unnest(string_to_array(coalesce(_order_id_split_text, ''), ',')) with ordinality u(x, ord) where trim(x) <> '';
+    if coalesce(array_length(v_ids, 1), 0) < 2 then
+        return query select 0, 0::bigint, '묶음배송은 2개 이상의 주문을 선택해야 합니다.'::text;
+        return;
+    end if;
+    if (select count(*) from orders where order_id = any(v_ids) and shop_id = v_shop_id and state_cd = 0 and bind_order_id = 0)
+       <> array_length(v_ids, 1) then
+        return query select 0, 0::bigint, '보류 중인 주문만 묶을 수 있습니다.'::text;
+        return;
+    end if;
+    update orders set bind_order_id = v_ids[1], state_cd = 2, date_2 = now(), shop_request_time = coalesce(_shop_request_time, 0)
+    where order_id = any(v_ids);
+    foreach v_id in array v_ids loop
+        perform joblog_add(103, (select company_id from orders where order_id = v_id), v_shop_id, v_id);
+    end loop;
+    return query select 1, v_ids[1], '묶음배송으로 접수되었습니다.'::text;
+end $$;
+
+-- the payment/progress log of an order of the caller's shop, from its registration and state times
+create or replace function csp_OrderLog_List(_login_key text, _order_id bigint)
+returns table (order_id bigint, reg_datetime timestamp, old_state_cd int, new_state_cd int, log_head text, log_body text,
+               reg_person_name text, cancel_flag int)
+language sql stable as $$
+    select l.* from (
+        select o.order_id, o.call_datetime, -1, o.state_cd, '주문 등록'::text,
+               format('%s %s원 / 배달요금 %s원', case o.customer_pay_type_cd when 0 then '현금' when 1 then '카드' when 2 then '선결제'
+                                                  else '기타' end, o.customer_cost, o.shop_cost),
+               o.reg_user_login_id, 0
+        from orders o join login_session_get(_login_key) s on s.shop_id = o.shop_id where o.order_id = _order_id
+        union all
+        select o.order_id, t.dt, -1, t.st, t.head, '', '', case when t.st = 7 then 2 else 0 end
+        from orders o join login_session_get(_login_key) s on s.shop_id = o.shop_id,
+             lateral (values (o.date_2, 2, '접수'), (o.date_4, 4, '배차'), (o.date_5, 5, '픽업'), (o.date_6, 6, '완료'),
+                             (o.date_7, 7, '취소 ' || o.cancel_reason)) t(dt, st, head)
+        where o.order_id = _order_id and t.dt is not null) l
+    order by 2
+$$;
+
+-- delivery-proof reports of orders (report_text: file name under upload/order_done/files/)
+create table if not exists order_report (
+    nid             bigserial primary key,
+    order_id        bigint not null,
+    report_type_cd  int not null default 3,
+    report_flag     int not null default 2,
+    report_text     text not null default '',
+    reg_person_name text not null default '',
+    reg_date        timestamp not null default now()
+);
+
+create or replace function csp_OrderProcessReport_ImageList(_login_key text, _order_id bigint)
+returns table (order_id bigint, order_num text, report_type_cd int, report_flag int, report_data_nid bigint, report_text text,
+               reg_person_name text, reg_date timestamp)
+language sql stable as $$
+    select o.order_id, o.order_num, r.report_type_cd, r.report_flag, r.nid, r.report_text, r.reg_person_name, r.reg_date
+    from order_report r join orders o on o.order_id = r.order_id
+    join login_session_get(_login_key) s on s.shop_id = o.shop_id
+    where r.order_id = _order_id
+    order by r.nid
+$$;
+
+-- a rider (for sending cash to the rider of an order)
+drop function if exists csp_Driver_ObjLoad(text, int);
+create or replace function csp_Driver_ObjLoad(_login_key text, _driver_id int)
+returns table (driver_id int, company_id int, company_name text, state_cd int, driver_num text, driver_name text,
+               driver_contact_num text)
+language sql stable as $$
+    select d.driver_id, d.company_id, c.company_name, d.state_cd, d.driver_num, d.driver_name, d.driver_contact_num
+    from driver d join company c on c.company_id = d.company_id
+    join login_session_get(_login_key) s on true
+    where d.driver_id = _driver_id
+$$;
+
+-- moves cash from the caller's shop to the rider of one of its orders
+create or replace function csp_SendCashToDriver2(_login_key text, _order_id bigint, _driver_id int, _send_cash int)
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+declare
+    v_shop shop%rowtype;
+begin
+    select sh.* into v_shop from shop sh join login_session_get(_login_key) s on s.shop_id = sh.shop_id for update of sh;
+    if v_shop.shop_id is null or not exists (select 1 from orders where order_id = _order_id and shop_id = v_shop.shop_id
+                                                                       and driver_id = _driver_id) then
+        return query select 0, 0::bigint, '주문의 라이더가 아닙니다.'::text;
+        return;
+    end if;
+    if coalesce(_send_cash, 0) <= 0 or _send_cash > v_shop.shop_cash_amount then
+        return query select 0, 0::bigint, '송금할 금액을 확인해 주십시오. (잔액 부족)'::text;
+        return;
+    end if;
+    update shop set shop_cash_amount = shop_cash_amount - _send_cash where shop_id = v_shop.shop_id;
+    update driver set driver_cash_amount = driver_cash_amount + _send_cash where driver_id = _driver_id;
+    insert into shop_cash_point (shop_id, deposit_type, deposit_amount, memo)
+    values (v_shop.shop_id, 2, _send_cash, '라이더 송금 ' || (select driver_name from driver where driver_id = _driver_id));
+    return query select 1, _send_cash::bigint, format('%s원을 송금하였습니다.', _send_cash);
+end $$;
+
+-- riders the shop refuses (registered from a delivered order)
+create table if not exists shop_deny_driver (
+    shop_id         int not null,
+    deny_driver_id  int not null,
+    deny_memo       text not null default '',
+    reg_person_name text not null default '',
+    reg_datetime    timestamp not null default now(),
+    primary key (shop_id, deny_driver_id)
+);
+
+create or replace function csp_ShopDenyDriver_ObjSave(_login_key text, _deny_driver_id int, _deny_memo text default '')
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+declare
+    v_session login_session%rowtype;
+begin
+    select * into v_session from login_session_get(_login_key);
+    if v_session.login_key is null or not exists (select 1 from driver where driver_id = _deny_driver_id) then
+        return query select 0, 0::bigint, '라이더 정보가 없습니다.'::text;
+        return;
+    end if;
+    insert into shop_deny_driver (shop_id, deny_driver_id, deny_memo, reg_person_name)
+    values (v_session.shop_id, _deny_driver_id, coalesce(_deny_memo, ''), (select user_name from shop_user where user_id = v_session.user_id))
+    on conflict (shop_id, deny_driver_id) do update set deny_memo = excluded.deny_memo, reg_datetime = now();
+    perform joblog_add(403, v_session.company_id, v_session.shop_id, _deny_driver_id);
+    return query select 1, _deny_driver_id::bigint, '배차거부 라이더로 등록되었습니다.'::text;
+end $$;
+
 -- seed: one event, one pop-up notice, one-click areas, cash movements
 insert into event_board (nid, event_type, event_type_name, event_text)
 values (1, 1, '신규 가맹점 이벤트', '이번 달 배달 요청 100건 이상 매장에 배달요금 할인 쿠폰을 드립니다.')
@@ -642,6 +788,11 @@ values (1, 1, 1, 50000, '가상계좌 입금', now() - interval '1 day'),
        (2, 1, 2, 3000, '라이더 송금', now() - interval '1 day' + interval '2 hour')
 on conflict do nothing;
 select setval(pg_get_serial_sequence('shop_cash_point', 'nid'), greatest((select max(nid) from shop_cash_point), 1));
+
+insert into order_report (nid, order_id, report_type_cd, report_flag, report_text, reg_person_name)
+values (1, 1, 3, 2, 'sample_done_1.png', '정기사')
+on conflict do nothing;
+select setval(pg_get_serial_sequence('order_report', 'nid'), greatest((select max(nid) from order_report), 1));
 
 -- seed orders and call orders of the seed shop; they are kept on "today" (the day the stand-in starts) so that
 -- the lists of the day have the shop's orders
