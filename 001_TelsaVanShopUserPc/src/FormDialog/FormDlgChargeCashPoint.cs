@@ -188,7 +188,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
 
                 // KIC 카드결제 대행사 연동
                 case (int)ShopCardChargeAgencyCd.KICC_KOREA:
-                    new FormDlgChargeCashPointCardPayKiccpayWeb(_shopCardChargeAgencyCd).ShowDialog(this);
+                    new FormDlgChargeCashPointCardPayKiccpay(_shopCardChargeAgencyCd).ShowDialog(this);
                     break;
 
                 // GOMPAY 카드결제 대행사 연동

@@ -82,7 +82,7 @@ namespace TelsaVan.ShopUserPc.FormPopup {
                 return;
             }
 
-            ObjShopCashPointRequest _req = new ObjShopCashPointRequest();
+            ObjCashPointRequest _req = new ObjCashPointRequest();
             _req.req_id = 0;
             _req.account_bank_name = textedit_bank_name.Text.Trim();
             _req.account_num = textedit_account_num.Text.Trim();
