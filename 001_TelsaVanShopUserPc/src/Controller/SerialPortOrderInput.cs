@@ -108,6 +108,11 @@ namespace TelsaVan.ShopUserPc.Controller
                         _serialPort.ReadBufferSize = READ_BUF_MAX_SIZE;
                         _serialPort.DataReceived += new SerialDataReceivedEventHandler(OnDataReceivedConnectedSerialPort);
                         _serialPort.Open();
+                        // Mono's SerialPort never raises DataReceived, so there a thread waits for the bytes.
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            StartReadWaitThread(_serialPort);
+                        }
                         return true;
 
                     case SERIAL_PORT_OPEN_TYPE.MONITOR:
@@ -134,6 +139,33 @@ namespace TelsaVan.ShopUserPc.Controller
                 SendNotifyMessage((object)SERIAL_PORT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE, String.Format("{0}: {1}", _portNum, e.Message));
             }
             return false;
+        }
+
+        /// <summary>
+        /// Calls the DataReceived handler whenever bytes wait on the port, until the port is closed.
+        /// </summary>
+        private void StartReadWaitThread(SerialPort serialPort)
+        {
+            Thread readWaitThread = new Thread(() =>
+            {
+                try
+                {
+                    while (serialPort.IsOpen)
+                    {
+                        if (0 < serialPort.BytesToRead)
+                        {
+                            OnDataReceivedConnectedSerialPort(serialPort, null);
+                        }
+                        else
+                        {
+                            Thread.Sleep(50);
+                        }
+                    }
+                }
+                catch (Exception) { }
+            });
+            readWaitThread.IsBackground = true;
+            readWaitThread.Start();
         }
 
         /// <summary>
