@@ -35,7 +35,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
             this.PnTime.BackColor = System.Drawing.Color.White;
             this.PnTime.Location = new System.Drawing.Point(8, 34);
             this.PnTime.Name = "PnTime";
-            this.PnTime.Size = new System.Drawing.Size(424, 170);
+            this.PnTime.Size = new System.Drawing.Size(424, 204);
             this.PnTime.TabIndex = 0;
             // 
             // BtnCancel
@@ -46,7 +46,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
             this.BtnCancel.DisableForeColor = System.Drawing.Color.Empty;
             this.BtnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.BtnCancel.ForeColor = System.Drawing.Color.White;
-            this.BtnCancel.Location = new System.Drawing.Point(137, 212);
+            this.BtnCancel.Location = new System.Drawing.Point(137, 246);
             this.BtnCancel.MouseHoveredBackColor = System.Drawing.Color.Empty;
             this.BtnCancel.MouseHoveredForeColor = System.Drawing.Color.Empty;
             this.BtnCancel.MousePressedBackColor = System.Drawing.Color.Empty;
@@ -61,7 +61,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(440, 250);
+            this.ClientSize = new System.Drawing.Size(440, 284);
             this.Controls.Add(this.PnTime);
             this.Controls.Add(this.BtnCancel);
             this.Font = new System.Drawing.Font("돋움", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));

@@ -54,7 +54,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
                 ExButton btn = new ExButton();
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.BackColor = Color.White;
-                btn.Size = new Size(80, 50);
+                btn.Size = new Size(64, 44);
                 btn.Margin = new Padding(3);
                 btn.Text = (0 == pos) ? "즉시" : string.Format("{0}분", pos * 5);
                 btn.Tag = pos * 5;
