@@ -578,7 +578,6 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
                     case "date_4":
                     case "date_5":
                     case "date_6":
-                    case "plan_date_5":
                         {
                             DateTime dt = KnUtil.GetDataRowDateTime(dr, e.Column.FieldName);
                             e.DisplayText = (dt <= DateTime.MinValue.AddDays(1) || dt.Year < 2000) ? "" : dt.ToString("HH:mm:ss");
@@ -591,6 +590,21 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
                                 KnUtil.GetDataRowDateTime(dr, "date_2"), KnUtil.GetDataRowDateTime(dr, "date_6"),
                                 KnUtil.GetDataRowInt32(dr, "shop_request_time"), ref color);
                         }
+                        break;
+                    case "plan_date_5":
+                        {
+                            Color color = Color.Black;
+                            e.DisplayText = ObjOrder.GetOrderDriverPlanPickupTimeRemainString(KnUtil.GetDataRowDateTime(dr, "driver_plan_date_5"), DateTime.Now, ref color);
+                        }
+                        break;
+                    case "food_state":
+                        {
+                            Color color = Color.Black;
+                            e.DisplayText = ObjOrder.GetStateFlagString(KnUtil.GetDataRowInt32(dr, "state_flag"), ref color);
+                        }
+                        break;
+                    case "driver_order_flag":
+                        e.DisplayText = ObjOrder.GetCashOrderRecvDriverCashString(KnUtil.GetDataRowInt32(dr, "driver_order_flag"), ObjOrder.DRIVER_CONFIG_FLAG.CASH_ORDER_RECV_DIRVER_CASH);
                         break;
                     case "shop_request_time":
                         e.DisplayText = KnUtil.GetDataRowInt32(dr, "shop_request_time").ToString() + "분";
