@@ -24,3 +24,40 @@ begin
         return query select 1, v_order_id, '이미 등록된 연동 주문입니다.'::text;
     end if;
 end $$;
+
+-- flat delivery fee of the caller's shop for an order whose destination has no coordinates: the
+-- company's basic fee
+create or replace function csp_Shop_None_Arv_xy_CostGet(_login_key text, _shop_id int default 0)
+returns table (none_arv_xy_cost int) language sql stable as $$
+    select c.basic_order_cost
+    from login_session_get(_login_key) ls
+    join shop s on s.shop_id = ls.shop_id
+    join company c on c.company_id = s.company_id
+$$;
+
+-- delivery fee of the caller's shop from the departure to the destination: the company's basic fee
+-- for the first kilometre and its additional fee for each further 500 m of straight-line distance
+create or replace function csp_Shop_OrderDeliveryCostGet4(_login_key text, _customer_cost int default 0,
+    _shop_id int default 0, _dpt_locate_crypt_x double precision default 0, _dpt_locate_crypt_y double precision default 0,
+    _arv_locate_crypt_x double precision default 0, _arv_locate_crypt_y double precision default 0,
+    _arv_locate_level_0_code int default 0, _arv_locate_level_1_code int default 0, _arv_locate_level_2_code int default 0,
+    _arv_locate_level_3_code int default 0, _arv_locate_name text default '', _arv_locate_address text default '',
+    _arv_locate_alternative_address text default '', _arv_locate_memo text default '', _delivery_distance int default 0,
+    _calculate_info_flag int default 0)
+returns table (delivery_cost int, delivery_cost_tax_amount int, delivery_distance int, delivery_ratio_distance int,
+    cost_info_message text, in_additional_cost_amount int, in_additional_cost_memo text,
+    in_additional_company_support_amount int, in_additional_shop_order_fee int, shop_order_fee int,
+    shop_cost_company_take_amount int, calculate_info_flag int)
+language sql stable as $$
+    select v.cost, round(v.cost * 0.1)::int, v.dist, v.dist,
+           format('기본 %s원 + 추가 %s원 (%s m)', c.basic_order_cost, v.cost - c.basic_order_cost, v.dist),
+           0, ''::text, 0, 0, c.basic_shop_order_fee, 0, coalesce(_calculate_info_flag, 0)
+    from login_session_get(_login_key) ls
+    join shop s on s.shop_id = ls.shop_id
+    join company c on c.company_id = s.company_id
+    cross join lateral (select round(srv_distance_m(_dpt_locate_crypt_x, _dpt_locate_crypt_y,
+                                                    _arv_locate_crypt_x, _arv_locate_crypt_y))::int as dist) d
+    cross join lateral (select d.dist,
+                               c.basic_order_cost + c.basic_order_additional_cost
+                                   * greatest(0, ceil((d.dist - 1000) / 500.0))::int as cost) v
+$$;
