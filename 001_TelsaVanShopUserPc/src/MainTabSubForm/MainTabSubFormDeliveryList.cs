@@ -656,7 +656,9 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
             Color color = ObjOrder.GetStateColor(KnUtil.ParseInt32(Convert.ToString(tileView.GetRowCellValue(e.RowHandle, "state_cd"))), true);
             if (Color.Empty != color)
             {
+                // 접수 tiles are near-black, so their text turns white.
                 e.Item.AppearanceItem.Normal.BackColor = color;
+                e.Item.AppearanceItem.Normal.ForeColor = (0.5f > color.GetBrightness()) ? Color.White : Color.Black;
             }
         }
 
