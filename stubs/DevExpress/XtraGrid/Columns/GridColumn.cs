@@ -340,11 +340,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public string GetDisplayText(object value)
         {
-            if (value == null) return "";
             string format = DisplayFormat;
+            if (!string.IsNullOrEmpty(format) && !format.Contains("{0")) return format;
+            if (value == null) return "";
             if (string.IsNullOrEmpty(format)) return Convert.ToString(value);
-            if (format.Contains("{0")) return string.Format(format, value);
-            return format;
+            return string.Format(format, value);
         }
 
         public string GetDisplayText() => SummaryType == SummaryItemType.None ? "" : GetDisplayText(SummaryValue);
