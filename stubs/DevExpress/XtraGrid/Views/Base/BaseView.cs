@@ -100,6 +100,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (string.IsNullOrEmpty(text) || bounds.Width <= 0 || bounds.Height <= 0) return;
             TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
+            // Text wider than the cell starts at its left edge and ends in an ellipsis, whatever its alignment.
+            if (align != DevExpress.Utils.HorzAlignment.Near && align != DevExpress.Utils.HorzAlignment.Default
+                && TextRenderer.MeasureText(g, text, font, new Size(int.MaxValue, bounds.Height), TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine).Width > bounds.Width)
+                align = DevExpress.Utils.HorzAlignment.Near;
             flags |= align == DevExpress.Utils.HorzAlignment.Center ? TextFormatFlags.HorizontalCenter
                 : align == DevExpress.Utils.HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
             TextRenderer.DrawText(g, text, font, bounds, color, flags);
