@@ -61,3 +61,6 @@ language sql stable as $$
                                c.basic_order_cost + c.basic_order_additional_cost
                                    * greatest(0, ceil((d.dist - 1000) / 500.0))::int as cost) v
 $$;
+
+-- the seed shop's link key of the delivery app's PC link (stubs/BaeminFeed), so that the link can start
+update shop set baemin_dll_link_key = 'BAEMIN-LINK-0001' where shop_id = 1 and coalesce(baemin_dll_link_key, '') = '';
