@@ -26,9 +26,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             KnFontManager.SetControlFont(this);
             SetBaseFormData(null, null, FormDlgBase.DLG_TYPE.TYPE_NORMAL);
 
-            ColInputType.DataSource = FormDlgConfigOrderInputMonitor.MakeParserTypeTable();
-            ColInputType.ValueMember = "key";
-            ColInputType.DisplayMember = "name";
+            ColInputType.Items.AddRange(FormDlgConfigOrderInputMonitor.GetParserTypeNames());
 
             _configList.LoadObjectAll();
             _dtConfig.Columns.Add("is_use", typeof(bool));
@@ -40,7 +38,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             for (int i = 0; i < _configList.COUNT; i++)
             {
                 ObjConfigOrderInput config = _configList.GetObject(i);
-                _dtConfig.Rows.Add(config.IS_USE_CONNECT, FormDlgConfigOrderInputMonitor.GetParserTypeKey(config.input_type),
+                _dtConfig.Rows.Add(config.IS_USE_CONNECT, FormDlgConfigOrderInputMonitor.GetParserTypeName(config.input_type),
                     config.input_port_num, config.listen_port_num,
                     0 < config.listen_port_baud ? config.listen_port_baud.ToString() : "9600", config.conn_print_port_num);
             }
@@ -74,7 +72,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
                 ObjConfigOrderInput config = _configList.GetObject(i);
                 DataRow dr = _dtConfig.Rows[i];
                 config.IS_USE_CONNECT = true.Equals(dr["is_use"]);
-                config.input_type = KnUtil.GetDataRowString(dr, "input_type");
+                config.input_type = FormDlgConfigOrderInputMonitor.GetParserTypeByName(KnUtil.GetDataRowString(dr, "input_type"));
                 config.input_port_num = KnUtil.GetDataRowString(dr, "input_port_num").Trim().ToUpper();
                 config.listen_port_num = KnUtil.GetDataRowString(dr, "listen_port_num").Trim().ToUpper();
                 config.listen_port_baud = KnUtil.ParseInt32(KnUtil.GetDataRowString(dr, "listen_port_baud"));

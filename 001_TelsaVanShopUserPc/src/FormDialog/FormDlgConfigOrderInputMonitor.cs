@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Lanlabex.Utility;
 using TelsaVan.ShopUserPc.Controller;
@@ -27,9 +28,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             KnFontManager.SetControlFont(this);
             SetBaseFormData(null, null, FormDlgBase.DLG_TYPE.TYPE_NORMAL);
 
-            ColInputType.DataSource = MakeParserTypeTable();
-            ColInputType.ValueMember = "key";
-            ColInputType.DisplayMember = "name";
+            ColInputType.Items.AddRange(GetParserTypeNames());
 
             _configList.LoadObjectAll();
             _dtConfig.Columns.Add("is_use", typeof(bool));
@@ -38,7 +37,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             for (int i = 0; i < _configList.COUNT; i++)
             {
                 ObjConfigOrderInput config = _configList.GetObject(i);
-                _dtConfig.Rows.Add(config.IS_USE_MONITOR, GetParserTypeKey(config.input_type), config.monitor_port_num);
+                _dtConfig.Rows.Add(config.IS_USE_MONITOR, GetParserTypeName(config.input_type), config.monitor_port_num);
             }
             GridConfig.AutoGenerateColumns = false;
             GridConfig.DataSource = _dtConfig;
@@ -48,26 +47,34 @@ namespace TelsaVan.ShopUserPc.FormDialog
         }
 
         /// <summary>
-        /// 포스 종류 선택 목록: key = PARSER_TYPE 값, name = 포스 이름.
+        /// 포스 종류 선택 목록: 포스 이름, PARSER_TYPE_LIST 순서.
         /// </summary>
-        public static DataTable MakeParserTypeTable()
+        public static object[] GetParserTypeNames()
         {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("key", typeof(string));
-            dt.Columns.Add("name", typeof(string));
-            foreach (ParserOrderInputBase.PARSER_TYPE parserType in ParserOrderInputBase.PARSER_TYPE_LIST)
-            {
-                dt.Rows.Add(((int)parserType).ToString(), ParserOrderInputBase.ObtainParserName(parserType));
-            }
-            return dt;
+            return ParserOrderInputBase.PARSER_TYPE_LIST.Select(t => (object)ParserOrderInputBase.ObtainParserName(t)).ToArray();
         }
 
         /// <summary>
-        /// 저장된 포스 종류를 목록의 key로: 목록에 없는 값은 [출력만사용].
+        /// 저장된 포스 종류(PARSER_TYPE 값)의 이름: 목록에 없는 값은 [출력만사용].
         /// </summary>
-        public static string GetParserTypeKey(string inputType)
+        public static string GetParserTypeName(string inputType)
         {
-            return ((int)ParserOrderInputBase.ObtainParserType(KnUtil.ParseInt32(inputType))).ToString();
+            return ParserOrderInputBase.ObtainParserName(ParserOrderInputBase.ObtainParserType(KnUtil.ParseInt32(inputType)));
+        }
+
+        /// <summary>
+        /// 선택한 포스 이름의 PARSER_TYPE 값(저장용).
+        /// </summary>
+        public static string GetParserTypeByName(string name)
+        {
+            foreach (ParserOrderInputBase.PARSER_TYPE parserType in ParserOrderInputBase.PARSER_TYPE_LIST)
+            {
+                if (ParserOrderInputBase.ObtainParserName(parserType) == name)
+                {
+                    return ((int)parserType).ToString();
+                }
+            }
+            return ((int)ParserOrderInputBase.PARSER_TYPE.UNKNOWN).ToString();
         }
 
         private void ShowPortInfo()
@@ -106,7 +113,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
                 ObjConfigOrderInput config = _configList.GetObject(i);
                 DataRow dr = _dtConfig.Rows[i];
                 config.IS_USE_MONITOR = true.Equals(dr["is_use"]);
-                config.input_type = KnUtil.GetDataRowString(dr, "input_type");
+                config.input_type = GetParserTypeByName(KnUtil.GetDataRowString(dr, "input_type"));
                 config.monitor_port_num = KnUtil.GetDataRowString(dr, "monitor_port_num").Trim().ToUpper();
 
                 if (config.IS_USE_MONITOR && 0 == config.monitor_port_num.Length)
