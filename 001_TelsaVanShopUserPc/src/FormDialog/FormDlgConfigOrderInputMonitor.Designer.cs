@@ -109,7 +109,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.BtnAutoSetup.ForeColor = System.Drawing.Color.White;
             this.BtnAutoSetup.Location = new System.Drawing.Point(12, 360);
             this.BtnAutoSetup.Name = "BtnAutoSetup";
-            this.BtnAutoSetup.Size = new System.Drawing.Size(140, 40);
+            this.BtnAutoSetup.Size = new System.Drawing.Size(124, 40);
             this.BtnAutoSetup.TabIndex = 2;
             this.BtnAutoSetup.Text = "자동설정";
             this.BtnAutoSetup.UseVisualStyleBackColor = false;
