@@ -51,9 +51,13 @@ namespace TelsaVan.ShopUserPc.Controls
 
         private void ApplyAutoFontSize()
         {
-            if (!_isAutoFontSize || _baseFont == null || ClientSize.Width <= 0 || ClientSize.Height <= 0)
+            if (!_isAutoFontSize || ClientSize.Width <= 0 || ClientSize.Height <= 0)
             {
                 return;
+            }
+            if (_baseFont == null)
+            {
+                _baseFont = Font;
             }
 
             float size = _baseFont.Size;
