@@ -219,3 +219,55 @@ language sql stable as $$
     where to_char(r.reg_datetime, 'YYYYMMDD')::int between _fr_dt and _to_dt
     order by r.req_id desc
 $$;
+
+-- The seed company lets its shops ask for cash-outs: company flag WITHDRAW_ABLE (4) and, in its shop
+-- flags (it is its own level-1 company), BRAND_SHOP_CASH_POINT_WITHDRAW_ABLE (64) and
+-- IS_USE_SHOP_CASH_POINT_WITHDRAW (128), the three bits the cash-out page checks.
+update company set company_config_flag = company_config_flag | 4, shop_config_flag = shop_config_flag | 192
+where company_id = 2;
+
+-- The loads that the payment dialogs read the shop, its company and its cash state through (the card
+-- agency code, the virtual account, the balance, the cash-out flags). Each is created here only when no
+-- procedure file loaded before this one has made it; a file loaded after this one that makes it with
+-- other columns has to drop it first.
+do $do$
+begin
+    if not exists (select 1 from pg_proc where proname = 'csp_shop_objload') then
+        execute $f$
+            create function csp_Shop_ObjLoad(_login_key text, _shop_id int)
+            returns setof shop language sql stable as $b$
+                select sh.* from shop sh join login_session_get(_login_key) s on s.company_id = sh.company_id
+                where sh.shop_id = _shop_id
+            $b$ $f$;
+    end if;
+    if not exists (select 1 from pg_proc where proname = 'csp_company_objload') then
+        execute $f$
+            create function csp_Company_ObjLoad(_login_key text, _company_id int)
+            returns setof company language sql stable as $b$
+                select c.* from company c join login_session_get(_login_key) s on s.company_id = c.company_id
+                where c.company_id = _company_id
+            $b$ $f$;
+    end if;
+    if not exists (select 1 from pg_proc where proname = 'csp_shop_configandcallstate5') then
+        execute $f$
+            create function csp_Shop_ConfigAndCallState5(_login_key text, _shop_id int)
+            returns table (company_id int, company_config_flag int, company_shop_config_flag int,
+                           my_level_1_company_shop_config_flag int, call_state_flag int, call_state_type_cd int,
+                           call_auto_state_1_count int, call_auto_state_2_count int, wait_count int, running_count int,
+                           pickup_add_time int, pickup_delay_time int, point_amount bigint, mileage_point_amount int,
+                           day_amount int, time_amount int, weather_amount int, extra_amount int,
+                           vaccount_bank_name text, vaccount_num text, shop_card_charge_agency_cd int,
+                           calculate_deposit_point_type_cd int, is_allow_send_order_input_data_to_db int,
+                           shop_notify_text text)
+            language sql stable as $b$
+                select c.company_id, c.company_config_flag, c.shop_config_flag, coalesce(l1.shop_config_flag, 0),
+                       0, 0, 0, 0, 0, 0, 0, 0, sh.shop_cash_amount::bigint, sh.shop_mileage_amount, 0, 0, 0, 0,
+                       sh.vaccount_bank_name, sh.vaccount_num, sh.shop_card_charge_agency_cd, 0, 0, ''
+                from shop sh
+                join login_session_get(_login_key) s on s.shop_id = sh.shop_id
+                join company c on c.company_id = sh.company_id
+                left join company l1 on l1.company_id = c.company_level_1_id
+                where sh.shop_id = _shop_id
+            $b$ $f$;
+    end if;
+end $do$;
