@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using DevExpress.XtraEditors;
+using TelsaVan.ShopUserPc.AppMain;
+using TelsaVan.ShopUserPc.FormDialog;
+using TelsaVan.ShopUserPc.Model;
+using TelsaVan.ShopUserPc.Object;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    /// <summary>
+    /// The shop's payments against the running back-end stand-in, logged in as the seed shop: a card
+    /// top-up through the LetsPam dialog's own request and its gateway (declined until the test's own
+    /// admin call approves), the cash-out request with its account-holder check, the VAN terms agreement.
+    /// </summary>
+    public class PaymentTests
+    {
+        private static readonly Assembly Shop = typeof(ObjCashPointRequest).Assembly;
+        private static readonly object App = Shop.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            MethodInfo m = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+                               .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return m.Invoke(target is Type ? null : target, args);
+        }
+
+        private static ObjLoginUser Login()
+        {
+            var user = (ObjLoginUser)Call(App, "GetLoginUserObj");
+            if (user.login_unique_key.Length == 0)
+            {
+                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
+                Call(App, "SetAppKey", appKey);
+                Call(App, "SetWebRestBaseUri", "https://rest.shopapi.example/rest");
+                Call(App, "setWebThirdpartyUri", "https://third.shopapi.example");
+                bool sslError;
+                Assert.True(user.RequestWebLogin((string)Call(App, "GetLoginRequestUrl"), appKey, (int)Call(App, "GetAppVersion"), 0, "shop01", "1234", out sslError));
+            }
+            return user;
+        }
+
+        private static void SetBilling(string approve)
+        {
+            var req = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:18080/admin/billing?approve=" + approve);
+            req.Proxy = null;
+            using (req.GetResponse()) { }
+        }
+
+        private static int ShopCash()
+        {
+            var shop = new ObjShop();
+            shop.LoadFromDB(Login().shop_id);
+            return shop.shop_cash_amount;
+        }
+
+        /// <summary>The LetsPam dialog's request: its own control data, save and gateway call.</summary>
+        private static bool RequestLetsPamCharge(int amount, out string message)
+        {
+            using (var dlg = new FormDlgChargeCashPointCardPayLetspam(55001))
+            {
+                Func<string, object> control = name => dlg.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                ((TextEdit)control("ctr_tbx_req_product_amt")).Text = amount.ToString("n0");
+                ((TextEdit)control("ctr_tbx_req_card_no")).Text = "9410-1234-5678-9012";
+                ((TextEdit)control("ctr_tbx_req_password")).Text = "12";
+                ((TextEdit)control("ctr_tbx_req_auth_value")).Text = "800101";
+                foreach (var keyed in new[] { Tuple.Create("ctr_cbx_req_card_cd", "029"), Tuple.Create("ctr_cbx_req_expire_yy", "30"),
+                                              Tuple.Create("ctr_cbx_req_expire_mm", "12"), Tuple.Create("ctr_cbx_req_user_type", "0") })
+                {
+                    var combo = (ComboBoxEdit)control(keyed.Item1);
+                    combo.SelectedIndex = combo.Properties.Items.Cast<ZenComboBoxItem>().ToList().FindIndex(i => (string)i.Key == keyed.Item2);
+                }
+
+                object request = Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestLetsparm"));
+                Assert.Null(Call(dlg, "SetDlgControlData", 55001, request));
+                var saved = (ObjProcedureResult)Call(request, "SaveToDB");
+                Assert.Equal(1, saved.ResultCode);
+
+                object gateway = Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Controller.ControllerWebApiCardPayLetsparm"));
+                bool paid = (bool)Call(gateway, "RequestCardPay", Login().login_unique_key, saved.ResultValue, 55001, "00101000");
+                message = (string)Call(gateway, "GetResultMessage");
+                return paid;
+            }
+        }
+
+        [Fact]
+        public void CardChargeIsDeclinedUntilTheTestApprovesThenRaisesTheShopsCash()
+        {
+            int before = ShopCash();
+            string message;
+            Assert.False(RequestLetsPamCharge(12000, out message));
+            Assert.Contains("거절", message);
+            Assert.Equal(before, ShopCash());
+
+            SetBilling("1");
+            try
+            {
+                Assert.True(RequestLetsPamCharge(12000, out message));
+                Assert.Equal(before + 12000, ShopCash());
+            }
+            finally
+            {
+                SetBilling("0");
+            }
+        }
+
+        [Fact]
+        public void CashOutRequestIsCheckedSavedAndListed()
+        {
+            Login();
+            string name, message;
+            Assert.True(ObjCashPointRequest.CheckBankAccountName(0, "이점주", "신한은행", "110-234-567890", out name, out message));
+
+            string memo = "test " + Guid.NewGuid().ToString("N");
+            var request = new ObjCashPointRequest { account_bank_name = "신한은행", account_num = "110-234-567890", account_person_name = "이점주",
+                                                    req_cash_poinit_amount = 1000, reg_memo = memo };
+            Assert.True(0 < request.SaveToDB().ResultCode);
+
+            int today = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+            DataTable list = ModelDBServer.DbConnect(new Dictionary<string, object> { { "@_fr_dt", today }, { "@_to_dt", today } },
+                                                     ModelDBServer.PROCEDURE.csp_CashPointRequest_List, true);
+            DataRow row = list.Rows.Cast<DataRow>().Single(r => (string)r["reg_memo"] == memo);
+            Assert.Equal(1000, Convert.ToInt32(row["req_cash_point_amount"]));
+            Assert.Equal("요청", ObjCashPointRequest.GetStateString(Convert.ToInt32(row["proc_state"])));
+        }
+
+        [Fact]
+        public void AccountHolderCheckRefusesAnotherName()
+        {
+            Login();
+            string name, message;
+            Assert.False(ObjCashPointRequest.CheckBankAccountName(0, "홍길동", "신한은행", "110-234-567890", out name, out message));
+            Assert.Equal("예금주명이 일치하지 않습니다.", message);
+        }
+
+        [Fact]
+        public void VanCompanyAgreementSavesTheNeededBusinessData()
+        {
+            int shopId = Login().shop_id;
+            var agreement = new ObjShopPaymentVanCompanyAgreement();
+            agreement.LoadFromDB(shopId);
+            Assert.Equal(shopId, agreement.shop_id);
+            Assert.Equal(1, agreement.SaveAggrementToDB(shopId).ResultCode);
+
+            agreement.LoadFromDB(shopId);
+            Assert.Equal(agreement.need_biz_num, agreement.reg_biz_num);
+            Assert.Equal(agreement.need_agreement_company_list_flag, agreement.reg_van_company_agreement_flag);
+        }
+    }
+}
