@@ -23,8 +23,7 @@ alter table company
 
 alter table shop
     add column if not exists shop_notify_text text not null default '',
-    add column if not exists is_allow_send_order_input_data_to_db int not null default 1,
-    add column if not exists country_of_origin text not null default '';
+    add column if not exists is_allow_send_order_input_data_to_db int not null default 1;
 
 -- the seed company lets its shops message it and refuse riders (company_config_flag 0x1000, 0x2000, 0x4000);
 -- done once, so that later changes stay
