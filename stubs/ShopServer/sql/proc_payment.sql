@@ -61,14 +61,119 @@ returns table (result_code int, result_value bigint, result_message text) langua
     select * from srv_pg_request_add(_login_key, null, 'approval', coalesce(_amount, 0)::text)
 $$;
 
--- PayStory ({third}/pg/paystory/v1/cardpay/payment and /bid): payment, card registration or deletion
+-- PayStory ({third}/pg/paystory/v1/cardpay/payment and /bid): card registration (bill_regist), its deletion
+-- (bill_delete) and payment with the registered card (pay_approve, extra_char_value = its bid). A registration
+-- that its gateway approves is the shop's billing card (bid 'BID' || request_id) until an approved deletion.
+create table if not exists pg_paystory_bill_request (
+    request_id       bigint primary key,
+    shop_id          int not null,
+    req_type_code    text not null default '',
+    cp_cd            text not null default '',
+    card_type_cd     int not null default 0,
+    card_no          text not null default '',
+    extra_char_value text not null default ''
+);
+
+-- card companies a shop can register a billing card of
+create table if not exists pg_card_company (
+    card_cd text primary key,
+    card_nm text not null
+);
+insert into pg_card_company (card_cd, card_nm)
+values ('029', '신한'), ('027', '현대'), ('031', '삼성'), ('026', '비씨'), ('016', '국민'), ('045', '롯데'),
+       ('018', 'NH농협'), ('006', '하나')
+on conflict do nothing;
+
+-- the shop's automatic top-up settings
+create table if not exists pg_paystory_payment_reserve (
+    shop_id                    int primary key,
+    shop_card_charge_agency_cd int not null default 0,
+    bid                        text not null default '',
+    is_use                     int not null default 0,
+    min_amount                 int not null default 0,
+    charge_amount              int not null default 0,
+    to_date                    int not null default 0
+);
+
+create or replace function srv_paystory_bill(_shop_id int)
+returns table (request_id bigint, cp_cd text, card_type_cd int, card_no text, reg_datetime timestamp)
+language sql stable as $$
+    select b.request_id, b.cp_cd, b.card_type_cd, b.card_no, coalesce(r.upd_datetime, r.reg_datetime)
+    from pg_paystory_bill_request b join pg_card_pay_request r on r.request_id = b.request_id
+    where b.shop_id = _shop_id and b.req_type_code = 'bill_regist' and r.state_cd = 1
+      and not exists (select 1 from pg_paystory_bill_request d join pg_card_pay_request dr on dr.request_id = d.request_id
+                      where d.shop_id = _shop_id and d.req_type_code = 'bill_delete' and dr.state_cd = 1
+                        and d.extra_char_value = 'BID' || b.request_id)
+    order by b.request_id desc limit 1
+$$;
+
 create or replace function csp_PgCardPayShopBillPayStoryRequest_ObjSave(_login_key text, _cpCd text default '',
     _cardTypeCd text default '', _cardNo text default '', _expireYymm text default '', _ordAuthNo text default '',
     _cardPw text default '', _ordTel text default '', _ordNm text default '', _reqTypeCode text default '',
     _quotaMon text default '', _goodsAmt text default '', _extra_char_value text default '')
-returns table (result_code int, result_value bigint, result_message text) language sql as $$
-    select * from srv_pg_request_add(_login_key, null, _reqTypeCode, _goodsAmt)
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+declare
+    v_session login_session%rowtype;
+    r record;
+begin
+    select * into v_session from login_session_get(_login_key);
+    if _reqTypeCode in ('pay_approve', 'bill_delete')
+       and not exists (select 1 from srv_paystory_bill(v_session.shop_id) b where 'BID' || b.request_id = _extra_char_value) then
+        return query select 0, 0::bigint, '등록된 카드가 없습니다.'::text;
+        return;
+    end if;
+    select * into r from srv_pg_request_add(_login_key, null, _reqTypeCode, _goodsAmt);
+    if r.result_code = 1 then
+        insert into pg_paystory_bill_request (request_id, shop_id, req_type_code, cp_cd, card_type_cd, card_no, extra_char_value)
+        values (r.result_value, v_session.shop_id, coalesce(_reqTypeCode, ''), coalesce(_cpCd, ''),
+                coalesce(nullif(_cardTypeCd, '')::int, 0),
+                case when length(coalesce(_cardNo, '')) > 10 then left(_cardNo, 6) || repeat('*', length(_cardNo) - 10) || right(_cardNo, 4)
+                     else coalesce(_cardNo, '') end,
+                coalesce(_extra_char_value, ''));
+    end if;
+    return query select r.result_code, r.result_value, r.result_message;
+end $$;
+
+create or replace function csp_Pg_RegistCardListGet(_shop_card_charge_agency_cd int default 0)
+returns table (card_cd text, card_nm text) language sql stable as $$
+    select c.card_cd, c.card_nm from pg_card_company c order by c.card_nm
 $$;
+
+-- the caller's shop's billing card and automatic top-up settings; no row without a registered card
+create or replace function csp_PgCardPayShopBillPayStory_ObjLoad(_login_key text)
+returns table (shop_id int, shop_card_charge_agency_cd int, mid text, "payMethod" text, bid text, "appDtm" text,
+               "appCardCd" text, "ordNo" text, "ordNm" text, "ordTel" text, "fnNm" text, "cardNo" text, "cardTypeCd" int,
+               reg_datetime timestamp, "isUsePaymentReserve" int, "paymentReserveMinAmount" int,
+               "paymentReserveChargeAmount" int, "paymentReserveToDate" int)
+language sql stable as $$
+    select sh.shop_id, sh.shop_card_charge_agency_cd, '', 'CARD', 'BID' || b.request_id,
+           to_char(b.reg_datetime, 'YYYYMMDDHH24MISS'), b.cp_cd, b.request_id::text, sh.shop_name, sh.mobile_num,
+           coalesce(c.card_nm, ''), b.card_no, b.card_type_cd, b.reg_datetime, coalesce(p.is_use, 0),
+           coalesce(p.min_amount, 0), coalesce(p.charge_amount, 0), coalesce(p.to_date, 0)
+    from login_session_get(_login_key) s
+    join shop sh on sh.shop_id = s.shop_id
+    cross join lateral srv_paystory_bill(sh.shop_id) b
+    left join pg_card_company c on c.card_cd = b.cp_cd
+    left join pg_paystory_payment_reserve p on p.shop_id = sh.shop_id
+$$;
+
+create or replace function csp_PgCardPayShopBillPayStoryPaymentReserve_ObjSave(_login_key text, _shop_id int,
+    _shop_card_charge_agency_cd int default 0, _bid text default '', _isUsePaymentReserve int default 0,
+    _paymentReserveMinAmount int default 0, _paymentReserveChargeAmount int default 0, _paymentReserveToDate int default 0)
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+begin
+    if not exists (select 1 from login_session_get(_login_key) s where s.shop_id = _shop_id) then
+        return query select 0, 0::bigint, '가맹점 정보가 없습니다.'::text;
+        return;
+    end if;
+    insert into pg_paystory_payment_reserve (shop_id, shop_card_charge_agency_cd, bid, is_use, min_amount, charge_amount, to_date)
+    values (_shop_id, coalesce(_shop_card_charge_agency_cd, 0), coalesce(_bid, ''), coalesce(_isUsePaymentReserve, 0),
+            coalesce(_paymentReserveMinAmount, 0), coalesce(_paymentReserveChargeAmount, 0), coalesce(_paymentReserveToDate, 0))
+    on conflict (shop_id) do update set shop_card_charge_agency_cd = excluded.shop_card_charge_agency_cd, bid = excluded.bid,
+        is_use = excluded.is_use, min_amount = excluded.min_amount, charge_amount = excluded.charge_amount,
+        to_date = excluded.to_date;
+    return query select 1, _shop_id::bigint, '자동충전 설정을 저장 하였습니다.'::text;
+end $$;
 
 -- card-payment VAN companies, one bit of the agreement flags each; memo holds the terms
 create table if not exists shop_payment_van_company (
