@@ -298,6 +298,7 @@ namespace virtualKB
                 PBShiftR.Image = btnimg2;
 
                 keybd_event(0xA0, 0, 0x0002, 0); //Code LEFT Shift OFF
+                keybd_event(0xA1, 0, 0x0002, 0); //Code Right SHift Off, in case the right Shift set the latch
             }
             Beep(); ; //소리 재생
         }
@@ -306,7 +307,7 @@ namespace virtualKB
         private void PBShiftR_Click(object sender, EventArgs e)
         {
             // Same latch as the left Shift, using the same flag, but it sends the right Shift code
-            // 0xA1.
+            // 0xA1. Either button may end a latch the other started, so a release lets go of both.
             if (bVKShiftButtonState == false)
             {
                 bVKShiftButtonState = true;
@@ -329,6 +330,7 @@ namespace virtualKB
                 PBShiftR.Image = btnimg2;
 
                 keybd_event(0xA1, 0, 0x0002, 0); //Code Right SHift Off
+                keybd_event(0xA0, 0, 0x0002, 0); //Code LEFT Shift OFF, in case the left Shift set the latch
             }
             Beep();
         }
