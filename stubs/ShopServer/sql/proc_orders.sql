@@ -243,7 +243,17 @@ language sql stable as $$
     order by o.date_2, o.order_id
 $$;
 
--- the caller's company's delivery areas whose name contains the filter text
+-- the address picker's filter of names: 'ALL' (or empty) any, 'NUM' a leading digit, a character class such as
+-- '[가-닣, 까-낗]' a leading character in it, other text a part of the name
+create or replace function srv_locate_name_match(_name text, _filter text)
+returns boolean language sql immutable as $$
+    select case when coalesce(_filter, '') in ('', 'ALL') then true
+                when _filter = 'NUM' then _name ~ '^[0-9]'
+                when _filter like '[%]' then _name ~ ('^' || replace(_filter, ' ', ''))
+                else strpos(_name, trim(_filter)) > 0 end
+$$;
+
+-- the caller's company's delivery areas whose name passes the picker's filter
 create or replace function csp_CompanyDeliveryLocate_List2(_login_key text, _shop_id int default 0, _locate_name text default '')
 returns table (locate_name text, arv_locate_name text, locate_lng double precision, locate_lat double precision,
                arv_locate_level_1_code int, arv_locate_level_2_code int, arv_locate_level_3_code int, delivery_cost int)
@@ -251,17 +261,18 @@ language sql stable as $$
     select l.locate_name, l.arv_locate_name, l.locate_lng, l.locate_lat, l.arv_locate_level_1_code, l.arv_locate_level_2_code,
            l.arv_locate_level_3_code, l.delivery_cost
     from company_delivery_locate l join login_session_get(_login_key) s on s.company_id = l.company_id
-    where coalesce(_locate_name, '') = '' or l.locate_name like '%' || trim(_locate_name) || '%'
-       or l.arv_locate_name like '%' || trim(_locate_name) || '%'
+    where srv_locate_name_match(l.locate_name, _locate_name)
     order by l.locate_name
 $$;
 
 -- known places inside one delivery area (by its level codes): stored addresses and the caller's shop's
--- customers whose address lies in the area, filtered by name or address, with their distance from the shop
+-- customers whose address lies in the area, names passing the picker's filter, with their distance from the shop
+-- in km
+drop function if exists csp_CompanyLocateUserPoint4(text, int, int, int, int, text);
 create or replace function csp_CompanyLocateUserPoint4(_login_key text, _shop_id int default 0, _locate_level_1_code int default 0,
     _locate_level_2_code int default 0, _locate_level_3_code int default 0, _locate_name text default '')
 returns table (locate_name text, locate_address text, locate_alternative_address text, locate_crypt_x double precision,
-               locate_crypt_y double precision, delivery_distance int)
+               locate_crypt_y double precision, delivery_distance double precision)
 language sql stable as $$
     with a as (
         select l.arv_locate_name, sh.locate_crypt_x as sx, sh.locate_crypt_y as sy, sh.shop_id
@@ -278,10 +289,9 @@ language sql stable as $$
         select coalesce(nullif(c.locate_name, ''), c.locate_address), c.locate_address, c.locate_alternative_address,
                c.locate_crypt_x, c.locate_crypt_y
         from customer c, a where c.shop_id = a.shop_id and c.locate_address like a.arv_locate_name || '%')
-    select p.name, p.address, p.alt, p.x, p.y, round(srv_distance_m(a.sx, a.sy, p.x, p.y))::int
+    select p.name, p.address, p.alt, p.x, p.y, round((srv_distance_m(a.sx, a.sy, p.x, p.y) / 1000)::numeric, 2)::double precision
     from p, a
-    where coalesce(_locate_name, '') = '' or p.name like '%' || trim(_locate_name) || '%'
-       or p.address like '%' || trim(_locate_name) || '%' or p.alt like '%' || trim(_locate_name) || '%'
+    where srv_locate_name_match(p.name, _locate_name)
     order by 6, 1
 $$;
 

@@ -129,7 +129,7 @@ create table if not exists talk_message (
 insert into talk_message (nid, direction, from_id, from_user_id, to_id, shop_id, company_id, driver_id, message_head,
                           message_body, reg_user_id, reg_user_name, reg_datetime)
 values (1, 'CS', 2, 1, 1, 1, 2, 0, '안내', '오늘 저녁 비 예보로 배달이 지연될 수 있습니다.', 1, '박관리', now() - interval '2 hour'),
-       (2, 'DS', 1, 1, 1, 1, 2, 1, '', '매장 앞 도착했습니다.', 1, '정기사', now() - interval '1 hour')
+       (2, 'DS', 2, 2, 1, 1, 2, 2, '', '매장 앞 도착했습니다.', 2, '한기사', now() - interval '1 hour')
 on conflict do nothing;
 select setval(pg_get_serial_sequence('talk_message', 'nid'), greatest((select max(nid) from talk_message), 1));
 
@@ -439,13 +439,14 @@ language sql stable as $$
                 else coalesce(sh.shop_name, '') end,
            m.message_type_cd, m.message_head, m.message_body, m.is_read, m.read_user_id, m.read_user_name, m.read_datetime,
            m.reg_user_id, m.reg_user_name, m.reg_datetime,
-           case when m.direction in ('DS', 'SD') then coalesce(d.driver_name, '') else coalesce(c.company_name, '') end,
+           case when m.direction in ('DS', 'SD') then coalesce(dc.company_name, '') else coalesce(c.company_name, '') end,
            case when m.direction in ('DS', 'SD') then coalesce(d.driver_contact_num, '') else coalesce(c.tel_num, '') end,
            m.driver_id, m.company_id
     from talk_message m
     left join shop sh on sh.shop_id = m.shop_id
     left join company c on c.company_id = m.company_id
     left join driver d on d.driver_id = m.driver_id
+    left join company dc on dc.company_id = d.company_id
     left join company_user cu on cu.user_id = m.to_user_id and m.direction = 'SC'
     where m.shop_id = _shop_id
 $$;
