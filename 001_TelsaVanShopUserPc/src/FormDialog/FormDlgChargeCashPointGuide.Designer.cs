@@ -39,7 +39,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.labelControl1.IsAutoFontSize = false;
             this.labelControl1.Location = new System.Drawing.Point(19, 12);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(350, 19);
+            this.labelControl1.Size = new System.Drawing.Size(370, 19);
             this.labelControl1.TabIndex = 0;
             this.labelControl1.Text = "카드충전 안내";
             // 
@@ -50,7 +50,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.labelControl2.IsAutoFontSize = false;
             this.labelControl2.Location = new System.Drawing.Point(19, 40);
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new System.Drawing.Size(350, 110);
+            this.labelControl2.Size = new System.Drawing.Size(370, 110);
             this.labelControl2.TabIndex = 1;
             this.labelControl2.Text = "- 카드결제 금액은 가맹점적립금으로 충전됩니다.\r\n- 결제 요청 후 약 30초 뒤에 적립금 충전금액을 확인 해 주십시오.\r\n- 결제 취소는 관리 업체에 문의 해 주십시오.";
             // 
@@ -62,7 +62,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.ctr_btn_close.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ctr_btn_close.Font = new System.Drawing.Font("돋움", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.ctr_btn_close.ForeColor = System.Drawing.Color.White;
-            this.ctr_btn_close.Location = new System.Drawing.Point(119, 160);
+            this.ctr_btn_close.Location = new System.Drawing.Point(129, 160);
             this.ctr_btn_close.MouseHoveredBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(78)))), ((int)(((byte)(64)))));
             this.ctr_btn_close.MouseHoveredForeColor = System.Drawing.Color.Empty;
             this.ctr_btn_close.MousePressedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(23)))), ((int)(((byte)(22)))));
@@ -78,7 +78,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             this.Appearance.BackColor = System.Drawing.Color.White;
             this.Appearance.Options.UseBackColor = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(387, 196);
+            this.ClientSize = new System.Drawing.Size(408, 196);
             this.ControlBox = true;
             this.Controls.Add(this.ctr_btn_close);
             this.Controls.Add(this.labelControl2);
