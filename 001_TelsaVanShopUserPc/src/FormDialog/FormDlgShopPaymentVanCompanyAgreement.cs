@@ -51,22 +51,24 @@ namespace TelsaVan.ShopUserPc.FormDialog
             int companyFlag = _isViewOnly ? _agreement.reg_van_company_agreement_flag : _agreement.need_agreement_company_list_flag;
 
             ctr_lbl_shop_name.Text = _agreement.shop_name;
-            ctr_lbl_company_list_name.Text = _isViewOnly ? "" : _agreement.need_agreement_company_list_name;
             ctr_tbx_biz_name.Text = _isViewOnly ? _agreement.reg_biz_name : _agreement.need_biz_name;
             ctr_tbx_biz_num.Text = _isViewOnly ? _agreement.reg_biz_num : _agreement.need_biz_num;
             ctr_tbx_biz_ceo_name.Text = _isViewOnly ? _agreement.reg_biz_ceo_name : _agreement.need_biz_ceo_name;
 
             // Each provider company is one bit of the agreement flag; its memo holds the terms.
             StringBuilder terms = new StringBuilder();
+            StringBuilder names = new StringBuilder();
             foreach (ObjShopPaymentVanCompany vanCompany in _vanCompanyList.GetDictionary().Values)
             {
                 if (0 == (companyFlag & vanCompany.van_company_id)) continue;
 
+                names.Append((0 < names.Length ? ", " : "") + vanCompany.van_company_name);
                 terms.AppendLine("[ " + vanCompany.van_company_name + " ]");
                 terms.AppendLine(vanCompany.memo);
                 terms.AppendLine();
             }
             ctr_tbx_terms.Text = terms.ToString();
+            ctr_lbl_company_list_name.Text = _isViewOnly ? names.ToString() : _agreement.need_agreement_company_list_name;
 
             ctr_chk_agree.Visible = !_isViewOnly;
             ctr_btn_agree.Visible = !_isViewOnly;
