@@ -92,6 +92,7 @@ namespace ShopUserPc.Tests
         [Fact]
         public void CardChargeIsDeclinedUntilTheTestApprovesThenRaisesTheShopsCash()
         {
+            SetBilling("0");
             int before = ShopCash();
             string message;
             Assert.False(RequestLetsPamCharge(12000, out message));
