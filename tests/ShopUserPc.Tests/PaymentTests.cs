@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.FormDialog;
@@ -60,24 +61,44 @@ namespace ShopUserPc.Tests
             return shop.shop_cash_amount;
         }
 
+        private static object Control(Form dlg, string name)
+        {
+            return dlg.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+        }
+
+        /// <summary>Enters a card charge into the LetsPam dialog as a user does; the expiry stays unselected without expiry.</summary>
+        private static FormDlgChargeCashPointCardPayLetspam LetsPamDialog(string amount, bool expiry = true)
+        {
+            var dlg = new FormDlgChargeCashPointCardPayLetspam(55001);
+            ((TextEdit)Control(dlg, "ctr_tbx_req_product_amt")).Text = amount;
+            ((TextEdit)Control(dlg, "ctr_tbx_req_card_no")).Text = "9410-1234-5678-9012";
+            ((TextEdit)Control(dlg, "ctr_tbx_req_password")).Text = "12";
+            ((TextEdit)Control(dlg, "ctr_tbx_req_auth_value")).Text = "800101";
+            var keys = new List<Tuple<string, string>> { Tuple.Create("ctr_cbx_req_card_cd", "029"), Tuple.Create("ctr_cbx_req_user_type", "0") };
+            if (expiry)
+            {
+                keys.Add(Tuple.Create("ctr_cbx_req_expire_yy", "30"));
+                keys.Add(Tuple.Create("ctr_cbx_req_expire_mm", "12"));
+            }
+            foreach (var keyed in keys)
+            {
+                var combo = (ComboBoxEdit)Control(dlg, keyed.Item1);
+                combo.SelectedIndex = combo.Properties.Items.Cast<ZenComboBoxItem>().ToList().FindIndex(i => (string)i.Key == keyed.Item2);
+            }
+            return dlg;
+        }
+
+        private static object NewLetsParmRequest()
+        {
+            return Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestLetsparm"));
+        }
+
         /// <summary>The LetsPam dialog's request: its own control data, save and gateway call.</summary>
         private static bool RequestLetsPamCharge(int amount, out string message)
         {
-            using (var dlg = new FormDlgChargeCashPointCardPayLetspam(55001))
+            using (var dlg = LetsPamDialog(amount.ToString("n0")))
             {
-                Func<string, object> control = name => dlg.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-                ((TextEdit)control("ctr_tbx_req_product_amt")).Text = amount.ToString("n0");
-                ((TextEdit)control("ctr_tbx_req_card_no")).Text = "9410-1234-5678-9012";
-                ((TextEdit)control("ctr_tbx_req_password")).Text = "12";
-                ((TextEdit)control("ctr_tbx_req_auth_value")).Text = "800101";
-                foreach (var keyed in new[] { Tuple.Create("ctr_cbx_req_card_cd", "029"), Tuple.Create("ctr_cbx_req_expire_yy", "30"),
-                                              Tuple.Create("ctr_cbx_req_expire_mm", "12"), Tuple.Create("ctr_cbx_req_user_type", "0") })
-                {
-                    var combo = (ComboBoxEdit)control(keyed.Item1);
-                    combo.SelectedIndex = combo.Properties.Items.Cast<ZenComboBoxItem>().ToList().FindIndex(i => (string)i.Key == keyed.Item2);
-                }
-
-                object request = Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestLetsparm"));
+                object request = NewLetsParmRequest();
                 Assert.Null(Call(dlg, "SetDlgControlData", 55001, request));
                 var saved = (ObjProcedureResult)Call(request, "SaveToDB");
                 Assert.Equal(1, saved.ResultCode);
@@ -86,6 +107,20 @@ namespace ShopUserPc.Tests
                 bool paid = (bool)Call(gateway, "RequestCardPay", Login().login_unique_key, saved.ResultValue, 55001, "00101000");
                 message = (string)Call(gateway, "GetResultMessage");
                 return paid;
+            }
+        }
+
+        [Fact]
+        public void CardChargeDialogRefusesASmallAmountAndAMissingExpiry()
+        {
+            Login();
+            using (var dlg = LetsPamDialog("999"))
+            {
+                Assert.Equal("올바른 결제 금액을 입력 해 주십시오", Call(dlg, "SetDlgControlData", 55001, NewLetsParmRequest()));
+            }
+            using (var dlg = LetsPamDialog("1,000", false))
+            {
+                Assert.Equal("카드의 유효일자를 선택 해 주십시오", Call(dlg, "SetDlgControlData", 55001, NewLetsParmRequest()));
             }
         }
 
