@@ -2,11 +2,14 @@
 // SerialMonitorClass, Device, Monitoring). There is no COM here: Devices lists this machine's
 // serial ports with the process that holds each one open, found under /proc: the COM<n> links in
 // the working directory (as the serial stand-in of stubs/native opens "COM3", e.g. a socat
-// pty,link=COM3), /dev/ttyS<n> as COM<n+1>, and other ttys by their device path.
+// pty,link=COM3), /dev/ttyS<n> as COM<n+1>, and other ttys by their device path. A Monitoring
+// session on a port opens it alongside its holder and raises the bytes that arrive there.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
+using System.Threading;
 using System.Text.RegularExpressions;
 
 namespace Interop.hhdspmcLib
@@ -15,6 +18,7 @@ namespace Interop.hhdspmcLib
     {
         IEnumerable Devices { get; }
         void InstallLicense(string licenseFilePath);
+        Monitoring Monitor(string port);
     }
 
     public class SerialMonitorClass : SerialMonitor
@@ -52,6 +56,12 @@ namespace Interop.hhdspmcLib
             byte[] data = File.ReadAllBytes(licenseFilePath);
             if (data.Length == 0) throw new InvalidDataException("Empty license file: " + licenseFilePath);
             license = data;
+        }
+
+        /// <summary>Opens a monitoring session on the port; a port that can't be opened throws.</summary>
+        public Monitoring Monitor(string port)
+        {
+            return new Monitoring(port);
         }
 
         static IEnumerable<string> PortPaths()
@@ -133,14 +143,57 @@ namespace Interop.hhdspmcLib
         public string OpenedBy { get; }
     }
 
-    /// <summary>A monitoring session on one port.</summary>
+    /// <summary>Bytes seen on the monitored port and when they were seen.</summary>
+    public delegate void MonitoringReadEventHandler(DateTime time, Array data);
+
+    /// <summary>A monitoring session on one port: bytes wait on the port until OnRead has a handler.</summary>
     public class Monitoring
     {
-        public bool Connected { get; private set; }
+        readonly SerialPort port;
+
+        public event MonitoringReadEventHandler OnRead;
+
+        public Monitoring(string portName)
+        {
+            port = new SerialPort(portName);
+            port.Open();
+            Thread reader = new Thread(Read);
+            reader.IsBackground = true;
+            reader.Start();
+        }
+
+        public bool Connected
+        {
+            get { return port.IsOpen; }
+        }
 
         public void Disconnect()
         {
-            Connected = false;
+            port.Close();
+        }
+
+        void Read()
+        {
+            try
+            {
+                while (port.IsOpen)
+                {
+                    MonitoringReadEventHandler onRead = OnRead;
+                    if (onRead == null || port.BytesToRead == 0)
+                    {
+                        Thread.Sleep(50);
+                        continue;
+                    }
+                    byte[] data = new byte[port.BytesToRead];
+                    int n = port.Read(data, 0, data.Length);
+                    if (n < data.Length) Array.Resize(ref data, n);
+                    onRead(DateTime.Now, data);
+                }
+            }
+            catch (Exception)
+            {
+                // the port was closed
+            }
         }
     }
 }

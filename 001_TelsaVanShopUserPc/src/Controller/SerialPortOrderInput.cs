@@ -111,7 +111,7 @@ namespace TelsaVan.ShopUserPc.Controller
                         // Mono's SerialPort never raises DataReceived, so there a thread waits for the bytes.
                         if (Type.GetType("Mono.Runtime") != null)
                         {
-                            StartReadWaitThread(_serialPort);
+                            StartReadWaitThread(_serialPort, OnDataReceivedConnectedSerialPort);
                         }
                         return true;
 
@@ -123,10 +123,9 @@ namespace TelsaVan.ShopUserPc.Controller
                                 String.Format("{0}: {1}", _portNum, MySerialMonitorClass.GetInstance().GetLastErrorMessage()));
                             return false;
                         }
-                        // The port monitor offers no monitoring session to open here.
-                        SendNotifyMessage((object)SERIAL_PORT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE,
-                            String.Format("{0}: 포트 모니터링을 시작할 수 없습니다.", _portNum));
-                        return false;
+                        _serialPortMonitoring = _serialMonitorClass.Monitor(_portNum);
+                        _serialPortMonitoring.OnRead += new Interop.hhdspmcLib.MonitoringReadEventHandler(OnDataReceivedMonitoringSerialPort);
+                        return true;
                 }
             }
             catch (Exception e)
@@ -144,7 +143,7 @@ namespace TelsaVan.ShopUserPc.Controller
         /// <summary>
         /// Calls the DataReceived handler whenever bytes wait on the port, until the port is closed.
         /// </summary>
-        private void StartReadWaitThread(SerialPort serialPort)
+        internal static void StartReadWaitThread(SerialPort serialPort, SerialDataReceivedEventHandler onDataReceived)
         {
             Thread readWaitThread = new Thread(() =>
             {
@@ -154,7 +153,7 @@ namespace TelsaVan.ShopUserPc.Controller
                     {
                         if (0 < serialPort.BytesToRead)
                         {
-                            OnDataReceivedConnectedSerialPort(serialPort, null);
+                            onDataReceived(serialPort, null);
                         }
                         else
                         {
@@ -490,6 +489,10 @@ namespace TelsaVan.ShopUserPc.Controller
 
                 _serialPort.DtrEnable = true;
                 _serialPort.Open();
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    SerialPortOrderInput.StartReadWaitThread(_serialPort, OnDataReceivedSerialPort);
+                }
             }
             catch (Exception e)
             {
