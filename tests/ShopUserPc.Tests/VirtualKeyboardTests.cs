@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -200,11 +201,30 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CloseButtonClosesTheKeyboard()
+        public void CloseButtonEndsTheKeyboardProgram()
         {
-            Click("pictureBox1", () => !keyboard.Visible);
-
-            Assert.False(keyboard.Visible);
+            // The program itself, started as the shop program starts it: its close button ends the
+            // whole application, which here would be the test run. It opens where this keyboard is.
+            Point close = keyboard.Location + new Size(792, 5);
+            keyboard.Hide();
+            Process program = Process.Start(Path.Combine(Path.GetDirectoryName(typeof(FormVitualKeyboard).Assembly.Location), "virtualKB.exe"));
+            try
+            {
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!program.WaitForExit(1000) && watch.ElapsedMilliseconds < 30000)
+                {
+                    MovePointer(close);
+                    Button(true);
+                    Button(false);
+                }
+                Assert.True(program.HasExited);
+                Assert.Equal(0, program.ExitCode);
+            }
+            finally
+            {
+                if (!program.HasExited)
+                    program.Kill();
+            }
         }
     }
 }
