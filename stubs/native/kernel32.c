@@ -42,7 +42,9 @@ HANDLE CreateFile(const char *lpFileName, DWORD dwDesiredAccess, DWORD dwShareMo
     if (!strncmp(lpFileName, "\\\\.\\", 4)) lpFileName += 4;
     if ((dwDesiredAccess & GENERIC_READ) && (dwDesiredAccess & GENERIC_WRITE)) flags |= O_RDWR;
     else flags |= (dwDesiredAccess & GENERIC_WRITE) ? O_WRONLY : O_RDONLY;
-    fd = open(lpFileName, flags);
+    /* opened without waiting for a carrier, as Windows opens a COM port; writes block again */
+    fd = open(lpFileName, flags | O_NONBLOCK);
+    if (fd >= 0) fcntl(fd, F_SETFL, fcntl(fd, F_GETFL) & ~O_NONBLOCK);
     if (fd >= 0 && fd < MAX_FD) memset(&timeouts[fd], 0, sizeof timeouts[fd]);
     return fd;
 }
