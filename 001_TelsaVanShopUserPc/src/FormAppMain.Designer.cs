@@ -165,6 +165,7 @@ namespace TelsaVan.ShopUserPc
             this.PnLeft.Controls.Add(this.LbAdditionalAmount);
             this.PnLeft.Controls.Add(this.BtnWaitCallList);
             this.PnLeft.Controls.Add(this.BtnOnlineShop);
+            this.PnLeft.Controls.Add(this.BtnShowOrderScreen);
             this.PnLeft.Dock = System.Windows.Forms.DockStyle.Top;
             this.PnLeft.Location = new System.Drawing.Point(0, 31);
             this.PnLeft.Name = "PnLeft";
@@ -179,7 +180,7 @@ namespace TelsaVan.ShopUserPc
             this.LbMessage.Location = new System.Drawing.Point(0, 0);
             this.LbMessage.Name = "LbMessage";
             this.LbMessage.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.LbMessage.Size = new System.Drawing.Size(650, 48);
+            this.LbMessage.Size = new System.Drawing.Size(570, 48);
             this.LbMessage.TabIndex = 0;
             this.LbMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -188,9 +189,9 @@ namespace TelsaVan.ShopUserPc
             this.LbAdditionalAmount.Dock = System.Windows.Forms.DockStyle.Right;
             this.LbAdditionalAmount.Font = new System.Drawing.Font("돋움", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.LbAdditionalAmount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(78)))), ((int)(((byte)(64)))));
-            this.LbAdditionalAmount.Location = new System.Drawing.Point(650, 0);
+            this.LbAdditionalAmount.Location = new System.Drawing.Point(570, 0);
             this.LbAdditionalAmount.Name = "LbAdditionalAmount";
-            this.LbAdditionalAmount.Size = new System.Drawing.Size(350, 48);
+            this.LbAdditionalAmount.Size = new System.Drawing.Size(300, 48);
             this.LbAdditionalAmount.TabIndex = 1;
             this.LbAdditionalAmount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
@@ -204,7 +205,7 @@ namespace TelsaVan.ShopUserPc
             this.BtnWaitCallList.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.BtnWaitCallList.Font = new System.Drawing.Font("돋움", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.BtnWaitCallList.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BtnWaitCallList.Location = new System.Drawing.Point(1000, 0);
+            this.BtnWaitCallList.Location = new System.Drawing.Point(870, 0);
             this.BtnWaitCallList.MouseHoveredBackColor = System.Drawing.Color.Empty;
             this.BtnWaitCallList.MouseHoveredForeColor = System.Drawing.Color.Empty;
             this.BtnWaitCallList.MousePressedBackColor = System.Drawing.Color.Empty;
@@ -220,7 +221,7 @@ namespace TelsaVan.ShopUserPc
             // BtnOnlineShop
             // 
             this.BtnOnlineShop.Dock = System.Windows.Forms.DockStyle.Right;
-            this.BtnOnlineShop.Location = new System.Drawing.Point(1140, 0);
+            this.BtnOnlineShop.Location = new System.Drawing.Point(1010, 0);
             this.BtnOnlineShop.Name = "BtnOnlineShop";
             this.BtnOnlineShop.Size = new System.Drawing.Size(140, 48);
             this.BtnOnlineShop.TabIndex = 3;
@@ -276,21 +277,21 @@ namespace TelsaVan.ShopUserPc
             // 
             // BtnShowOrderScreen
             // 
-            this.BtnShowOrderScreen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BtnShowOrderScreen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(78)))), ((int)(((byte)(64)))));
             this.BtnShowOrderScreen.DisableBackColor = System.Drawing.Color.Empty;
             this.BtnShowOrderScreen.DisableForeColor = System.Drawing.Color.Empty;
+            this.BtnShowOrderScreen.Dock = System.Windows.Forms.DockStyle.Right;
             this.BtnShowOrderScreen.FlatAppearance.BorderSize = 0;
             this.BtnShowOrderScreen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.BtnShowOrderScreen.Font = new System.Drawing.Font("돋움", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.BtnShowOrderScreen.ForeColor = System.Drawing.Color.White;
-            this.BtnShowOrderScreen.Location = new System.Drawing.Point(1150, 81);
+            this.BtnShowOrderScreen.Location = new System.Drawing.Point(1150, 0);
             this.BtnShowOrderScreen.MouseHoveredBackColor = System.Drawing.Color.Empty;
             this.BtnShowOrderScreen.MouseHoveredForeColor = System.Drawing.Color.Empty;
             this.BtnShowOrderScreen.MousePressedBackColor = System.Drawing.Color.Empty;
             this.BtnShowOrderScreen.Name = "BtnShowOrderScreen";
-            this.BtnShowOrderScreen.Size = new System.Drawing.Size(126, 30);
-            this.BtnShowOrderScreen.TabIndex = 3;
+            this.BtnShowOrderScreen.Size = new System.Drawing.Size(130, 48);
+            this.BtnShowOrderScreen.TabIndex = 4;
             this.BtnShowOrderScreen.TabStop = false;
             this.BtnShowOrderScreen.Text = "주문화면 보기";
             this.BtnShowOrderScreen.UseVisualStyleBackColor = false;
@@ -420,7 +421,6 @@ namespace TelsaVan.ShopUserPc
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1280, 800);
-            this.Controls.Add(this.BtnShowOrderScreen);
             this.Controls.Add(this.PnRight);
             this.Controls.Add(this.main_tab);
             this.Controls.Add(this.PnLeft);
