@@ -64,8 +64,9 @@ language sql stable as $$
     where c.customer_id = _customer_id
 $$;
 
--- saves a customer of the caller's shop; _customer_id 0 takes the shop's customer of the same phone number
--- (an uploaded sheet), else registers a new one; result_value is the customer_id
+-- saves a customer of the caller's shop; _customer_id 0 (or an id that is not the shop's, as an uploaded
+-- sheet may carry) takes the shop's customer of the same phone number, else registers a new one;
+-- result_value is the customer_id
 create or replace function csp_customer_ObjSave2(_login_key text, _customer_id bigint default 0, _shop_id int default 0,
     _state_cd int default 0, _customer_name text default '', _customer_num text default '',
     _locate_crypt_x double precision default 0, _locate_crypt_y double precision default 0, _locate_name text default '',
@@ -87,11 +88,8 @@ begin
         return query select 0, 0::bigint, '전화번호를 입력해 주십시오.'::text;
         return;
     end if;
-    if v_id <= 0 then
+    if v_id <= 0 or not exists (select 1 from customer where customer_id = v_id and shop_id = v_session.shop_id) then
         select customer_id into v_id from customer where shop_id = v_session.shop_id and tel_num = v_tel order by customer_id limit 1;
-    elsif not exists (select 1 from customer where customer_id = v_id and shop_id = v_session.shop_id) then
-        return query select 0, 0::bigint, '고객 정보가 없습니다.'::text;
-        return;
     end if;
     if exists (select 1 from customer where shop_id = v_session.shop_id and tel_num = v_tel and customer_id <> coalesce(v_id, 0)) then
         return query select 0, 0::bigint, '같은 전화번호의 고객이 이미 있습니다.'::text;
