@@ -55,6 +55,8 @@ namespace ShopUserPc.Tests
         {
             keyboard.Dispose();
             textForm.Dispose();
+            // The focus follows the pointer again, as the X server starts.
+            XSetInputFocus(display, (IntPtr)1, 0, IntPtr.Zero);
             XCloseDisplay(display);
         }
 
