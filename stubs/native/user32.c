@@ -134,8 +134,8 @@ short GetKeyState(int nVirtKey)
     return state;
 }
 
-/* The low-level keyboard hook. Its procedure runs on the hook thread, once per key press and
-   release, with a KBDLLHOOKSTRUCT. */
+/* The low-level keyboard hook. Its procedures are called once per key press and release of any
+   keyboard, with a KBDLLHOOKSTRUCT, on a thread that is not the one that set the hook. */
 typedef struct { DWORD vkCode, scanCode, flags, time; uintptr_t dwExtraInfo; } KBDLLHOOKSTRUCT;
 typedef intptr_t (*HOOKPROC)(int code, uintptr_t wParam, KBDLLHOOKSTRUCT *lParam);
 #define MAX_HOOKS 16
@@ -178,6 +178,7 @@ static void *hook_thread(void *arg)
     XRecordClientSpec clients = XRecordAllClients;
     XRecordRange *range = XRecordAllocRange();
     XRecordContext context;
+    if (!ctl || !data || !range) return NULL;
     range->device_events.first = KeyPress;
     range->device_events.last = KeyRelease;
     context = XRecordCreateContext(ctl, 0, &clients, 1, &range, 1);
