@@ -8,11 +8,14 @@ proxy="$(bash stubs/ShopServer/start.sh | sed -n 's/^http_proxy=//p')"
 [ -n "$proxy" ] || exit 1
 
 exe=build/bin/SncDeliveryShop.exe
-if [ ! -f "$exe" ]; then
-  dotnet build 001_TelsaVanShopUserPc/TelsaVanShopUserPc.csproj -nologo -v:q || exit 1
-fi
+[ -n "${BUILD_SLOT:-}" ] && exe="/tmp/tvbuild/$BUILD_SLOT/app/SncDeliveryShop.exe"
+# build (a no-op when nothing changed): both programs land in one folder
+dotnet build 001_TelsaVanShopUserPc/TelsaVanShopUserPc.csproj -nologo -v:q || exit 1
+dotnet build 002_virtualKB/virtualKB.csproj -nologo -v:q || exit 1
 
 export MONO_IOMAP=all http_proxy="$proxy" https_proxy="$proxy"
+# Mono's X11 input-method code crashes in libX11 when keys are typed (under Xvfb): plain key lookup is enough
+export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then
   exec xvfb-run -a -s "-screen 0 1600x1000x24" mono "$exe" "$@"
 fi

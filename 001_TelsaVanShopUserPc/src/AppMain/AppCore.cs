@@ -859,11 +859,18 @@ namespace TelsaVan.ShopUserPc.AppMain
                                     // The current process matches itself, so a count above 1 means
                                     // at least one other copy of the same executable, compared by
                                     // full path, is running.
+                                    try
+                                    {
                                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName && p.MainModule.FileName == Process.GetCurrentProcess().MainModule.FileName)
                                     {
                                         cnt++;
 
                                         loginProcess = p;
+                                    }
+                                    }
+                                    catch (InvalidOperationException)
+                                    {
+                                        // Mono reads the name only when asked: a process that ended since the list was taken is no copy
                                     }
                                 }
 
