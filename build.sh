@@ -3,6 +3,8 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# Mono's X11 input-method lookup crashes under Xvfb when keys are sent; plain key lookup is enough here
+export MONO_WINFORMS_XIM_STYLE=disabled
 status=0
 
 dotnet build TelsaVan.slnx -nologo -v:q || exit 1
@@ -25,7 +27,12 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 dll=tests/ShopUserPc.Tests/bin/Debug/ShopUserPc.Tests.dll
 if command -v xvfb-run >/dev/null && [ -z "${DISPLAY:-}" ]; then wrap="xvfb-run -a -s -screen\ 0\ 1600x1000x24"; else wrap=""; fi
 log=build/test.log
-eval $wrap mono "$runner" "$dll" -noshadow -parallel none 2>&1 | tee $log
+# The program's own worker threads outlive the tests, so the runner is stopped once it has printed its summary.
+setsid bash -c "$wrap mono '$runner' '$dll' -noshadow -parallel none -appdomains denied" > $log 2>&1 &
+pid=$!
+while kill -0 $pid 2>/dev/null && ! grep -q 'Total: ' $log; do sleep 2; done
+sleep 1; kill -- -$pid 2>/dev/null; wait $pid 2>/dev/null
+grep -vE '^ALSA lib|^Pkilling' $log
 total=$(grep -oE 'Total: [0-9]+' $log | tail -1 | grep -oE '[0-9]+'); total=${total:-0}
 errors=$(grep -oE 'Errors: [0-9]+' $log | tail -1 | grep -oE '[0-9]+'); errors=${errors:-0}
 failed=$(grep -oE 'Failed: [0-9]+' $log | tail -1 | grep -oE '[0-9]+'); failed=${failed:-0}

@@ -35,12 +35,13 @@ namespace ShopUserPc.Tests
         private static ObjLoginUser Login()
         {
             var user = (ObjLoginUser)Call(App, "GetLoginUserObj");
+            const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
+            // Another test class may have logged in already without the third-party base.
+            Call(App, "setWebThirdpartyUri", "https://third.shopapi.example");
             if (user.login_unique_key.Length == 0)
             {
-                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
                 Call(App, "SetAppKey", appKey);
                 Call(App, "SetWebRestBaseUri", "https://rest.shopapi.example/rest");
-                Call(App, "setWebThirdpartyUri", "https://third.shopapi.example");
                 bool sslError;
                 Assert.True(user.RequestWebLogin((string)Call(App, "GetLoginRequestUrl"), appKey, (int)Call(App, "GetAppVersion"), 0, "shop01", "1234", out sslError));
             }

@@ -86,14 +86,14 @@ namespace Lanlabex.Utility
         }
 
         /// <summary>
-        /// The selected item's key, or "" when nothing is selected.
+        /// The selected item's key, "" when nothing is selected, or null for an item added without a key.
         /// </summary>
         public static string ComboBoxGetSelectedItemKey(this ComboBoxEdit combo)
         {
             ZenComboBoxItem item = GetSelectedItem(combo);
-            if (null == item || null == item.Key)
+            if (null == item)
                 return "";
-            return item.Key.ToString();
+            return null == item.Key ? null : item.Key.ToString();
         }
 
         public static string ComboBoxGetSelectedItemValue(this ComboBoxEdit combo)
