@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace TelsaVan.ShopUserPc.Controls
@@ -14,6 +15,17 @@ namespace TelsaVan.ShopUserPc.Controls
         // The font the label was given; auto sizing never grows past it.
         private Font _baseFont = null;
         private bool _isSettingAutoFont = false;
+
+        public ExLabel()
+        {
+            // Mono's Label draws with StringFormatFlags.LineLimit and so drops a line taller than the label
+            // (a fallback font's line is taller than the designer's); Windows draws it, clipped at the bottom.
+            StringFormat format = typeof(Label).GetField("string_format", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(this) as StringFormat;
+            if (format != null)
+            {
+                format.FormatFlags &= ~StringFormatFlags.LineLimit;
+            }
+        }
 
         /// <summary>
         /// When true the font size is lowered (down to 6pt) until the text fits the client area.
