@@ -110,6 +110,56 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void ReceiptSeenByThePortMonitorBecomesAnOrder()
+        {
+            using (new PtyPair("COM7", "POS7"))
+            {
+                // order input version 2: the port monitor watches the POS printer's port
+                Shop.GetType("TelsaVan.ShopUserPc.Model.ModelProgramSetup").GetMethod("SaveOrderInputParsingVersion").Invoke(null, new object[] { 2 });
+                PoolConfigOrderInput configs = new PoolConfigOrderInput(4);
+                configs.LoadObjectAll();
+                ObjConfigOrderInput config = configs.GetObject(0);
+                config.IS_USE_MONITOR = true;
+                config.input_type = ((int)TelsaVan.ShopUserPc.Parser.ParserOrderInputBase.PARSER_TYPE.SUBWAY).ToString();
+                config.monitor_port_num = "COM7";
+                configs.SaveObjectAll();
+                ControllerOrderInput controller = new ControllerOrderInput();
+                try
+                {
+                    ObjOrder order = null;
+                    ManualResetEvent received = new ManualResetEvent(false);
+                    controller._notify += (sender, what, obj) =>
+                    {
+                        switch ((ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT)what)
+                        {
+                            case ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.RAW_DATA_STREAM:
+                                controller.ReleaseOrderInputSerialRawDataBufObj((ObjOrderInputSerialRawDataBuf)obj);
+                                break;
+                            case ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.ORDER_OBJECT:
+                                order = (ObjOrder)obj;
+                                received.Set();
+                                break;
+                        }
+                    };
+                    controller.StartListen();
+                    Assert.Equal(1, controller._ConnectedInputPortCount);
+
+                    File.WriteAllBytes("POS7", Encoding.Default.GetBytes("주문번호 : S-10\n고객전화 : 010-6666-8888\n배달주소 : 인천시 남동구 3\n결제수단 : 현금\n"));
+
+                    Assert.True(received.WaitOne(20000));
+                    Assert.Equal("01066668888", order.arv_person_tel_num);
+                    Assert.Equal("인천시 남동구 3", order.arv_locate_address);
+                }
+                finally
+                {
+                    controller.StopListen();
+                    configs.GetObject(0).IS_USE_MONITOR = false;
+                    configs.SaveObjectAll();
+                }
+            }
+        }
+
+        [Fact]
         public void UsbCallerIdBoxReportsTheCallersNumber()
         {
             string file = Path.Combine(Path.GetTempPath(), "usbcid" + Process.GetCurrentProcess().Id + ".txt");
