@@ -80,7 +80,7 @@ if [ ! -f "$exe" ] || [ -n "$(find "$here" -maxdepth 1 \( -name '*.cs' -o -name 
   dotnet build "$here/ShopServer.csproj" -nologo -v:q >"$state/build.log" 2>&1 || { cat "$state/build.log"; exit 1; }
 fi
 
-nohup mono "$exe" --home "$here" --proxy-port "$proxy_port" --sync-port "$sync_port" \
+setsid nohup mono "$exe" --home "$here" --proxy-port "$proxy_port" --sync-port "$sync_port" \
   --pfx "$state/server.pfx" --pfx-password shopserver --reset $reset >>"$state/server.log" 2>&1 &
 echo $! > "$state/server.pid"
 for _ in $(seq 1 60); do
