@@ -35,8 +35,8 @@ returns table (none_arv_xy_cost int) language sql stable as $$
     join company c on c.company_id = s.company_id
 $$;
 
--- delivery fee of the caller's shop from the departure to the destination: the company's basic fee
--- for the first kilometre and its additional fee for each further 500 m of straight-line distance
+-- delivery fee of the caller's shop from the departure to the destination: the base fee of the stored
+-- delivery area holding the destination (else the company's basic fee) for the first kilometre and its additional fee for each further 500 m of straight-line distance
 create or replace function csp_Shop_OrderDeliveryCostGet4(_login_key text, _customer_cost int default 0,
     _shop_id int default 0, _dpt_locate_crypt_x double precision default 0, _dpt_locate_crypt_y double precision default 0,
     _arv_locate_crypt_x double precision default 0, _arv_locate_crypt_y double precision default 0,
@@ -50,15 +50,21 @@ returns table (delivery_cost int, delivery_cost_tax_amount int, delivery_distanc
     shop_cost_company_take_amount int, calculate_info_flag int)
 language sql stable as $$
     select v.cost, round(v.cost * 0.1)::int, v.dist, v.dist,
-           format('기본 %s원 + 추가 %s원 (%s m)', c.basic_order_cost, v.cost - c.basic_order_cost, v.dist),
+           format('기본 %s원 + 추가 %s원 (%s m)', b.cost, v.cost - b.cost, v.dist),
            0, ''::text, 0, 0, c.basic_shop_order_fee, 0, coalesce(_calculate_info_flag, 0)
     from login_session_get(_login_key) ls
     join shop s on s.shop_id = ls.shop_id
     join company c on c.company_id = s.company_id
     cross join lateral (select round(srv_distance_m(_dpt_locate_crypt_x, _dpt_locate_crypt_y,
                                                     _arv_locate_crypt_x, _arv_locate_crypt_y))::int as dist) d
+    -- the base fee of the stored delivery area holding the arrival address, else the company's basic fee
+    cross join lateral (select coalesce((select l.delivery_cost from company_delivery_locate l
+                                         where l.company_id = c.company_id and l.arv_locate_name <> ''
+                                           and (coalesce(_arv_locate_address, '') like l.arv_locate_name || '%'
+                                                or coalesce(_arv_locate_alternative_address, '') like l.arv_locate_name || '%')
+                                         order by length(l.arv_locate_name) desc limit 1), c.basic_order_cost) as cost) b
     cross join lateral (select d.dist,
-                               c.basic_order_cost + c.basic_order_additional_cost
+                               b.cost + c.basic_order_additional_cost
                                    * greatest(0, ceil((d.dist - 1000) / 500.0))::int as cost) v
 $$;
 
