@@ -1,0 +1,224 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using TelsaVan.ShopUserPc.FormOrder;
+using TelsaVan.ShopUserPc.FormPopup;
+using TelsaVan.ShopUserPc.MainTabSubForm;
+using TelsaVan.ShopUserPc.Model;
+using TelsaVan.ShopUserPc.Object;
+using TelsaVan.ShopUserPc.SubTabSubForm;
+using TelsaVan.ShopUserPc.UserControls;
+using TelsaVan.ShopUserPc.Utility;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    /// <summary>
+    /// The main window's screens (delivery list, call list, statistics pages, notice pop-up, one-click
+    /// tab, hold-order widget row) against the back-end stand-in, logged in as the seed shop's user.
+    /// </summary>
+    public class ScreensTests
+    {
+        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
+
+        private static object Call(string method, params object[] args)
+        {
+            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
+        }
+
+        /// <summary>The login dialog's web login as the seed shop's user (once per test run).</summary>
+        private static ObjLoginUser Login()
+        {
+            var user = (ObjLoginUser)Call("GetLoginUserObj");
+            if (user.login_unique_key.Length == 0)
+            {
+                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
+                Call("SetAppKey", appKey);
+                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
+                bool isSslError;
+                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
+            }
+            return user;
+        }
+
+        public ScreensTests()
+        {
+            Login();
+        }
+
+        private static DataTable GridData(Control form)
+        {
+            GridControl grid = AllControls(form).OfType<GridControl>().First();
+            return grid.DataSource as DataTable;
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private static long SaveHoldOrder(string arvLocateName)
+        {
+            ObjOrder order = new ObjOrder();
+            order.state_cd = 0;
+            order.arv_locate_name = arvLocateName;
+            order.arv_person_tel_num = "01012341234";
+            order.shop_cost = 3500;
+            order.customer_cost = 12000;
+            ObjProcedureResult result = order.SaveToDB();
+            Assert.True(0 < result.ResultValue, result.ResultMessage);
+            return result.ResultValue;
+        }
+
+        [Fact]
+        public void DeliveryList_ShowsTheShopsOrdersOfToday()
+        {
+            using (var list = new MainTabSubFormDeliveryList(new EventAggregator()))
+            {
+                list.SearchData();
+
+                DataTable dt = GridData(list);
+                Assert.NotNull(dt);
+                Assert.Contains(dt.Rows.Cast<DataRow>(), r => "0001" == r["order_num"].ToString());
+                Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(Login().shop_id, Convert.ToInt32(r["shop_id"])));
+            }
+        }
+
+        [Fact]
+        public void DeliveryList_NewOrderReportedByTheServerJoinsTheList()
+        {
+            using (var list = new MainTabSubFormDeliveryList(new EventAggregator()))
+            {
+                list.SearchData();
+                long orderId = SaveHoldOrder("테스트 배달지");
+
+                list.OnObjChange(orderId);
+
+                Assert.Contains(GridData(list).Rows.Cast<DataRow>(), r => orderId == Convert.ToInt64(r["order_id"]));
+            }
+        }
+
+        [Fact]
+        public void DeliveryList_AutoCancelListHasOnlyHoldOrdersOlderThanTheLimit()
+        {
+            using (var list = new MainTabSubFormDeliveryList(new EventAggregator()))
+            {
+                long orderId = SaveHoldOrder("자동취소 대상");
+                list.SearchData();
+
+                ArrayList now = list.GetState0_AutoCancelList(0);
+                ArrayList old = list.GetState0_AutoCancelList(60 * 24);
+
+                Assert.Contains(orderId, now.Cast<long>());
+                Assert.DoesNotContain(1L, now.Cast<long>());   // seed order 1 is completed
+                Assert.DoesNotContain(orderId, old.Cast<long>());
+            }
+        }
+
+        [Fact]
+        public void CallList_ShowsTheCallOrdersOfToday()
+        {
+            using (var list = new MainTabSubFormCallList(new EventAggregator()))
+            {
+                list.SearchData();
+
+                DataTable dt = GridData(list);
+                Assert.Contains(dt.Rows.Cast<DataRow>(), r => "0001" == r["call_num"].ToString());
+                Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(r["call_datetime"]).Date));
+            }
+        }
+
+        [Fact]
+        public void StatisticsDelivery_ListsTodaysFigures()
+        {
+            using (var page = new SubTabSubFormStatisticsDelivery())
+            {
+                page.RefreshSub();
+
+                DataRow today = GridData(page).Rows.Cast<DataRow>().Single();
+                Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(today["order_date"]).Date);
+                Assert.True(3 <= Convert.ToInt32(today["order_count"]));
+                Assert.True(1 <= Convert.ToInt32(today["done_count"]));
+            }
+        }
+
+        [Fact]
+        public void StatisticsCall_ListsTheCallOrdersOfTheRange()
+        {
+            using (var page = new SubTabSubFormStatisticsCall())
+            {
+                page.RefreshSub();
+
+                Assert.Contains(GridData(page).Rows.Cast<DataRow>(), r => "0002" == r["call_num"].ToString());
+            }
+        }
+
+        [Fact]
+        public void StatisticsCash_ListsTheDeliveryFeeOfACompletedOrder()
+        {
+            using (var page = new SubTabSubFormStatisticsCash())
+            {
+                page.RefreshSub();
+
+                DataRow fee = GridData(page).Rows.Cast<DataRow>().First(r => r["memo"].ToString().StartsWith("0001"));
+                Assert.Equal(3500 + 350, Convert.ToInt32(fee["deduct_amount"]));
+            }
+        }
+
+        [Fact]
+        public void NoticePopup_ShowsTheNoticeAndMarksItRead()
+        {
+            ObjNotice notice = new ObjNotice();
+            Assert.True(notice.LoadFromDB(1));
+
+            using (var popup = new FormPopupNotice(null, notice))
+            {
+                Assert.Contains(AllControls(popup), c => c.Text == notice.notice_head);
+            }
+
+            ObjNotice reloaded = new ObjNotice();
+            reloaded.LoadFromDB(1);
+            Assert.Equal(1, reloaded.is_read);
+            Assert.DoesNotContain(ModelDBServer.DbConnect(null, ModelDBServer.PROCEDURE.csp_NoticeBoard_PopupList, true).Rows.Cast<DataRow>(),
+                r => 1 == Convert.ToInt64(r["nid"]));
+        }
+
+        [Fact]
+        public void OneClick_ShowsTheShopsAreas()
+        {
+            using (var form = new FormOrderOneClick())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Contains(AllControls(form), c => c.Text.StartsWith("역삼 래미안"));
+            }
+        }
+
+        [Fact]
+        public void WidgetRow_ShowsTheHoldOrder()
+        {
+            ObjOrder order = new ObjOrder();
+            Assert.True(order.LoadFromDB(SaveHoldOrder("위젯 배달지")));
+
+            using (var row = new UCWidgetOrder())
+            {
+                row.SetOrderData(order);
+
+                Assert.Same(order, row._order);
+                Assert.Contains(AllControls(row), c => c.Text.Contains(order.customer_cost.ToString("#,##0")));
+            }
+        }
+    }
+}
