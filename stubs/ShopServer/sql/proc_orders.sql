@@ -135,7 +135,8 @@ begin
         if not found then
             insert into customer (shop_id, state_cd, locate_crypt_x, locate_crypt_y, locate_name, locate_address,
                                   locate_alternative_address, locate_memo, tel_num, order_count_accept)
-            values (v_session.shop_id, 0, coalesce(_arv_locate_crypt_x, 0), coalesce(_arv_locate_crypt_y, 0),
+            values (v_session.shop_id, case when coalesce(_order_count_flag, 0) = 1 then 1 else 0 end,
+                    coalesce(_arv_locate_crypt_x, 0), coalesce(_arv_locate_crypt_y, 0),
                     coalesce(_arv_locate_name, ''), coalesce(_arv_locate_address, ''),
                     coalesce(_arv_locate_alternative_address, ''), coalesce(_arv_locate_memo, ''), v_tel,
                     case when coalesce(_order_count_flag, 0) = 1 then 1 else 0 end);
