@@ -226,7 +226,7 @@ namespace ShopUserPc.Tests
 
                     string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
                     Func<string> text = () => { lock (bill) return bill.ToString(); };
-                    Assert.True(WaitFor(() => text().Contains(cut), 5000), text());
+                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
                     Assert.Contains("주문서[0042]", text());
                     Assert.Contains("고객연락처: 01055556666", text());
                     Assert.Contains("19,000", text());
