@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using DevExpress.XtraGrid;
+using TelsaVan.ShopUserPc.MainTabSubForm;
+using TelsaVan.ShopUserPc.Model;
+using TelsaVan.ShopUserPc.Object;
+using TelsaVan.ShopUserPc.Utility;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    /// <summary>
+    /// A delivery order's and a call order's way through the program's own objects and lists (save,
+    /// list, reopen, change, cancel, past list; call products, the caller as a customer; delivery fee
+    /// by the stored areas; the deny list), against the back-end stand-in, logged in as the seed shop's user.
+    /// </summary>
+    public class OrderFlowTests
+    {
+        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
+
+        private static object Call(string method, params object[] args)
+        {
+            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
+        }
+
+        private static ObjLoginUser Login()
+        {
+            var user = (ObjLoginUser)Call("GetLoginUserObj");
+            if (user.login_unique_key.Length == 0)
+            {
+                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
+                Call("SetAppKey", appKey);
+                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
+                bool isSslError;
+                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
+            }
+            return user;
+        }
+
+        public OrderFlowTests()
+        {
+            Login();
+        }
+
+        private static DataTable GridData(System.Windows.Forms.Control form)
+        {
+            var stack = new Stack<System.Windows.Forms.Control>(new[] { form });
+            while (stack.Count > 0)
+            {
+                System.Windows.Forms.Control c = stack.Pop();
+                if (c is GridControl grid) return grid.DataSource as DataTable;
+                foreach (System.Windows.Forms.Control child in c.Controls) stack.Push(child);
+            }
+            return null;
+        }
+
+        private static string NewTel()
+        {
+            return "0109" + DateTime.Now.ToString("HHmmssff").Substring(1);
+        }
+
+        [Fact]
+        public void DeliveryOrder_IsListedReopenedChangedCancelledAndShownInThePastList()
+        {
+            var order = new ObjOrder();
+            order.state_cd = 2;
+            order.arv_locate_name = "역삼 래미안";
+            order.arv_locate_address = "서울 강남구 역삼동 754";
+            order.arv_person_tel_num = NewTel();
+            order.shop_cost = 3500;
+            order.customer_cost = 21000;
+            order.shop_request_memo = "문 앞";
+            ObjProcedureResult saved = order.SaveToDB();
+            Assert.True(0 < saved.ResultValue, saved.ResultMessage);
+            long orderId = saved.ResultValue;
+
+            using (var list = new MainTabSubFormDeliveryList(new EventAggregator()))
+            {
+                list.SearchData();
+                Assert.Contains(GridData(list).Rows.Cast<DataRow>(), r => orderId == Convert.ToInt64(r["order_id"]));
+            }
+
+            var again = new ObjOrder();
+            Assert.True(again.LoadFromDB(orderId));
+            Assert.Equal("문 앞", again.shop_request_memo);
+            again.shop_request_memo = "문 앞, 벨 누르지 마세요";
+            ObjProcedureResult changed = again.SaveToDB();
+            Assert.True(0 < changed.ResultValue, changed.ResultMessage);
+            Assert.True(again.LoadFromDB(orderId));
+            Assert.Equal("문 앞, 벨 누르지 마세요", again.shop_request_memo);
+
+            ObjProcedureResult cancelled = again.StateChange(7);
+            Assert.NotNull(cancelled);
+            Assert.True(0 < cancelled.ResultCode, cancelled.ResultMessage);
+
+            int today = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+            DataTable past = ModelDBServer.DbConnect(new Dictionary<string, object>
+            {
+                { "@_shop_id", Login().shop_id }, { "@_fr_dt", today }, { "@_to_dt", today }
+            }, ModelDBServer.PROCEDURE.csp_Order_List_Past2, true);
+            DataRow row = past.Rows.Cast<DataRow>().Single(r => orderId == Convert.ToInt64(r["order_id"]));
+            Assert.Equal(7, Convert.ToInt32(row["state_cd"]));
+        }
+
+        [Fact]
+        public void DeliveryFee_IsTheStoredAreasFeeForADestinationInIt()
+        {
+            var cost = new ObjShopOrderDeliveryCost();
+            Assert.True(cost.LoadDeliveryCostFromDB(Login().shop_id, 0, 127.0365, 37.5006, 127.059, 37.5118, 0, 0, 0, 0,
+                                                    "코엑스", "서울 강남구 삼성동 159", "서울 강남구 영동대로 513", "", 0, 0));
+
+            DataTable areas = ModelDBServer.DbConnect(new Dictionary<string, object> { { "@_shop_id", Login().shop_id }, { "@_locate_name", "" } },
+                                                      ModelDBServer.PROCEDURE.csp_CompanyDeliveryLocate_List2, true);
+            DataRow samsung = areas.Rows.Cast<DataRow>().Single(r => "서울 강남구 삼성동" == r["arv_locate_name"].ToString());
+            Assert.Equal(Convert.ToInt32(samsung["delivery_cost"]), cost.delivery_cost);
+            Assert.Equal(2300, cost.delivery_distance, new IntTolerance(100));
+        }
+
+        private class IntTolerance : IEqualityComparer<int>
+        {
+            private readonly int _tolerance;
+            public IntTolerance(int tolerance) { _tolerance = tolerance; }
+            public bool Equals(int x, int y) { return Math.Abs(x - y) <= _tolerance; }
+            public int GetHashCode(int obj) { return 0; }
+        }
+
+        [Fact]
+        public void CallOrder_IsSavedWithItsProductsListedAndItsCallerFoundAmongTheCustomers()
+        {
+            string tel = NewTel();
+            var call = new ObjShopCall();
+            call.shop_id = Login().shop_id;
+            call.caller_id = tel;
+            call.arv_locate_name = "코엑스";
+            call.arv_locate_address = "서울 강남구 삼성동 159";
+            call.customer_cost = 21000;
+            ObjProcedureResult saved = call.SaveToDB();
+            Assert.True(0 < saved.ResultValue, saved.ResultMessage);
+
+            var product = new ObjShopCallProduct();
+            product.call_id = saved.ResultValue;
+            product.shop_product_name = "양념 치킨";
+            product.shop_product_price = 19000;
+            product.shop_product_qty = 1;
+            product.shop_product_option_name = "순살 변경";
+            product.shop_product_option_price = 2000;
+            product.SaveToDB();
+
+            DataTable products = ModelDBServer.DbConnect(new Dictionary<string, object> { { "@_call_id", saved.ResultValue } },
+                                                         ModelDBServer.PROCEDURE.csp_ShopCallProduct_list, true);
+            Assert.Equal("양념 치킨", Assert.Single(products.Rows.Cast<DataRow>())["shop_product_name"].ToString());
+
+            using (var list = new MainTabSubFormCallList(new EventAggregator()))
+            {
+                list.SearchData();
+                Assert.Contains(GridData(list).Rows.Cast<DataRow>(), r => saved.ResultValue == Convert.ToInt64(r["call_id"]));
+            }
+
+            // the customer statistics page lists states 1 (existing) and 2 (blocked) only
+            int today = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+            DataTable customers = ModelDBServer.DbConnect(new Dictionary<string, object>
+            {
+                { "@_shop_id", Login().shop_id }, { "@_fr_dt", today }, { "@_to_dt", today }, { "@_dt_flag", 0 }
+            }, ModelDBServer.PROCEDURE.csp_Customer_list2, true);
+            DataRow customer = customers.Rows.Cast<DataRow>().Single(r => tel == r["tel_num"].ToString());
+            Assert.Equal(1, Convert.ToInt32(customer["state_cd"]));
+            Assert.Equal(1, Convert.ToInt32(customer["order_count_accept"]));
+        }
+
+        [Fact]
+        public void DeniedDriver_IsListedUntilReleased()
+        {
+            int shopId = Login().shop_id;
+            var deny = new ObjShopDenyDriver();
+            deny.shop_id = shopId;
+            deny.deny_driver_id = 2;
+            deny.deny_memo = "시험 배차거부";
+            ObjProcedureResult saved = deny.SaveToDB();
+            Assert.True(0 < saved.ResultCode, saved.ResultMessage);
+
+            var list = new ObjShopDenyDriverList();
+            list.LoadListFromDB(shopId);
+            Assert.Contains(list.list.Cast<ObjShopDenyDriver>(), d => 2 == d.deny_driver_id && "시험 배차거부" == d.deny_memo);
+
+            ObjProcedureResult released = deny.DeleteFromDB(2);
+            Assert.True(0 < released.ResultCode, released.ResultMessage);
+            list.LoadListFromDB(shopId);
+            Assert.DoesNotContain(list.list.Cast<ObjShopDenyDriver>(), d => 2 == d.deny_driver_id);
+        }
+    }
+}
