@@ -580,7 +580,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(92, 26);
             this.labelControl3.TabIndex = 28;
-            this.labelControl3.Text = "상품금액";
+            this.labelControl3.Text = "배달비";
             this.labelControl3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // textedit_shop_cost
