@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Callalio.PcLibrary;
+using TelsaVan.ShopUserPc.Model;
+using TelsaVan.ShopUserPc.Object;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    /// <summary>
+    /// The setup tab's settings (stored on the server and in the local config) and the message tab's
+    /// messages with the company and riders, through the program's own objects, logged in as the seed
+    /// shop's user.
+    /// </summary>
+    public class SettingsMessagesTests
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
+        private static readonly Type SetupType = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.Model.ModelProgramSetup");
+
+        private static object Call(string method, params object[] args)
+        {
+            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
+        }
+
+        private static object Setup(string method, params object[] args)
+        {
+            return SetupType.GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(null, args);
+        }
+
+        private static ObjLoginUser Login()
+        {
+            var user = (ObjLoginUser)Call("GetLoginUserObj");
+            if (user.login_unique_key.Length == 0)
+            {
+                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
+                Call("SetAppKey", appKey);
+                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
+                bool isSslError;
+                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
+            }
+            return user;
+        }
+
+        public SettingsMessagesTests()
+        {
+            Login();
+        }
+
+        [Fact]
+        public void OrderListOpenTimeIsSavedAndLoadedBackWithTheShop()
+        {
+            var shop = new ObjShop();
+            Assert.True(shop.LoadFromDB(Login().shop_id));
+            int before = shop.order_list_open_time;
+            try
+            {
+                Assert.Equal(1, shop.SaveShopOrderListOpenTimeToDB(7).ResultCode);
+                var loaded = new ObjShop();
+                Assert.True(loaded.LoadFromDB(Login().shop_id));
+                Assert.Equal(7, loaded.order_list_open_time);
+            }
+            finally
+            {
+                shop.SaveShopOrderListOpenTimeToDB(before);
+            }
+        }
+
+        [Fact]
+        public void LocalSetupPagesSettingsAreThereAgainAfterARestart()
+        {
+            object setup = SetupType.GetProperty("Instance").GetValue(null);
+            Setup("SaveCustomerPayType", 2);
+            Setup("SaveKtOpenApiSetupKtOpenApiUserId", "kt" + DateTime.Now.Ticks % 100000);
+            string ktUserId = (string)SetupType.GetField("_ktOpenApiUserId", All).GetValue(setup);
+
+            // a new start: config.ini read anew, the settings back to their defaults, then loaded
+            KnConfig.prepareInstance(null);
+            SetupType.GetMethods(All).First(m => m.Name == "Init" && m.GetParameters().Length == 0).Invoke(setup, null);
+            Setup("LoadCustomerPayType");
+            Setup("LoadKtOpenApiSetup");
+            Assert.Equal(2, SetupType.GetField("_customerPayType", All).GetValue(setup));
+            Assert.Equal(ktUserId, SetupType.GetField("_ktOpenApiUserId", All).GetValue(setup));
+        }
+
+        [Fact]
+        public void MessageToTheCompanyIsListedBackAsSent()
+        {
+            string body = "업체 메시지 시험 " + DateTime.Now.Ticks;
+            ObjProcedureResult saved = new ObjMessageInfo(ObjMessageInfo.MESSAGE_DIRECTION.SHOP_TO_COMPANY)
+            {
+                to_id = Login().company_id,
+                to_user_id = 2,
+                message_body = body
+            }.SaveToDB();
+            Assert.True(0 < saved.ResultCode && 0 < saved.ResultValue, saved.ResultMessage);
+
+            DataRow row = ModelDBServer.DbConnect(null, ModelDBServer.PROCEDURE.csp_TalkMessageCompanyAndShop_List2, true)
+                .Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["nid"]) == saved.ResultValue);
+            var listed = new ObjMessageInfo(row);
+            Assert.Equal(body, listed.message_body);
+            Assert.Equal(Login().shop_id, listed.from_id);
+            Assert.Equal(2, listed.to_user_id);
+        }
+
+        [Fact]
+        public void MessageToARiderIsListedBackInTheRiderThread()
+        {
+            string body = "라이더 메시지 시험 " + DateTime.Now.Ticks;
+            ObjProcedureResult saved = new ObjMessageInfo(ObjMessageInfo.MESSAGE_DIRECTION.SHOP_TO_DRIVER)
+            {
+                to_id = 2,
+                message_body = body
+            }.SaveToDB();
+            Assert.True(0 < saved.ResultCode && 0 < saved.ResultValue, saved.ResultMessage);
+
+            Assert.Contains(ModelDBServer.DbConnect(null, ModelDBServer.PROCEDURE.csp_TalkMessageShopAndDriver_List2, true).Rows.Cast<DataRow>(),
+                r => Convert.ToInt64(r["nid"]) == saved.ResultValue && (string)r["message_body"] == body);
+            Assert.DoesNotContain(ModelDBServer.DbConnect(null, ModelDBServer.PROCEDURE.csp_TalkMessageCompanyAndShop_List2, true).Rows.Cast<DataRow>(),
+                r => Convert.ToInt64(r["nid"]) == saved.ResultValue);
+        }
+
+        [Fact]
+        public void MessageFromTheCompanyLoadsAndIsMarkedRead()
+        {
+            var message = new ObjTalkMessage(ObjTalkMessage.MESSAGE_DIRECTION.COMPANY_TO_SHOP);
+            Assert.True(message.LoadFromDB(1));
+            Assert.Contains("비 예보", message.message_body);
+            Assert.Equal(1, message.is_read);
+
+            // the seed's rider message is no company message
+            Assert.False(new ObjTalkMessage(ObjTalkMessage.MESSAGE_DIRECTION.COMPANY_TO_SHOP).LoadFromDB(2));
+        }
+    }
+}
