@@ -16,7 +16,7 @@ insert into app_version (app_type_cd, version, skip) values ('shp-pc', 1211, 0);
 insert into company (company_id, company_level_0_id, company_level_1_id, company_parent_id, company_level_cd,
                      company_name, company_public_name, tel_num, locate_crypt_x, locate_crypt_y, locate_address,
                      biz_name, biz_num, biz_ceo_name)
-values (1, 1, 0, 0, 0, '벨비토 본사', '벨비토', '02-500-1000', 126.9780, 37.5665, '서울 중구 세종대로 110',
+values (1, 1, 0, 0, 0, '벨비토 본사', '벨비토', '025001000', 126.9780, 37.5665, '서울 중구 세종대로 110',
         '벨비토(주)', '110-81-00001', '최본사');
 
 insert into company (company_id, company_level_0_id, company_level_1_id, company_parent_id, company_level_cd,
@@ -25,7 +25,7 @@ insert into company (company_id, company_level_0_id, company_level_1_id, company
                      basic_driver_order_fee, account_bank_name, account_num, account_person_name,
                      company_config_flag, company_order_config_flag, shop_cash_under_alert_amount,
                      biz_name, biz_num, biz_ceo_name, geo_api_key, cash_point_amount)
-values (2, 1, 2, 1, 1, '강남 배달대행', '강남배달', '02-555-1234', '02-555-1235', '박관리', '010-2000-3000',
+values (2, 1, 2, 1, 1, '강남 배달대행', '강남배달', '025551234', '025551235', '박관리', '01020003000',
         127.0330, 37.4995, '서울 강남구 테헤란로 129', 3500, 300, 2800, '국민은행', '123401-04-567890', '강남배달',
         0, 12, 10000, '강남배달(주)', '220-81-12345', '박대표', 'GEO-7F3A9C21', 1200000);
 select setval('company_company_id_seq', 2);
@@ -35,9 +35,9 @@ insert into shop (shop_id, company_id, shop_name, tel_num, mobile_num, locate_le
                   locate_alternative_address, biz_num, biz_name, biz_ceo_name, biz_ceo_phone_num, shop_cash_amount,
                   account_bank_name, account_num, account_person_name, vaccount_bank_name, vaccount_num,
                   shop_card_charge_agency_cd, online_shop_name, online_shop_url)
-values (1, 2, '벨비토 치킨 역삼점', '02-561-7777', '010-7777-1234', '서울', '강남구', '역삼동', 127.0365, 37.5006,
+values (1, 2, '벨비토 치킨 역삼점', '025617777', '01077771234', '서울', '강남구', '역삼동', 127.0365, 37.5006,
         '벨비토 치킨 역삼점', '서울 강남구 역삼동 736-1', '서울 강남구 논현로 508', '220-12-34567', '벨비토 치킨 역삼점',
-        '이점주', '010-7777-1234', 50000, '신한은행', '110-234-567890', '이점주', '우리은행', '1002345678901',
+        '이점주', '01077771234', 50000, '신한은행', '110-234-567890', '이점주', '우리은행', '1002345678901',
         7, '', '');
 select setval('shop_shop_id_seq', 1);
 
@@ -47,9 +47,9 @@ values (1, 'shop01', '1234', '이점주', 0),
 
 insert into driver (company_id, driver_name, driver_num, driver_contact_num, car_type_cd, car_num, account_bank_name,
                     account_num, account_person_name, driver_cash_amount, driver_order_fee)
-values (2, '정기사', 'D-101', '010-3100-0001', 1, '서울12가3456', '농협은행', '301-1111-2222-31', '정기사', 32000, 2800),
-       (2, '한기사', 'D-102', '010-3100-0002', 1, '서울34나5678', '국민은행', '654302-01-111222', '한기사', 18000, 2800),
-       (2, '오기사', 'D-103', '010-3100-0003', 2, '서울56다7890', '하나은행', '351-910011-22207', '오기사', 5000, 2800);
+values (2, '정기사', 'D-101', '01031000001', 1, '서울12가3456', '농협은행', '301-1111-2222-31', '정기사', 32000, 2800),
+       (2, '한기사', 'D-102', '01031000002', 1, '서울34나5678', '국민은행', '654302-01-111222', '한기사', 18000, 2800),
+       (2, '오기사', 'D-103', '01031000003', 2, '서울56다7890', '하나은행', '351-910011-22207', '오기사', 5000, 2800);
 
 insert into shop_product_group (shop_id, product_group_parent_id, product_group_name, view_seq)
 values (1, 0, '치킨', 1), (1, 0, '사이드', 2), (1, 0, '음료', 3);
