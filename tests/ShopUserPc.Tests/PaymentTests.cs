@@ -64,7 +64,8 @@ namespace ShopUserPc.Tests
 
         private static object Control(Form dlg, string name)
         {
-            return dlg.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            // the LetsPam dialog is the PayUp dialog's form with its own request save and gateway
+            return typeof(FormDlgChargeCashPointCardPayPayup).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
         }
 
         /// <summary>Enters a card charge into the LetsPam dialog as a user does; the expiry stays unselected without expiry.</summary>
@@ -89,9 +90,12 @@ namespace ShopUserPc.Tests
             return dlg;
         }
 
-        private static object NewLetsParmRequest()
+        /// <summary>The dialog's own check of what was entered, into the request that it fills.</summary>
+        private static string SetDlgControlData(FormDlgChargeCashPointCardPayLetspam dlg, out object request)
         {
-            return Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestLetsparm"));
+            request = Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestPayup"));
+            MethodInfo m = typeof(FormDlgChargeCashPointCardPayPayup).GetMethod("SetDlgControlData", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (string)m.Invoke(dlg, new object[] { 55001, request });
         }
 
         /// <summary>The LetsPam dialog's request: its own control data, save and gateway call.</summary>
@@ -99,14 +103,14 @@ namespace ShopUserPc.Tests
         {
             using (var dlg = LetsPamDialog(amount.ToString("n0")))
             {
-                object request = NewLetsParmRequest();
-                Assert.Null(Call(dlg, "SetDlgControlData", 55001, request));
-                var saved = (ObjProcedureResult)Call(request, "SaveToDB");
+                object request;
+                Assert.Null(SetDlgControlData(dlg, out request));
+                var saved = (ObjProcedureResult)Call(dlg, "SaveCardPayRequest", request);
                 Assert.Equal(1, saved.ResultCode);
 
-                object gateway = Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Controller.ControllerWebApiCardPayLetsparm"));
-                bool paid = (bool)Call(gateway, "RequestCardPay", Login().login_unique_key, saved.ResultValue, 55001, "00101000");
-                message = (string)Call(gateway, "GetResultMessage");
+                object[] args = { Login().login_unique_key, saved.ResultValue, 55001, "00101000", null };
+                bool paid = (bool)Call(dlg, "RequestCardPayToPg", args);
+                message = (string)args[4];
                 return paid;
             }
         }
@@ -117,11 +121,11 @@ namespace ShopUserPc.Tests
             Login();
             using (var dlg = LetsPamDialog("999"))
             {
-                Assert.Equal("올바른 결제 금액을 입력 해 주십시오", Call(dlg, "SetDlgControlData", 55001, NewLetsParmRequest()));
+                Assert.Equal("올바른 결제 금액을 입력 해 주십시오", SetDlgControlData(dlg, out _));
             }
             using (var dlg = LetsPamDialog("1,000", false))
             {
-                Assert.Equal("카드의 유효일자를 선택 해 주십시오", Call(dlg, "SetDlgControlData", 55001, NewLetsParmRequest()));
+                Assert.Equal("카드의 유효일자를 선택 해 주십시오", SetDlgControlData(dlg, out _));
             }
         }
 

@@ -299,7 +299,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             // 3. 카드결제 요청을 저장한다
             // - 카드결제 요청 서비스 번호
             long requestSeq = 0;
-            ObjProcedureResult resultSave = newReq.SaveToDB();
+            ObjProcedureResult resultSave = SaveCardPayRequest(newReq);
             // A ResultCode of 1 is the only success. Its ResultValue becomes the request sequence
             // sent to the server. The server call carries only that sequence and the agency and
             // service codes, not the card fields, so saving has to happen first.
@@ -320,22 +320,38 @@ namespace TelsaVan.ShopUserPc.FormDialog
             if (0 < requestSeq)
             {
                 // 4. Web API 서버를 통해 PG사로 카드결제를 요청한다
-                ControllerWebApiCardPayPayup webApiCardPay = new ControllerWebApiCardPayPayup();
-                if (null != webApiCardPay)
-                {
-                    string userLoginKey = AppCore.Instance.GetLoginUserLoginKey();
+                string userLoginKey = AppCore.Instance.GetLoginUserLoginKey();
+                string resultMessage;
 
-                    if (webApiCardPay.RequestCardPay(userLoginKey, requestSeq, newReq.req_agency_cd, newReq.req_tr_cd))
-                    {
-                        // The dialog closes only on success. On failure it stays open with the
-                        // entered values so the user can retry.
-                        KnDevexpressFunc.ShowMessage(true, "카드결제 요청을 완료 하였습니다. 약 30초 후 적립금 충전금액을 확인 해 주십시오.", "카드충전", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        Close();
-                    }
-                    else
-                        KnDevexpressFunc.ShowMessage(true, webApiCardPay.GetResultMessage(), "카드충전", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (RequestCardPayToPg(userLoginKey, requestSeq, newReq.req_agency_cd, newReq.req_tr_cd, out resultMessage))
+                {
+                    // The dialog closes only on success. On failure it stays open with the
+                    // entered values so the user can retry.
+                    KnDevexpressFunc.ShowMessage(true, "카드결제 요청을 완료 하였습니다. 약 30초 후 적립금 충전금액을 확인 해 주십시오.", "카드충전", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Close();
                 }
+                else
+                    KnDevexpressFunc.ShowMessage(true, resultMessage, "카드충전", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// 카드결제 요청을 저장한다 - 요청 서비스 번호가 ResultValue 로 온다
+        /// </summary>
+        private protected virtual ObjProcedureResult SaveCardPayRequest(ObjPgCardPayRequestPayup req)
+        {
+            return req.SaveToDB();
+        }
+
+        /// <summary>
+        /// Web API 서버를 통해 PG사로 카드결제를 요청한다
+        /// </summary>
+        private protected virtual bool RequestCardPayToPg(string loginKey, long requestSeq, int agencyCd, string trCd, out string resultMessage)
+        {
+            ControllerWebApiCardPayPayup webApiCardPay = new ControllerWebApiCardPayPayup();
+            bool isOk = webApiCardPay.RequestCardPay(loginKey, requestSeq, agencyCd, trCd);
+            resultMessage = webApiCardPay.GetResultMessage();
+            return isOk;
         }
         #endregion
     }
