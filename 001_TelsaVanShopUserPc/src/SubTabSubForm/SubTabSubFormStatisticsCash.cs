@@ -1,151 +1,49 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Views.Grid;
 
 using Lanlabex.Utility;
 
-using TelsaVan.ShopUserPc.AppMain;
 using TelsaVan.ShopUserPc.Model;
-using TelsaVan.ShopUserPc.Object;
-using TelsaVan.ShopUserPc.Utility;
 
 namespace TelsaVan.ShopUserPc.SubTabSubForm
 {
     /// <summary>
     /// 캐시 내역 : the shop's cash point history over a date range (csp_ShopCashPoint_List): charges, deductions and the balance after each.
     /// </summary>
-    public partial class SubTabSubFormStatisticsCash : SubTabSubFormBase
+    public class SubTabSubFormStatisticsCash : SubTabSubFormStatisticsPeriod
     {
-        public SubTabSubFormStatisticsCash()
+        protected override void AddColumns(GridView view)
         {
-            InitializeComponent();
-            SetFont();
-            InitControl();
+            KnDevexpressFunc.GridviewColumnAdd(view, "일시", "reg_datetime", 150, true, DevExpress.Utils.HorzAlignment.Center, true, false);
+            KnDevexpressFunc.GridviewColumnAdd(view, "구분", "deposit_type_name", 100, true, DevExpress.Utils.HorzAlignment.Center, true, false);
+            KnDevexpressFunc.GridviewColumnAdd(view, "충전", "charge_amount", 110, true, DevExpress.Utils.HorzAlignment.Far, true, false);
+            KnDevexpressFunc.GridviewColumnAdd(view, "차감", "deduct_amount", 110, true, DevExpress.Utils.HorzAlignment.Far, true, false);
+            KnDevexpressFunc.GridviewColumnAdd(view, "잔액", "remain_amount", 120, true, DevExpress.Utils.HorzAlignment.Far, true, false);
+            KnDevexpressFunc.GridviewColumnAdd(view, "메모", "memo", 300, true, DevExpress.Utils.HorzAlignment.Near, true, false);
+
+            KnDevexpressFunc.GridviewViewSummaryAdd(view, "reg_datetime", DevExpress.Data.SummaryItemType.Max, "합계");
+            KnDevexpressFunc.GridviewViewSummaryAdd(view, "charge_amount", DevExpress.Data.SummaryItemType.Sum, "{0:#,##0}");
+            KnDevexpressFunc.GridviewViewSummaryAdd(view, "deduct_amount", DevExpress.Data.SummaryItemType.Sum, "{0:#,##0}");
         }
 
-        private void SetFont()
+        protected override ModelDBServer.PROCEDURE SearchProcedure
         {
-            KnFontManager.SetControlFont(this);
+            get { return ModelDBServer.PROCEDURE.csp_ShopCashPoint_List; }
         }
 
-        private void InitControl()
+        protected override string GetColumnDisplayText(string fieldName, object value)
         {
-            KnDevexpressFunc.ComboBoxAddItem(CbFastFilterDate, "0", "금일");
-            KnDevexpressFunc.ComboBoxAddItem(CbFastFilterDate, "1", "전일");
-            KnDevexpressFunc.ComboBoxAddItem(CbFastFilterDate, "7", "7일");
-            KnDevexpressFunc.ComboBoxAddItem(CbFastFilterDate, "30", "30일");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(CbFastFilterDate, "0", true);
-            KnDevexpressFunc.GridviewSetMainStyle(gridControl, this.Font);
-
-            if (gridView != null)
-            {
-                gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
-                gridView.OptionsCustomization.AllowQuickHideColumns = false;
-                gridView.OptionsView.ShowFooter = true;
-                gridView.OptionsMenu.EnableColumnMenu = false;
-                gridView.OptionsView.ShowIndicator = true;
-                gridView.IndicatorWidth = 50;
-                gridView.RowHeight = 30;
-                gridView.FooterPanelHeight = 40;
-
-                KnDevexpressFunc.GridviewColumnClearAll(gridView);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "일시", "reg_datetime", 150, true, DevExpress.Utils.HorzAlignment.Center, true, false);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "구분", "deposit_type_name", 100, true, DevExpress.Utils.HorzAlignment.Center, true, false);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "충전", "charge_amount", 110, true, DevExpress.Utils.HorzAlignment.Far, true, false);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "차감", "deduct_amount", 110, true, DevExpress.Utils.HorzAlignment.Far, true, false);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "잔액", "remain_amount", 120, true, DevExpress.Utils.HorzAlignment.Far, true, false);
-                KnDevexpressFunc.GridviewColumnAdd(gridView, "메모", "memo", 300, true, DevExpress.Utils.HorzAlignment.Near, true, false);
-
-                KnDevexpressFunc.GridviewViewSummaryAdd(gridView, "reg_datetime", DevExpress.Data.SummaryItemType.Max, "합계");
-                KnDevexpressFunc.GridviewViewSummaryAdd(gridView, "charge_amount", DevExpress.Data.SummaryItemType.Sum, "{0:#,##0}");
-                KnDevexpressFunc.GridviewViewSummaryAdd(gridView, "deduct_amount", DevExpress.Data.SummaryItemType.Sum, "{0:#,##0}");
-            }
-        }
-
-        public override void RefreshSub()
-        {
-            SearchData();
-        }
-
-        private void ButtonSearch_Click(object sender, EventArgs e)
-        {
-            SearchData();
-        }
-
-        public void SearchData()
-        {
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-
-                Dictionary<string, object> dic = new Dictionary<string, object>()
-                {
-                    { "@_shop_id", AppCore.Instance.GetLoginUserShopID() },
-                    { "@_fr_dt", KnUtil.GetIntDateYMD(dateedit_from.DateTime) },
-                    { "@_to_dt", KnUtil.GetIntDateYMD(dateedit_to.DateTime) },
-                };
-
-                DataTable dataTable = ModelDBServer.DbConnect(dic, ModelDBServer.PROCEDURE.csp_ShopCashPoint_List, true);
-                if (dataTable != null)
-                {
-                    gridControl.DataSource = dataTable;
-                }
-            }
-            catch (Exception ex)
-            {
-                AppCore.DetectException(ex.Message, false, true);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void GridView_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
-        {
-            if (e.Info.Kind == DevExpress.Utils.Drawing.IndicatorKind.Row && e.RowHandle >= 0)
-            {
-                e.Info.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-                e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            }
-        }
-
-        private void GridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
-        {
-            if (e.Column == null || e.Value == null || DBNull.Value == e.Value)
-            {
-                return;
-            }
-
-            switch (e.Column.FieldName)
+            switch (fieldName)
             {
                 case "reg_datetime":
-                    e.DisplayText = (e.Value is DateTime) ? ((DateTime)e.Value).ToString("yyyy-MM-dd HH:mm:ss") : e.Value.ToString();
-                    break;
+                    return (value is DateTime) ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : value.ToString();
                 case "charge_amount":
                 case "deduct_amount":
                 case "remain_amount":
-                    e.DisplayText = KnUtil.FormatMoney(KnUtil.ParseInt32(e.Value.ToString()));
-                    break;
-
+                    return KnUtil.FormatMoney(KnUtil.ParseInt32(value.ToString()));
             }
-        }
-
-        private void CbFastFilterDate_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            dateedit_from.DateTime = System.DateTime.Now.AddDays(KnUtil.ParseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(CbFastFilterDate)) * (-1));
-
-            if (KnDevexpressFunc.ComboBoxGetSelectedItemKey(CbFastFilterDate) == "1")
-            {
-                dateedit_to.DateTime = System.DateTime.Now.AddDays(-1);
-            }
-            else
-            {
-                dateedit_to.DateTime = System.DateTime.Now;
-            }
+            return null;
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace TelsaVan.ShopUserPc.SubTabSubForm
 {
-    partial class SubTabSubFormStatisticsDelivery
+    partial class SubTabSubFormStatisticsPeriod
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -147,7 +147,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             this.labelControl1.Text = "조회기간";
             this.labelControl1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // SubTabSubFormStatisticsDelivery
+            // SubTabSubFormStatisticsPeriod
             // 
             this.Appearance.BackColor = System.Drawing.Color.White;
             this.Appearance.Options.UseBackColor = true;
@@ -156,7 +156,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             this.ClientSize = new System.Drawing.Size(867, 800);
             this.Controls.Add(this.gridControl);
             this.Controls.Add(this.PnTop);
-            this.Name = "SubTabSubFormStatisticsDelivery";
+            this.Name = "SubTabSubFormStatisticsPeriod";
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
             this.PnTop.ResumeLayout(false);
