@@ -43,6 +43,14 @@ namespace TelsaVan.ShopUserPc.FormDialog
             KnFontManager.SetControlFont(this);
         }
 
+        /// <summary>
+        /// The card host's charge page that this dialog opens.
+        /// </summary>
+        protected virtual string ChargePageName
+        {
+            get { return "allat_pay_cashpoint_charge.aspx"; }
+        }
+
         private void InitDlgControl()
         {
 
@@ -69,19 +77,19 @@ namespace TelsaVan.ShopUserPc.FormDialog
             switch (AppCore.Instance.getHostEnviroment())
             {
                 case AppDefine.HOST_ENVIRONMENT.PRODUCTION:
-                    url = "https://card.shopapi.example/allat_pay_cashpoint_charge.aspx";
+                    url = "https://card.shopapi.example/" + ChargePageName;
                     break;
 
                 case AppDefine.HOST_ENVIRONMENT.STAGING:
-                    url = "https://dev-card.shopapi.example/allat_pay_cashpoint_charge.aspx";
+                    url = "https://dev-card.shopapi.example/" + ChargePageName;
                     break;
 
                 case AppDefine.HOST_ENVIRONMENT.QA:
-                    url = "https://dev-card.shopapi.example/allat_pay_cashpoint_charge.aspx";
+                    url = "https://dev-card.shopapi.example/" + ChargePageName;
                     break;
 
                 default:
-                    url = "https://dev-card.shopapi.example/allat_pay_cashpoint_charge.aspx";
+                    url = "https://dev-card.shopapi.example/" + ChargePageName;
                     break;
             }
 
