@@ -319,7 +319,7 @@ namespace TelsaVan.ShopUserPc.UserControls
 			}
 		}
 
-		private string GetFilterCharString(int type)
+		internal static string GetFilterCharString(int type)
 		{
 			switch( type )
 			{

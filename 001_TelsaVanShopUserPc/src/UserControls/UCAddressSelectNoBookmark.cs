@@ -57,25 +57,9 @@ namespace TelsaVan.ShopUserPc.UserControls
 				}
 			}
 
-			_filterAddressString = GetFilterCharString(checkType);
+			_filterAddressString = UCAddressSelect.GetFilterCharString(checkType);
 
 			LoadAddressData();
-		}
-
-		private string GetFilterCharString(int type)
-		{
-			switch( type )
-			{
-			case 0: return "[가-닣, 까-낗]";
-			case 1: return "[다-맇, 따-띻]";
-			case 2: return "[마-빟, 빠-삫]";
-			case 3: return "[사-잏, 싸-앃]";
-			case 4: return "[자-칳, 자-찧]";
-			case 5: return "[카-팋]";
-			case 6: return "[파-힣]";
-			case 7: return "NUM";
-			default: return "ALL";
-			}
 		}
 
 		private void LoadAddressData()
