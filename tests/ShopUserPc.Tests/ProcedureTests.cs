@@ -5,6 +5,7 @@ using System.Linq;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Object;
 using Xunit;
+using static ShopUserPc.Tests.ShopSession;
 
 namespace ShopUserPc.Tests
 {
@@ -14,27 +15,6 @@ namespace ShopUserPc.Tests
     /// </summary>
     public class ProcedureTests
     {
-        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
-
-        private static object Call(string method, params object[] args)
-        {
-            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
-        }
-
-        private static ObjLoginUser Login()
-        {
-            var user = (ObjLoginUser)Call("GetLoginUserObj");
-            if (user.login_unique_key.Length == 0)
-            {
-                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
-                Call("SetAppKey", appKey);
-                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
-                bool isSslError;
-                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
-            }
-            return user;
-        }
-
         public ProcedureTests()
         {
             Login();

@@ -14,6 +14,7 @@ using TelsaVan.ShopUserPc.SubTabSubForm;
 using TelsaVan.ShopUserPc.UserControls;
 using TelsaVan.ShopUserPc.Utility;
 using Xunit;
+using static ShopUserPc.Tests.ShopSession;
 
 namespace ShopUserPc.Tests
 {
@@ -23,28 +24,6 @@ namespace ShopUserPc.Tests
     /// </summary>
     public class ScreensTests
     {
-        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
-
-        private static object Call(string method, params object[] args)
-        {
-            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
-        }
-
-        /// <summary>The login dialog's web login as the seed shop's user (once per test run).</summary>
-        private static ObjLoginUser Login()
-        {
-            var user = (ObjLoginUser)Call("GetLoginUserObj");
-            if (user.login_unique_key.Length == 0)
-            {
-                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
-                Call("SetAppKey", appKey);
-                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
-                bool isSslError;
-                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
-            }
-            return user;
-        }
-
         public ScreensTests()
         {
             Login();

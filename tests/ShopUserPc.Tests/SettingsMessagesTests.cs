@@ -6,6 +6,7 @@ using Callalio.PcLibrary;
 using TelsaVan.ShopUserPc.Model;
 using TelsaVan.ShopUserPc.Object;
 using Xunit;
+using static ShopUserPc.Tests.ShopSession;
 
 namespace ShopUserPc.Tests
 {
@@ -17,31 +18,11 @@ namespace ShopUserPc.Tests
     public class SettingsMessagesTests
     {
         private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        private static readonly object App = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.AppMain.AppCore").GetProperty("Instance").GetValue(null);
         private static readonly Type SetupType = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.Model.ModelProgramSetup");
-
-        private static object Call(string method, params object[] args)
-        {
-            return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
-        }
 
         private static object Setup(string method, params object[] args)
         {
             return SetupType.GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(null, args);
-        }
-
-        private static ObjLoginUser Login()
-        {
-            var user = (ObjLoginUser)Call("GetLoginUserObj");
-            if (user.login_unique_key.Length == 0)
-            {
-                const string appKey = "EB19CA8A-CED8-44C4-83A2-5742492D19C6";
-                Call("SetAppKey", appKey);
-                Call("SetWebRestBaseUri", "https://rest.shopapi.example/rest");
-                bool isSslError;
-                Assert.True(user.RequestWebLogin((string)Call("GetLoginRequestUrl"), appKey, (int)Call("GetAppVersion"), 0, "shop01", "1234", out isSslError));
-            }
-            return user;
         }
 
         public SettingsMessagesTests()
