@@ -60,11 +60,12 @@ BOOL SetCommMask(HANDLE hFile, DWORD dwEvtMask)
     return isatty((int)hFile);
 }
 
+/* WriteFile returns only once its bytes have left (tcdrain), so the TX flags find nothing to drop;
+   tcflush(TCOFLUSH) would instead drop, on a pty, what the other side has not read yet. */
 BOOL PurgeComm(HANDLE hFile, DWORD dwFlags)
 {
-    int tx = dwFlags & (PURGE_TXABORT | PURGE_TXCLEAR), rx = dwFlags & (PURGE_RXABORT | PURGE_RXCLEAR);
-    if (!tx && !rx) return 1;
-    return tcflush((int)hFile, tx && rx ? TCIOFLUSH : tx ? TCOFLUSH : TCIFLUSH) == 0;
+    if (!(dwFlags & (PURGE_RXABORT | PURGE_RXCLEAR))) return isatty((int)hFile);
+    return tcflush((int)hFile, TCIFLUSH) == 0;
 }
 
 DWORD GetFileType(HANDLE hFile)
@@ -119,8 +120,8 @@ static long now_ms(void)
     return ts.tv_sec * 1000L + ts.tv_nsec / 1000000;
 }
 
-/* Synchronous write; it stops at the write time-out of SetCommTimeouts (none when both are 0),
-   like Windows returning success with fewer bytes written. */
+/* Synchronous write, as Windows': it returns once the bytes have been sent (tcdrain), or at the
+   write time-out of SetCommTimeouts (none when both are 0) with fewer bytes written. */
 BOOL WriteFile(HANDLE hFile, const unsigned char *lpBuffer, DWORD nNumberOfBytesToWrite,
                DWORD *lpNumberOfBytesWritten, void *lpOverlapped)
 {
@@ -143,5 +144,6 @@ BOOL WriteFile(HANDLE hFile, const unsigned char *lpBuffer, DWORD nNumberOfBytes
         done += (DWORD)n;
     }
     *lpNumberOfBytesWritten = done;
+    if (isatty(fd)) tcdrain(fd);
     return 1;
 }
