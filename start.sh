@@ -13,6 +13,10 @@ exe=build/bin/SncDeliveryShop.exe
 dotnet build 001_TelsaVanShopUserPc/TelsaVanShopUserPc.csproj -nologo -v:q || exit 1
 dotnet build 002_virtualKB/virtualKB.csproj -nologo -v:q || exit 1
 
+# the start-with-Windows key that every Windows has: Mono keeps HKCU under ~/.mono/registry/CurrentUser,
+# one folder a key, named in lower case
+mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
+
 export MONO_IOMAP=all http_proxy="$proxy" https_proxy="$proxy"
 # Mono's X11 input-method code crashes in libX11 when keys are typed (under Xvfb): plain key lookup is enough
 export MONO_WINFORMS_XIM_STYLE=disabled

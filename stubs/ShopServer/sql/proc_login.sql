@@ -8,10 +8,11 @@ returns setof login_info language sql as $$
     where exists (select 1 from login_session where login_key = _login_key and state_cd = 1)
 $$;
 
--- ends the session (failed version check, update, logout)
+-- called by the version check before the update dialog: the session stays, since skipping an optional
+-- update goes on to the main window with the same key (an update exits, a failed check logs in anew)
 create or replace function csp_CompanyUser_LoginInfoDel(_login_key text)
 returns void language sql as $$
-    delete from login_session where login_key = _login_key
+    select
 $$;
 
 -- asks for this PC's certification for the user of a session that waits for it (login_encrypt_key 21)

@@ -30,15 +30,16 @@ values (2, 1, 2, 1, 1, '강남 배달대행', '강남배달', '025551234', '0255
         0, 12, 10000, '강남배달(주)', '220-81-12345', '박대표', 'GEO-7F3A9C21', 1200000);
 select setval('company_company_id_seq', 2);
 
+-- shop_config_flag EXPORT_EXCEL (1): the shop's tax-data and customer pages (통계) offer their Excel export
 insert into shop (shop_id, company_id, shop_name, tel_num, mobile_num, locate_level_0_name, locate_level_1_name,
                   locate_level_2_name, locate_crypt_x, locate_crypt_y, locate_name, locate_address,
                   locate_alternative_address, biz_num, biz_name, biz_ceo_name, biz_ceo_phone_num, shop_cash_amount,
                   account_bank_name, account_num, account_person_name, vaccount_bank_name, vaccount_num,
-                  shop_card_charge_agency_cd, online_shop_name, online_shop_url)
+                  shop_card_charge_agency_cd, online_shop_name, online_shop_url, shop_config_flag)
 values (1, 2, '벨비토 치킨 역삼점', '025617777', '01077771234', '서울', '강남구', '역삼동', 127.0365, 37.5006,
         '벨비토 치킨 역삼점', '서울 강남구 역삼동 736-1', '서울 강남구 논현로 508', '220-12-34567', '벨비토 치킨 역삼점',
         '이점주', '01077771234', 50000, '신한은행', '110-234-567890', '이점주', '우리은행', '1002345678901',
-        7, '', '');
+        7, '', '', 1);
 select setval('shop_shop_id_seq', 1);
 
 insert into shop_user (shop_id, login_id, login_pw, user_name, pc_certify_need)
