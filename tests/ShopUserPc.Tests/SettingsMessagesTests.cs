@@ -114,5 +114,75 @@ namespace ShopUserPc.Tests
             // the seed's rider message is no company message
             Assert.False(new ObjTalkMessage(ObjTalkMessage.MESSAGE_DIRECTION.COMPANY_TO_SHOP).LoadFromDB(2));
         }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, All).GetValue(owner);
+        }
+
+        [Fact]
+        public void RiderMessagePageShowsANewRiderMessageWhenSwitchedTo()
+        {
+            using (var messages = new TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormMessage())
+            {
+                messages.GetType().GetMethod("InitSubForm", All).Invoke(messages, null);
+                ObjProcedureResult saved = new ObjMessageInfo(ObjMessageInfo.MESSAGE_DIRECTION.SHOP_TO_DRIVER) { to_id = 2, message_body = "라이더 페이지 " + DateTime.Now.Ticks }.SaveToDB();
+                Assert.True(0 < saved.ResultCode, saved.ResultMessage);
+
+                ((DevExpress.XtraEditors.CheckButton)Field(messages, "ChkMessageDriver")).Checked = true;
+                object page = ((System.Windows.Forms.Control)Field(messages, "PnBody")).Controls[0];
+                Assert.Contains(((System.Windows.Forms.Control)Field(page, "PnMessageList")).Controls.Cast<TelsaVan.ShopUserPc.UserControls.UCMessagePanel>(),
+                    p => p._messageInfo.nid == saved.ResultValue);
+            }
+        }
+
+        [Fact]
+        public void FirstRiderPhraseChosenLandsInTheReplyBox()
+        {
+            Setup("LoadListShopReqMemoSetup");
+            using (var page = new TelsaVan.ShopUserPc.SubTabSubForm.SubTabSubFormMessageDriver())
+            {
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)Field(page, "combo_message");
+                combo.SelectedIndex = 1;
+                combo.SelectedIndex = 0;
+                Assert.Equal(((System.Collections.Generic.List<System.Collections.Generic.List<string>>)Field(SetupType.GetProperty("Instance").GetValue(null), "_listShopReqMemo"))[0][0], ((System.Windows.Forms.Control)Field(page, "TbxMessageSend")).Text);
+            }
+        }
+
+        [Fact]
+        public void EditedProductKeepsItsPlaceAndANewOneGoesLast()
+        {
+            using (var page = new TelsaVan.ShopUserPc.SubTabSubForm.SubTabSubFormSetupProduct())
+            {
+                page.RefreshSub();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "gridView_product");
+                MethodInfo save = page.GetType().GetMethod("ProductSave", All);
+                Func<int, int> place = id => Enumerable.Range(0, view.DataRowCount).Single(i => Convert.ToInt32(view.GetDataRow(i)["product_id"]) == id);
+                var ids = new int[2];
+                try
+                {
+                    for (int k = 0; k < 2; k++)
+                    {
+                        ((System.Windows.Forms.Control)Field(page, "textedit_product_name")).Text = "순서 시험 " + k;
+                        save.Invoke(page, new object[] { true });
+                        ids[k] = Convert.ToInt32(view.GetFocusedDataRow()["product_id"]);
+                        Assert.Equal(view.DataRowCount - 1, place(ids[k]));
+                    }
+
+                    view.FocusedRowHandle = place(ids[0]);
+                    ((System.Windows.Forms.Control)Field(page, "textedit_product_price")).Text = "4500";
+                    save.Invoke(page, new object[] { false });
+                    Assert.Equal(4500, Convert.ToInt32(view.GetDataRow(place(ids[0]))["product_price"]));
+                    Assert.Equal(place(ids[1]) - 1, place(ids[0]));
+                }
+                finally
+                {
+                    foreach (int id in ids.Where(id => 0 < id))
+                    {
+                        new ObjShopProduct { product_id = id, shop_id = Login().shop_id }.DeleteToDB();
+                    }
+                }
+            }
+        }
     }
 }

@@ -614,7 +614,9 @@ namespace TelsaVan.ShopUserPc.Printer
             try
             {
                 NativeOverlapped overlap = new NativeOverlapped();
-                WriteFile(_handle, data, (uint)data.Length, out nWritten, ref overlap);
+                byte[] buf = new byte[len];
+                Array.Copy(data, offset, buf, 0, len);
+                WriteFile(_handle, buf, (uint)len, out nWritten, ref overlap);
             }
             catch (Exception ex)
             {

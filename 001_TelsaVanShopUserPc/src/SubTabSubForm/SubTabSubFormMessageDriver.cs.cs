@@ -64,6 +64,11 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 		#endregion
 
 		#region "화면 갱신"
+		public override void RefreshSub()
+		{
+			RefreshSub(false);
+		}
+
 		/// <summary>
 		/// 내역 갱신
 		/// </summary>
@@ -196,7 +201,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 
 				// Selecting key "0" can raise ComboMessage_SelectedIndexChanged, which rewrites
 				// TbxMessageSend. It has to run before the text boxes are filled below, or it
-				// would clear the shown message.
+				// would overwrite the shown message.
 				KnDevexpressFunc.ComboBoxSetSelectByKey(combo_message, "0");//콤보박스 항상 첫번째 항목으로 설정
 
 				if (0 < _selectMessage.nid)
@@ -332,14 +337,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 
 		private void ComboMessage_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string key = KnDevexpressFunc.ComboBoxGetSelectedItemKey(combo_message);
-			string str = "";
-			// Key "0" leaves the reply box empty instead of copying that item's text.
-			if (key != "0")
-			{
-				str = KnDevexpressFunc.ComboBoxGetSelectedItemValue(combo_message);
-			}
-			TbxMessageSend.Text = str;
+			TbxMessageSend.Text = KnDevexpressFunc.ComboBoxGetSelectedItemValue(combo_message);
 		}
 
 

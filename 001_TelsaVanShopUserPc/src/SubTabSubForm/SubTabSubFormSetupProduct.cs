@@ -455,8 +455,8 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 
         /// <summary>
         /// This method is shared by add (isNew true) and save (isNew false). Both read every field
-        /// from the editors under the grid. Only an update takes product_id from the focused row;
-        /// an add leaves product_id as the new object holds it.
+        /// from the editors under the grid. Only an update takes product_id and view_seq from the
+        /// focused row; an add leaves product_id as the new object holds it.
         /// </summary>
         private void ProductSave(bool isNew)
         {
@@ -470,6 +470,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             if (false == isNew)
             {
                 product.product_id = gridView_product.GetDataRow(gridView_product.FocusedRowHandle).GetDataRowInt32("product_id");
+                product.view_seq = gridView_product.GetDataRow(gridView_product.FocusedRowHandle).GetDataRowInt32("view_seq");
             }
             product.shop_id = AppCore.Instance.GetLoginUserShopID();
             // The add combos have no null placeholder, and <미분류> in either one gives 0.
@@ -484,7 +485,10 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             product.product_memo = memoedit_product_memo.Text.Trim();
 
             // 상품 순서 번호
-            product.LoadViewSeqFromDB();
+            if (true == isNew)
+            {
+                product.LoadViewSeqFromDB();
+            }
 
             var result = product.SaveToDB();
             if (0 < result.ResultCode)
