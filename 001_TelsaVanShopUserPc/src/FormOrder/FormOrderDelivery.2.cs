@@ -485,9 +485,9 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 {
                     case -3:
                         {
-                            // Saving an edit resets state_cd to 1 only when ChkDate_1 is both
-                            // enabled and checked. Otherwise the current state is kept.
-                            if (true == ChkDate_1.Enabled && true == ChkDate_1.Checked)
+                            // Saving an edit resets state_cd to 1 only when ChkDate_1 is checked.
+                            // Otherwise the current state is kept.
+                            if (true == ChkDate_1.Checked)
                             {
                                 _order.state_cd = 1;
                             }
@@ -557,7 +557,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                             _order.order_type_cd = (int)ObjOrder.ORDER_TYPE.NORMAL;
                             _order.shop_request_time = time;
 
-                            if (true == ChkDate_1.Enabled && true == ChkDate_1.Checked)
+                            if (true == ChkDate_1.Checked)
                             {
                                 _order.state_cd = 1;
                             }

@@ -549,7 +549,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 }
 
                 if(ModelProgramSetup.Instance._isUseAutoPrint)
-                    PrintDeliveryOrder();
+                    PrintDeliveryOrder(_result.ResultValue);
                 
                 // Orders remain in the group, so the dialog stays open. The count, date and time
                 // are locked so every member shares them, and the list is filtered to match this
@@ -654,7 +654,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
         /// Printing failures are swallowed, so a printer problem never blocks or undoes a save that
         /// has already succeeded.
         /// </summary>
-        private void PrintDeliveryOrder()
+        private void PrintDeliveryOrder(long _orderId)
         {
             try
             {
@@ -662,7 +662,9 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 ControllerMyPrinter _control = AppCore.Instance.AppMainform.GetControllerMyPrinter();
                 if(null != _control)
                 {
-                    _control.PrintDeliverOrder(_order, _shopProductCountryOfOrigin.country_of_origin);
+                    ObjOrder _savedOrder = new ObjOrder();
+                    _savedOrder.LoadFromDB(_orderId);
+                    _control.PrintDeliverOrder(_savedOrder, _shopProductCountryOfOrigin.country_of_origin);
                 }
             }
             catch(Exception)

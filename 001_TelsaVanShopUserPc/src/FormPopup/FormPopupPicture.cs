@@ -168,11 +168,8 @@ namespace TelsaVan.ShopUserPc.FormPopup
                 {
                     try
                     {
-                        // This saves the PictureBox as drawn, zoomed to its client area, not the
-                        // downloaded image data.
-                        using (var bmp = new Bitmap(PbxImage.Image.Width, PbxImage.Image.Height))
+                        using (var bmp = new Bitmap(PbxImage.Image))
                         {
-                            PbxImage.DrawToBitmap(bmp, PbxImage.ClientRectangle);
                             bmp.Save(path);
                         }
                         KnDevexpressFunc.ShowMessage("파일을 저장했습니다.", "성공", MessageBoxButtons.OK,
