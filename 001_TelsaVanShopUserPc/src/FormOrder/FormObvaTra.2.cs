@@ -427,9 +427,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             if (DialogResult.Yes == KnDevexpressFunc.ShowMessage("주문항목을 삭제하시겠습니까?", "주문삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 DataTable gridDataTable = (DataTable)gridControl.DataSource;
-                // RemoveAt uses the grid's row handle as a DataTable index. This only matches
-                // while the view is not sorted or filtered.
-                gridDataTable.Rows.RemoveAt(gridView.FocusedRowHandle);
+                gridDataTable.Rows.Remove(gridView.GetFocusedDataRow());
             }
 
             // This runs even when deletion is declined. It is a no-op then, because the total is
@@ -496,7 +494,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             }
             else
             {
-                SaveObject(doClose: true, isUsePrint: false);
+                SaveObject(doClose: true);
             }
         }
 

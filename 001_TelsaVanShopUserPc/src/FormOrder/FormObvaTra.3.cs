@@ -720,7 +720,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             {
                 if (e.Column.FieldName == "product_delete")
                 {
-                    ((DataTable)(this.gridControl.DataSource)).Rows.RemoveAt(this.gridView.FocusedRowHandle);
+                    ((DataTable)(this.gridControl.DataSource)).Rows.Remove(this.gridView.GetFocusedDataRow());
                     SetCustomerCost();
                 }
             }

@@ -563,6 +563,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 timer_auto_close.Enabled = false;
 
                 this.Close();
+                CloseTab();
             }
             string label_str = string.Format("{0,2:00}:{1,2:00} 후, 자동닫기", remainTime / 60, remainTime % 60);
             LbAutoClose.Text = label_str;

@@ -156,10 +156,11 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
             ObjShopCall obj = new ObjShopCall();
             obj.SetObj(dr);
 
-            if (_popupCallMenu == null || _popupCallMenu.IsDisposed)
+            if (_popupCallMenu != null)
             {
-                _popupCallMenu = new FormPopupCallMenu();
+                _popupCallMenu.Dispose();
             }
+            _popupCallMenu = new FormPopupCallMenu();
             _popupCallMenu.Owner = AppCore.Instance.AppMainform;
             _popupCallMenu.ShowPopupMenu(obj, AppCore.Instance.AppMainform);
         }
