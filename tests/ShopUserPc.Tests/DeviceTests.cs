@@ -243,6 +243,181 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void NewOrderSavedFromTheDeliveryFormIsPrintedWithItsNumberAndTime()
+        {
+            using (new PtyPair("COM6", "PRN6"))
+            {
+                SetSetup("_printType", 1);
+                SetSetup("_printPort1", "COM6");
+                SetSetup("_printPort1Rate", 9600);
+                SetSetup("_printPort2", "");
+                SetSetup("_isUsePrintOrder", true);
+                SetSetup("_isUseAutoPrint", true);
+                long orderId = 0;
+                ShopSession.Login();
+                var main = new TelsaVan.ShopUserPc.FormAppMain();
+                var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery(id => orderId = id);
+                try
+                {
+                    main.StartPrintDevice();
+                    StringBuilder slip = new StringBuilder();
+                    FileStream prn = new FileStream("PRN6", FileMode.Open, FileAccess.Read);
+                    new Thread(() =>
+                    {
+                        byte[] buf = new byte[4096];
+                        int n;
+                        try { while (0 < (n = prn.Read(buf, 0, buf.Length))) lock (slip) slip.Append(Encoding.Default.GetString(buf, 0, n)); }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+
+                    // a new order to a located address, saved by the first request-time tile that is on
+                    Func<string, object> field = name => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    form.SetInfo(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
+                    ((Control)field("textedit_customer_tel_num")).Text = "01077778888";
+                    var order = (ObjOrder)field("_order");
+                    order.arv_locate_name = "코엑스";
+                    order.arv_locate_address = "서울 강남구 삼성동 159";
+                    order.arv_locate_crypt_x = 127.059;
+                    order.arv_locate_crypt_y = 37.5118;
+                    form.GetType().GetMethod("SetDlgControlAddress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true, true });
+                    var grid = (DevExpress.XtraGrid.GridControl)field("gridControl");
+                    ((DevExpress.XtraGrid.Views.Tile.TileView)field("tileView")).FocusedRowHandle =
+                        ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => 0 <= Convert.ToInt32(r["request_time"]) && 1 == Convert.ToInt32(r["enable"]));
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                    string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
+                    Func<string> text = () => { lock (slip) return slip.ToString(); };
+                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
+                    ObjOrder saved = new ObjOrder();
+                    Assert.True(saved.LoadFromDB(orderId));
+                    Assert.Contains("주문서[" + saved.order_num + "]", text());
+                    Assert.Contains("일시: " + saved.call_datetime.ToString("yyyy-MM-dd HH:mm:ss"), text());
+                }
+                finally
+                {
+                    main.GetControllerMyPrinter()?.ReleasePrinter();
+                    form.Dispose();
+                    main.Dispose();
+                    AppCoreType.GetMethod("SetMainForm").Invoke(App, new object[] { null });
+                    SetSetup("_printType", 0);
+                    SetSetup("_printPort1", "");
+                    SetSetup("_isUsePrintOrder", false);
+                    SetSetup("_isUseAutoPrint", false);
+                }
+            }
+        }
+
+        [Fact]
+        public void PhoneOrderSavedWithoutDeliveryIsAutoPrintedOnce()
+        {
+            using (new PtyPair("COM3", "PRN3"))
+            {
+                SetSetup("_printType", 1);
+                SetSetup("_printPort1", "COM3");
+                SetSetup("_printPort1Rate", 9600);
+                SetSetup("_printPort2", "");
+                SetSetup("_isUsePrintOrder", true);
+                SetSetup("_isUseAutoPrint", true);
+                long callId = 0;
+                ShopSession.Login();
+                var main = new TelsaVan.ShopUserPc.FormAppMain();
+                var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("01012345678", id => callId = id);
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                try
+                {
+                    main.StartPrintDevice();
+                    StringBuilder slip = new StringBuilder();
+                    FileStream prn = new FileStream("PRN3", FileMode.Open, FileAccess.Read);
+                    new Thread(() =>
+                    {
+                        byte[] buf = new byte[4096];
+                        int n;
+                        try { while (0 < (n = prn.Read(buf, 0, buf.Length))) lock (slip) slip.Append(Encoding.Default.GetString(buf, 0, n)); }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+
+                    // the caller's order of one product, saved by 저장 and No to the delivery request
+                    form.Show();
+                    form.GetType().GetMethod("UcShopProductSelect_EventHandlerSelectedProductItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null,
+                        new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_qty = 1, shop_product_price = 18000 } });
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
+                    timer.Start();
+                    form.GetType().GetMethod("ButtonSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    Assert.True(0 < callId);
+                    string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
+                    Func<string> text = () => { lock (slip) return slip.ToString(); };
+                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
+                    WaitFor(() => false, 1000);
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(text(), System.Text.RegularExpressions.Regex.Escape("주문서[" + callId + "]")).Cast<object>());
+                }
+                finally
+                {
+                    timer.Dispose();
+                    main.GetControllerMyPrinter()?.ReleasePrinter();
+                    form.Dispose();
+                    main.Dispose();
+                    AppCoreType.GetMethod("SetMainForm").Invoke(App, new object[] { null });
+                    SetSetup("_printType", 0);
+                    SetSetup("_printPort1", "");
+                    SetSetup("_isUsePrintOrder", false);
+                    SetSetup("_isUseAutoPrint", false);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReceiptPassedThroughReachesThePrinterWithoutPadding()
+        {
+            using (new PtyPair("COM9", "PRN9"))
+            {
+                SetSetup("_printType", 1);
+                SetSetup("_printPort1", "COM9");
+                SetSetup("_printPort1Rate", 9600);
+                SetSetup("_printPort2", "");
+                ControllerMyPrinter printer = new ControllerMyPrinter();
+                try
+                {
+                    printer.SetupPrinterFromConfig();
+                    MemoryStream received = new MemoryStream();
+                    FileStream prn = new FileStream("PRN9", FileMode.Open, FileAccess.Read);
+                    Thread reader = new Thread(() =>
+                    {
+                        byte[] buf = new byte[4096];
+                        int n;
+                        try
+                        {
+                            while (0 < (n = prn.Read(buf, 0, buf.Length)))
+                            {
+                                lock (received) received.Write(buf, 0, n);
+                            }
+                        }
+                        catch (Exception) { }
+                    });
+                    reader.IsBackground = true;
+                    reader.Start();
+
+                    // as the POS order input passes a receipt on: its bytes at the start of a 4096-byte buffer
+                    byte[] receipt = Encoding.Default.GetBytes("주문번호 : S-11\n결제수단 : 현금\n");
+                    byte[] data = new byte[4096];
+                    Array.Copy(receipt, data, receipt.Length);
+                    printer.SendRawDataToDeivce("COM9", data, 0, receipt.Length);
+
+                    Func<byte[]> bytes = () => { lock (received) return received.ToArray(); };
+                    Assert.True(WaitFor(() => bytes().Length >= receipt.Length, 5000));
+                    Thread.Sleep(500);
+                    Assert.Equal(receipt, bytes());
+                }
+                finally
+                {
+                    printer.ReleasePrinter();
+                    SetSetup("_printType", 0);
+                    SetSetup("_printPort1", "");
+                }
+            }
+        }
+
+        [Fact]
         public void ChangedRequestTimeOfAnOrderIsSpoken()
         {
             string dir = Path.Combine(Path.GetTempPath(), "tts" + Process.GetCurrentProcess().Id);

@@ -150,6 +150,82 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void IncomingCallForm_LeavesItsTabWhenTheAutoCloseCountdownEnds()
+        {
+            object setup = typeof(ObjOrder).Assembly.GetType("TelsaVan.ShopUserPc.Model.ModelProgramSetup").GetProperty("Instance").GetValue(null);
+            Action<string, object> set = (name, value) => setup.GetType().GetField(name).SetValue(setup, value);
+            set("_isUseCallOrderCloseTimer", true);
+            set("_callOrderCloseSec", 1);
+            try
+            {
+                using (var main = new System.Windows.Forms.Form())
+                {
+                    // the form put in its tab as the main window's AddOrderForm does
+                    var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                    main.Controls.Add(tabs);
+                    main.Show();
+                    var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("01012345678", null) { TopLevel = false };
+                    form.Parent = tabs.TabPages.Add("신규주문(1):010-1234-5678");
+                    form.Show();
+
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    while (0 < tabs.TabPages.Count && watch.ElapsedMilliseconds < 5000)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Equal(0, tabs.TabPages.Count);
+                }
+            }
+            finally
+            {
+                set("_isUseCallOrderCloseTimer", false);
+                set("_callOrderCloseSec", 600);
+            }
+        }
+
+        [Fact]
+        public void PhoneOrderForm_DeleteRemovesTheRowTheGridShowsFocused()
+        {
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("", null))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                Func<string, object[], object> call = (name, args) => form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var cost = (System.Windows.Forms.Control)form.GetType().GetField("textedit_customer_cost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+
+                // a product, a discount and a custom item as their buttons add them, a second product: the grid shows them by view_seq
+                call("UcShopProductSelect_EventHandlerSelectedProductItem", new object[] { null, new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_qty = 1, shop_product_price = 18000 } });
+                DataTable table = form.GetGridViewDataSource();
+                foreach (ObjShopCallProduct extra in new[] { new ObjShopCallProduct { shop_product_code = "0", shop_product_price = -2000, view_seq = 1 },
+                                                             new ObjShopCallProduct { shop_product_code = "0", shop_product_name = "*임의상품", shop_product_qty = 1, shop_product_price = 5000 } })
+                {
+                    DataRow row = table.NewRow();
+                    ObjShopCallProduct.SetTableData(ref row, extra);
+                    table.Rows.InsertAt(row, table.Rows.Count);
+                }
+                call("UcShopProductSelect_EventHandlerSelectedProductItem", new object[] { null, new ObjShopCallProduct { shop_product_code = "12", shop_product_name = "양념 치킨", shop_product_qty = 1, shop_product_price = 19000 } });
+
+                // each row focused and deleted in turn, by its delete cell and by 삭제 (answered Yes)
+                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.DialogResult = System.Windows.Forms.DialogResult.Yes; };
+                timer.Start();
+                int n = 0;
+                foreach (int price in new[] { 5000, 19000, -2000, 18000 })
+                {
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => price == Convert.ToInt32(view.GetDataRow(h)["shop_product_price"]));
+                    if (0 == n++ % 2)
+                        call("GridView_RowCellClick", new object[] { view, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0), view.FocusedRowHandle, view.Columns["product_delete"], null) });
+                    else
+                        call("ButtonDelete_Click", new object[] { null, EventArgs.Empty });
+
+                    Assert.DoesNotContain(price, table.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["shop_product_price"])));
+                    Assert.Equal(4 - n, table.Rows.Count);
+                    Assert.Equal(table.Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["shop_product_price"])).ToString("n0"), cost.Text);
+                }
+            }
+        }
+
+        [Fact]
         public void DeniedDriver_IsListedUntilReleased()
         {
             int shopId = Login().shop_id;
@@ -168,6 +244,57 @@ namespace ShopUserPc.Tests
             Assert.True(0 < released.ResultCode, released.ResultMessage);
             list.LoadListFromDB(shopId);
             Assert.DoesNotContain(list.list.Cast<ObjShopDenyDriver>(), d => 2 == d.deny_driver_id);
+        }
+
+        [Fact]
+        public void DeliveryForm_ReservedBundleSavesEveryOrderReservedAtTheSameTime()
+        {
+            var ids = new List<long>();
+            DateTime at = DateTime.Now.AddHours(2);
+            at = new DateTime(at.Year, at.Month, at.Day, at.Hour, at.Minute, at.Second);
+            using (new TelsaVan.ShopUserPc.FormAppMain())
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery(id => ids.Add(id)))
+            {
+                try
+                {
+                    Func<string, object> field = name => form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                    form.SetInfo(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
+                    ((System.Windows.Forms.Control)field("textedit_customer_tel_num")).Text = NewTel();
+                    var order = (ObjOrder)field("_order");
+                    order.arv_locate_name = "코엑스";
+                    order.arv_locate_address = "서울 강남구 삼성동 159";
+                    order.arv_locate_crypt_x = 127.059;
+                    order.arv_locate_crypt_y = 37.5118;
+                    form.GetType().GetMethod("SetDlgControlAddress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { true, true });
+                    ((System.Windows.Forms.CheckBox)field("ChkDate_1")).Checked = true;   // 예약
+                    ((DevExpress.XtraEditors.DateEdit)field("DtDate_1")).DateTime = at;
+                    ((DevExpress.XtraEditors.TimeEdit)field("DtTime_1")).Time = at;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)field("CbOrderCount")).SelectedIndex = 1;   // 묶음 2
+
+                    // each order of the bundle is saved by the first request-time tile that is on
+                    var tiles = (DevExpress.XtraGrid.Views.Tile.TileView)field("tileView");
+                    var grid = (GridControl)field("gridControl");
+                    for (int n = 0; n < 2; n++)
+                    {
+                        tiles.FocusedRowHandle = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => 0 <= Convert.ToInt32(r["request_time"]) && 1 == Convert.ToInt32(r["enable"]));
+                        typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                    }
+                }
+                finally
+                {
+                    Call("SetMainForm", new object[] { null });
+                }
+            }
+
+            Assert.Equal(2, ids.Count);
+            Assert.All(ids, id =>
+            {
+                var saved = new ObjOrder();
+                Assert.True(saved.LoadFromDB(id));
+                Assert.Equal(1, saved.state_cd);
+                Assert.Equal(at, saved.date_1);
+            });
         }
     }
 }

@@ -119,6 +119,51 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void CallList_RowPopupShowsOnScreenForEveryRowClicked()
+        {
+            const System.Reflection.BindingFlags all = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var main = new TelsaVan.ShopUserPc.FormAppMain())
+            using (var list = new MainTabSubFormCallList(new EventAggregator()))
+            {
+                try
+                {
+                    IntPtr owner = main.Handle;   // the popup's owner window, as when the program runs
+                    list.SearchData();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainTabSubFormCallList).GetField("gridView", all).GetValue(list);
+
+                    // row A, its popup closed, then row B
+                    for (int row = 0; row < 2; row++)
+                    {
+                        var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell, RowHandle = row };
+                        typeof(MainTabSubFormCallList).GetMethod("GridView_RowClick", all).Invoke(list, new object[] { view, new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), hit) });
+                        var popup = (FormPopupCallMenu)typeof(MainTabSubFormCallList).GetField("_popupCallMenu", all).GetValue(list);
+                        Application.DoEvents();
+
+                        Assert.True(IsViewable(popup), "popup of row " + row);
+                        Assert.Equal(Convert.ToInt64(view.GetDataRow(row)["call_id"]), ((ObjShopCall)typeof(FormPopupCallMenu).GetField("_objOrder", all).GetValue(popup)).call_id);
+                        ((Button)typeof(FormPopupCallMenu).GetField("BtnClose", all).GetValue(popup)).PerformClick();
+                    }
+                }
+                finally
+                {
+                    Call("SetMainForm", new object[] { null });
+                }
+            }
+        }
+
+        /// <summary>Whether the form's window is viewable on the X display, as Mono's X11 driver reads it.</summary>
+        private static bool IsViewable(Form form)
+        {
+            const System.Reflection.BindingFlags all = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+            System.Reflection.Assembly swf = typeof(Form).Assembly;
+            Type x11 = swf.GetType("System.Windows.Forms.XplatUIX11"), hwnd = swf.GetType("System.Windows.Forms.Hwnd");
+            object window = hwnd.GetMethod("ObjectFromHandle", all).Invoke(null, new object[] { form.Handle });
+            object[] args = { x11.GetField("DisplayHandle", all).GetValue(null), hwnd.GetField("whole_window", all).GetValue(window), Activator.CreateInstance(swf.GetType("System.Windows.Forms.XWindowAttributes")) };
+            x11.GetMethod("XGetWindowAttributes", all).Invoke(null, args);
+            return 2 == Convert.ToInt32(args[2].GetType().GetField("map_state", all).GetValue(args[2]));   // IsViewable
+        }
+
+        [Fact]
         public void StatisticsDelivery_ListsTodaysFigures()
         {
             using (var page = new SubTabSubFormStatisticsDelivery())
@@ -197,6 +242,41 @@ namespace ShopUserPc.Tests
 
                 Assert.Same(order, row._order);
                 Assert.Contains(AllControls(row), c => c.Text.Contains(order.customer_cost.ToString("#,##0")));
+            }
+        }
+
+        [Fact]
+        public void PicturePopup_DownloadSavesThePhotoItself()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photo" + System.Diagnostics.Process.GetCurrentProcess().Id + ".png");
+            using (var popup = new FormPopupPicture(1, "0001"))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                Func<string, object> field = name => typeof(FormPopupPicture).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(popup);
+                popup.Show();
+                ((DevExpress.XtraEditors.ComboBoxEdit)field("CbReportFlag")).SelectedIndex = 1;   // 배송완료 (3-2): the seed order's photo
+                var photo = (System.Drawing.Bitmap)((PictureBox)field("PbxImage")).Image;
+
+                // the path is typed into the save dialog and saved, the done message is closed
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if ("파일 저장" != f.Text) { f.DialogResult = DialogResult.OK; continue; }
+                        AllControls(f).OfType<ComboBox>().First(c => "" == c.Text).Text = path;
+                        AllControls(f).OfType<Button>().Single(b => "Save" == b.Text).PerformClick();
+                    }
+                };
+                timer.Start();
+                ((DevExpress.XtraEditors.SimpleButton)field("BtnPictureDownload")).PerformClick();
+
+                Func<System.Drawing.Bitmap, int[]> pixels = b => Enumerable.Range(0, b.Width * b.Height).Select(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb()).ToArray();
+                using (var saved = new System.Drawing.Bitmap(path))
+                {
+                    Assert.Equal(photo.Size, saved.Size);
+                    Assert.Equal(pixels(photo), pixels(saved));
+                }
+                System.IO.File.Delete(path);
             }
         }
     }
