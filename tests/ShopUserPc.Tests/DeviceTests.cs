@@ -185,59 +185,94 @@ namespace ShopUserPc.Tests
             }
         }
 
+        /// <summary>
+        /// A receipt printer on a pty pair: the printer settings name its port, and its printer end is read
+        /// on a thread of its own, as the printer takes what comes. Dispose turns the settings off again.
+        /// </summary>
+        private sealed class PrinterPort : IDisposable
+        {
+            private static readonly string Cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
+            private readonly PtyPair _pair;
+            private readonly MemoryStream _received = new MemoryStream();
+
+            public PrinterPort(string port, string peer, bool printOrder = false, bool autoPrint = false)
+            {
+                _pair = new PtyPair(port, peer);
+                SetSetup("_printType", 1);
+                SetSetup("_printPort1", port);
+                SetSetup("_printPort1Rate", 9600);
+                SetSetup("_printPort2", "");
+                SetSetup("_isUsePrintOrder", printOrder);
+                SetSetup("_isUseAutoPrint", autoPrint);
+                FileStream prn = new FileStream(peer, FileMode.Open, FileAccess.Read);
+                Thread reader = new Thread(() =>
+                {
+                    byte[] buf = new byte[4096];
+                    int n;
+                    try
+                    {
+                        while (0 < (n = prn.Read(buf, 0, buf.Length)))
+                        {
+                            lock (_received) _received.Write(buf, 0, n);
+                        }
+                    }
+                    catch (Exception) { }
+                });
+                reader.IsBackground = true;
+                reader.Start();
+            }
+
+            public byte[] Bytes
+            {
+                get { lock (_received) return _received.ToArray(); }
+            }
+
+            public string Text
+            {
+                get { return Encoding.Default.GetString(Bytes); }
+            }
+
+            /// <summary>Waits for a slip's paper cut and gives all that was printed.</summary>
+            public string WaitForSlip()
+            {
+                Assert.True(WaitFor(() => Text.Contains(Cut), 15000), Text);
+                return Text;
+            }
+
+            public void Dispose()
+            {
+                SetSetup("_printType", 0);
+                SetSetup("_printPort1", "");
+                SetSetup("_isUsePrintOrder", false);
+                SetSetup("_isUseAutoPrint", false);
+                _pair.Dispose();
+            }
+        }
+
         [Fact]
         public void DeliveryOrderBillIsPrintedOnTheSerialReceiptPrinter()
         {
-            using (new PtyPair("COM8", "PRN8"))
+            using (PrinterPort port = new PrinterPort("COM8", "PRN8", printOrder: true))
             {
-                SetSetup("_printType", 1);
-                SetSetup("_printPort1", "COM8");
-                SetSetup("_printPort1Rate", 9600);
-                SetSetup("_printPort2", "");
-                SetSetup("_isUsePrintOrder", true);
                 ControllerMyPrinter printer = new ControllerMyPrinter();
                 try
                 {
                     printer.SetupPrinterFromConfig();
-                    // the printer's side of the pair is read on a thread of its own, as the printer takes what comes
-                    StringBuilder bill = new StringBuilder();
-                    FileStream prn = new FileStream("PRN8", FileMode.Open, FileAccess.Read);
-                    Thread reader = new Thread(() =>
-                    {
-                        byte[] buf = new byte[4096];
-                        int n;
-                        try
-                        {
-                            while (0 < (n = prn.Read(buf, 0, buf.Length)))
-                            {
-                                lock (bill) bill.Append(Encoding.Default.GetString(buf, 0, n));
-                            }
-                        }
-                        catch (Exception) { }
-                    });
-                    reader.IsBackground = true;
-                    reader.Start();
-
                     ObjOrder order = new ObjOrder();
                     order.order_num = "0042";
                     order.arv_person_tel_num = "01055556666";
                     order.customer_cost = 19000;
                     Assert.True(printer.PrintDeliverOrder(order, "닭고기: 국내산"));
 
-                    string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
-                    Func<string> text = () => { lock (bill) return bill.ToString(); };
-                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
-                    Assert.Contains("주문서[0042]", text());
-                    Assert.Contains("고객연락처: 01055556666", text());
-                    Assert.Contains("19,000", text());
-                    Assert.Contains("닭고기: 국내산", text());
+                    string text = port.WaitForSlip();
+                    Assert.Contains("주문서[0042]", text);
+                    Assert.Contains("고객연락처: 01055556666", text);
+                    Assert.Contains("19,000", text);
+                    Assert.Contains("닭고기: 국내산", text);
                 }
                 finally
                 {
                     printer.ReleasePrinter();
-                    SetSetup("_printType", 0);
-                    SetSetup("_printPort1", "");
-                    SetSetup("_isUsePrintOrder", false);
                 }
             }
         }
@@ -245,14 +280,8 @@ namespace ShopUserPc.Tests
         [Fact]
         public void NewOrderSavedFromTheDeliveryFormIsPrintedWithItsNumberAndTime()
         {
-            using (new PtyPair("COM6", "PRN6"))
+            using (PrinterPort port = new PrinterPort("COM6", "PRN6", printOrder: true, autoPrint: true))
             {
-                SetSetup("_printType", 1);
-                SetSetup("_printPort1", "COM6");
-                SetSetup("_printPort1Rate", 9600);
-                SetSetup("_printPort2", "");
-                SetSetup("_isUsePrintOrder", true);
-                SetSetup("_isUseAutoPrint", true);
                 long orderId = 0;
                 ShopSession.Login();
                 var main = new TelsaVan.ShopUserPc.FormAppMain();
@@ -260,38 +289,14 @@ namespace ShopUserPc.Tests
                 try
                 {
                     main.StartPrintDevice();
-                    StringBuilder slip = new StringBuilder();
-                    FileStream prn = new FileStream("PRN6", FileMode.Open, FileAccess.Read);
-                    new Thread(() =>
-                    {
-                        byte[] buf = new byte[4096];
-                        int n;
-                        try { while (0 < (n = prn.Read(buf, 0, buf.Length))) lock (slip) slip.Append(Encoding.Default.GetString(buf, 0, n)); }
-                        catch (Exception) { }
-                    }) { IsBackground = true }.Start();
+                    OrderFlowTests.FillNewOrderToALocatedAddress(form, "01077778888");
+                    OrderFlowTests.SaveByTheFirstOpenRequestTimeTile(form);
 
-                    // a new order to a located address, saved by the first request-time tile that is on
-                    Func<string, object> field = name => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    form.SetInfo(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
-                    ((Control)field("textedit_customer_tel_num")).Text = "01077778888";
-                    var order = (ObjOrder)field("_order");
-                    order.arv_locate_name = "코엑스";
-                    order.arv_locate_address = "서울 강남구 삼성동 159";
-                    order.arv_locate_crypt_x = 127.059;
-                    order.arv_locate_crypt_y = 37.5118;
-                    form.GetType().GetMethod("SetDlgControlAddress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true, true });
-                    var grid = (DevExpress.XtraGrid.GridControl)field("gridControl");
-                    ((DevExpress.XtraGrid.Views.Tile.TileView)field("tileView")).FocusedRowHandle =
-                        ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => 0 <= Convert.ToInt32(r["request_time"]) && 1 == Convert.ToInt32(r["enable"]));
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
-
-                    string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
-                    Func<string> text = () => { lock (slip) return slip.ToString(); };
-                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
+                    string text = port.WaitForSlip();
                     ObjOrder saved = new ObjOrder();
                     Assert.True(saved.LoadFromDB(orderId));
-                    Assert.Contains("주문서[" + saved.order_num + "]", text());
-                    Assert.Contains("일시: " + saved.call_datetime.ToString("yyyy-MM-dd HH:mm:ss"), text());
+                    Assert.Contains("주문서[" + saved.order_num + "]", text);
+                    Assert.Contains("일시: " + saved.call_datetime.ToString("yyyy-MM-dd HH:mm:ss"), text);
                 }
                 finally
                 {
@@ -299,10 +304,6 @@ namespace ShopUserPc.Tests
                     form.Dispose();
                     main.Dispose();
                     AppCoreType.GetMethod("SetMainForm").Invoke(App, new object[] { null });
-                    SetSetup("_printType", 0);
-                    SetSetup("_printPort1", "");
-                    SetSetup("_isUsePrintOrder", false);
-                    SetSetup("_isUseAutoPrint", false);
                 }
             }
         }
@@ -310,46 +311,27 @@ namespace ShopUserPc.Tests
         [Fact]
         public void PhoneOrderSavedWithoutDeliveryIsAutoPrintedOnce()
         {
-            using (new PtyPair("COM3", "PRN3"))
+            using (PrinterPort port = new PrinterPort("COM3", "PRN3", printOrder: true, autoPrint: true))
             {
-                SetSetup("_printType", 1);
-                SetSetup("_printPort1", "COM3");
-                SetSetup("_printPort1Rate", 9600);
-                SetSetup("_printPort2", "");
-                SetSetup("_isUsePrintOrder", true);
-                SetSetup("_isUseAutoPrint", true);
                 long callId = 0;
                 ShopSession.Login();
                 var main = new TelsaVan.ShopUserPc.FormAppMain();
                 var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("01012345678", id => callId = id);
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                var timer = ShopSession.AnswerModalDialogs(DialogResult.No);
                 try
                 {
                     main.StartPrintDevice();
-                    StringBuilder slip = new StringBuilder();
-                    FileStream prn = new FileStream("PRN3", FileMode.Open, FileAccess.Read);
-                    new Thread(() =>
-                    {
-                        byte[] buf = new byte[4096];
-                        int n;
-                        try { while (0 < (n = prn.Read(buf, 0, buf.Length))) lock (slip) slip.Append(Encoding.Default.GetString(buf, 0, n)); }
-                        catch (Exception) { }
-                    }) { IsBackground = true }.Start();
-
                     // the caller's order of one product, saved by 저장 and No to the delivery request
                     form.Show();
                     form.GetType().GetMethod("UcShopProductSelect_EventHandlerSelectedProductItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null,
                         new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_qty = 1, shop_product_price = 18000 } });
-                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
                     timer.Start();
                     form.GetType().GetMethod("ButtonSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
                     Assert.True(0 < callId);
-                    string cut = Encoding.Default.GetString(new byte[] { 0x1D, 0x56, 0x01 });
-                    Func<string> text = () => { lock (slip) return slip.ToString(); };
-                    Assert.True(WaitFor(() => text().Contains(cut), 15000), text());
+                    port.WaitForSlip();
                     WaitFor(() => false, 1000);
-                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(text(), System.Text.RegularExpressions.Regex.Escape("주문서[" + callId + "]")).Cast<object>());
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(port.Text, System.Text.RegularExpressions.Regex.Escape("주문서[" + callId + "]")).Cast<object>());
                 }
                 finally
                 {
@@ -358,10 +340,6 @@ namespace ShopUserPc.Tests
                     form.Dispose();
                     main.Dispose();
                     AppCoreType.GetMethod("SetMainForm").Invoke(App, new object[] { null });
-                    SetSetup("_printType", 0);
-                    SetSetup("_printPort1", "");
-                    SetSetup("_isUsePrintOrder", false);
-                    SetSetup("_isUseAutoPrint", false);
                 }
             }
         }
@@ -369,50 +347,25 @@ namespace ShopUserPc.Tests
         [Fact]
         public void ReceiptPassedThroughReachesThePrinterWithoutPadding()
         {
-            using (new PtyPair("COM9", "PRN9"))
+            using (PrinterPort port = new PrinterPort("COM9", "PRN9"))
             {
-                SetSetup("_printType", 1);
-                SetSetup("_printPort1", "COM9");
-                SetSetup("_printPort1Rate", 9600);
-                SetSetup("_printPort2", "");
                 ControllerMyPrinter printer = new ControllerMyPrinter();
                 try
                 {
                     printer.SetupPrinterFromConfig();
-                    MemoryStream received = new MemoryStream();
-                    FileStream prn = new FileStream("PRN9", FileMode.Open, FileAccess.Read);
-                    Thread reader = new Thread(() =>
-                    {
-                        byte[] buf = new byte[4096];
-                        int n;
-                        try
-                        {
-                            while (0 < (n = prn.Read(buf, 0, buf.Length)))
-                            {
-                                lock (received) received.Write(buf, 0, n);
-                            }
-                        }
-                        catch (Exception) { }
-                    });
-                    reader.IsBackground = true;
-                    reader.Start();
-
                     // as the POS order input passes a receipt on: its bytes at the start of a 4096-byte buffer
                     byte[] receipt = Encoding.Default.GetBytes("주문번호 : S-11\n결제수단 : 현금\n");
                     byte[] data = new byte[4096];
                     Array.Copy(receipt, data, receipt.Length);
                     printer.SendRawDataToDeivce("COM9", data, 0, receipt.Length);
 
-                    Func<byte[]> bytes = () => { lock (received) return received.ToArray(); };
-                    Assert.True(WaitFor(() => bytes().Length >= receipt.Length, 5000));
+                    Assert.True(WaitFor(() => port.Bytes.Length >= receipt.Length, 5000));
                     Thread.Sleep(500);
-                    Assert.Equal(receipt, bytes());
+                    Assert.Equal(receipt, port.Bytes);
                 }
                 finally
                 {
                     printer.ReleasePrinter();
-                    SetSetup("_printType", 0);
-                    SetSetup("_printPort1", "");
                 }
             }
         }

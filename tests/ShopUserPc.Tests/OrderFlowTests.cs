@@ -41,6 +41,34 @@ namespace ShopUserPc.Tests
             return "0109" + DateTime.Now.ToString("HHmmssff").Substring(1);
         }
 
+        private static object FormField(object form, string name)
+        {
+            return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>A new order on the delivery form, to the caller's number, with a destination that the address search has located.</summary>
+        internal static void FillNewOrderToALocatedAddress(TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery form, string tel)
+        {
+            form.SetInfo(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
+            ((System.Windows.Forms.Control)FormField(form, "textedit_customer_tel_num")).Text = tel;
+            var order = (ObjOrder)FormField(form, "_order");
+            order.arv_locate_name = "코엑스";
+            order.arv_locate_address = "서울 강남구 삼성동 159";
+            order.arv_locate_crypt_x = 127.059;
+            order.arv_locate_crypt_y = 37.5118;
+            form.GetType().GetMethod("SetDlgControlAddress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { true, true });
+        }
+
+        /// <summary>Saves the delivery form's order by Enter on the first request-time tile that is on.</summary>
+        internal static void SaveByTheFirstOpenRequestTimeTile(TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery form)
+        {
+            var grid = (GridControl)FormField(form, "gridControl");
+            ((DevExpress.XtraGrid.Views.Tile.TileView)FormField(form, "tileView")).FocusedRowHandle =
+                ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => 0 <= Convert.ToInt32(r["request_time"]) && 1 == Convert.ToInt32(r["enable"]));
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+        }
+
         [Fact]
         public void DeliveryOrder_IsListedReopenedChangedCancelledAndShownInThePastList()
         {
@@ -188,7 +216,7 @@ namespace ShopUserPc.Tests
         public void PhoneOrderForm_DeleteRemovesTheRowTheGridShowsFocused()
         {
             using (var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("", null))
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var timer = AnswerModalDialogs(System.Windows.Forms.DialogResult.Yes))
             {
                 Func<string, object[], object> call = (name, args) => form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
@@ -207,7 +235,6 @@ namespace ShopUserPc.Tests
                 call("UcShopProductSelect_EventHandlerSelectedProductItem", new object[] { null, new ObjShopCallProduct { shop_product_code = "12", shop_product_name = "양념 치킨", shop_product_qty = 1, shop_product_price = 19000 } });
 
                 // each row focused and deleted in turn, by its delete cell and by 삭제 (answered Yes)
-                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.DialogResult = System.Windows.Forms.DialogResult.Yes; };
                 timer.Start();
                 int n = 0;
                 foreach (int price in new[] { 5000, 19000, -2000, 18000 })
@@ -257,29 +284,15 @@ namespace ShopUserPc.Tests
             {
                 try
                 {
-                    Func<string, object> field = name => form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-                    form.SetInfo(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
-                    ((System.Windows.Forms.Control)field("textedit_customer_tel_num")).Text = NewTel();
-                    var order = (ObjOrder)field("_order");
-                    order.arv_locate_name = "코엑스";
-                    order.arv_locate_address = "서울 강남구 삼성동 159";
-                    order.arv_locate_crypt_x = 127.059;
-                    order.arv_locate_crypt_y = 37.5118;
-                    form.GetType().GetMethod("SetDlgControlAddress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { true, true });
-                    ((System.Windows.Forms.CheckBox)field("ChkDate_1")).Checked = true;   // 예약
-                    ((DevExpress.XtraEditors.DateEdit)field("DtDate_1")).DateTime = at;
-                    ((DevExpress.XtraEditors.TimeEdit)field("DtTime_1")).Time = at;
-                    ((DevExpress.XtraEditors.ComboBoxEdit)field("CbOrderCount")).SelectedIndex = 1;   // 묶음 2
+                    FillNewOrderToALocatedAddress(form, NewTel());
+                    ((System.Windows.Forms.CheckBox)FormField(form, "ChkDate_1")).Checked = true;   // 예약
+                    ((DevExpress.XtraEditors.DateEdit)FormField(form, "DtDate_1")).DateTime = at;
+                    ((DevExpress.XtraEditors.TimeEdit)FormField(form, "DtTime_1")).Time = at;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)FormField(form, "CbOrderCount")).SelectedIndex = 1;   // 묶음 2
 
                     // each order of the bundle is saved by the first request-time tile that is on
-                    var tiles = (DevExpress.XtraGrid.Views.Tile.TileView)field("tileView");
-                    var grid = (GridControl)field("gridControl");
-                    for (int n = 0; n < 2; n++)
-                    {
-                        tiles.FocusedRowHandle = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => 0 <= Convert.ToInt32(r["request_time"]) && 1 == Convert.ToInt32(r["enable"]));
-                        typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
-                    }
+                    SaveByTheFirstOpenRequestTimeTile(form);
+                    SaveByTheFirstOpenRequestTimeTile(form);
                 }
                 finally
                 {

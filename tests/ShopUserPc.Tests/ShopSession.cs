@@ -6,7 +6,7 @@ namespace ShopUserPc.Tests
 {
     /// <summary>
     /// The program's AppCore and the login dialog's web login as the seed shop's user (once per test
-    /// run), shared by the test classes that run logged in.
+    /// run), shared by the test classes that run logged in; and the answer to the program's modal dialogs.
     /// </summary>
     internal static class ShopSession
     {
@@ -15,6 +15,20 @@ namespace ShopUserPc.Tests
         internal static object Call(string method, params object[] args)
         {
             return App.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(App, args);
+        }
+
+        /// <summary>A timer, not yet started, that gives each open modal dialog the answer.</summary>
+        internal static System.Windows.Forms.Timer AnswerModalDialogs(System.Windows.Forms.DialogResult answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                {
+                    f.DialogResult = answer;
+                }
+            };
+            return timer;
         }
 
         internal static ObjLoginUser Login()
