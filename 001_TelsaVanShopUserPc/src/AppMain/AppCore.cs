@@ -409,7 +409,7 @@ namespace TelsaVan.ShopUserPc.AppMain
                     {
                         // FileMode.Open on a file that was just found to exist. Locking or other
                         // I/O errors are treated as a broken install.
-                        fio = new FileStream(auto_execute_file_path, FileMode.Open);
+                        fio = new FileStream(auto_execute_file_path, FileMode.Open, FileAccess.Read);
                     }
                     catch (IOException)
                     {
