@@ -95,7 +95,7 @@ namespace TelsaVan.ShopUserPc.Controller
             borders[XlBordersIndex.xlEdgeRight].LineStyle = XlLineStyle.xlContinuous;
             borders[XlBordersIndex.xlEdgeTop].LineStyle = XlLineStyle.xlContinuous;
             borders[XlBordersIndex.xlEdgeBottom].LineStyle = XlLineStyle.xlContinuous;
-            borders.Color = Color.Black;
+            borders.Color = ColorTranslator.ToOle(Color.Black);
         }
     }
 }
