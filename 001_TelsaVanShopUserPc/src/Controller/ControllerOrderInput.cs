@@ -935,6 +935,7 @@ namespace TelsaVan.ShopUserPc.Controller
         private void ProcOrderinputParsingData()
         {
             ParserOrderInputBase parserOrderinput = null;
+            object parserPortNum = null;
             ObjOrderInputSerialParsingDataBuf parsingDataObj;
 
             // 이벤트 Pool에 저장된 모든 Raw data를 파싱퓰 다 처리시킨다.
@@ -956,6 +957,10 @@ namespace TelsaVan.ShopUserPc.Controller
                 // 이벤트 pool에서 이벤트가 꺼내어졌을때 그 수만큼 처리를 반복한다.
                 if (parsingDataObj != null)
                 {
+                    object inputPortNum = parsingDataObj.caller_serial_port.GetInputPortNum();
+                    if (parserOrderinput != null && !object.Equals(inputPortNum, parserPortNum)) parserOrderinput = null;
+                    parserPortNum = inputPortNum;
+
                     bool isValidData = false;                                                   // 유효 데이터 여부
                     int recvRemain = parsingDataObj.recv_len;                                   // 수신된 버퍼의 길이 있고
                     int offset = 0;
