@@ -105,13 +105,14 @@ namespace TelsaVan.ShopUserPc.Controller
 					this._telBufInit = true;
 					this._telNumLength = args.data[2];
 					this._telBuf = new byte[this._telNumLength];
-					System.Array.Copy(args.data, 3, this._telBuf, 0, 6);
+					System.Array.Copy(args.data, 3, this._telBuf, 0, Math.Min(6, this._telNumLength));
 					return;
 				}
 
 				if(this._telBufInit)
 				{
-					System.Array.Copy(args.data, 1, this._telBuf, 6, this._telNumLength - 6);
+					if (this._telNumLength > 6)
+						System.Array.Copy(args.data, 1, this._telBuf, 6, this._telNumLength - 6);
 					this._telBufInit = false; //버퍼초기화
 
 					string telCidInfo = System.Text.Encoding.Default.GetString(this._telBuf);
