@@ -246,9 +246,9 @@ namespace TelsaVan.ShopUserPc.Controller
 
                     SetLastErrorMessage(retMessage);
 
-                    // As with the token call, anything other than "false" in ret_success is
-                    // reported as a successful charge.
-                    if ("false" == retSuccess.ToLower())
+                    // Unlike the token call, only "true" in ret_success is reported as a
+                    // successful charge.
+                    if ("true" != retSuccess.ToLower())
                     {
                         return false;
                     }
