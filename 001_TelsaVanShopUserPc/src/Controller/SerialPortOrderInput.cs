@@ -277,9 +277,10 @@ namespace TelsaVan.ShopUserPc.Controller
         /// </summary>
         private void OnDataReceivedConnectedSerialPort(object sender, SerialDataReceivedEventArgs e)
         {
-            if (_serialPort != null && _serialPort.IsOpen == true)
+            SerialPort port = _serialPort;
+            if (port != null && port.IsOpen == true)
             {
-                while (_serialPort.BytesToRead > 0)
+                while (port.IsOpen && port.BytesToRead > 0)
                 {
                     ObjOrderInputSerialRawDataBuf recvBufObj = GetCurrentReceivedBufObj();
                     if (recvBufObj != null && recvBufObj.data_buf != null)
@@ -290,12 +291,12 @@ namespace TelsaVan.ShopUserPc.Controller
                         {
                             // Reads at most the free space in the buffer; e.g. 4096 bytes
                             // capacity, 4000 used and 300 waiting gives a read of 96.
-                            receivedBufSize = (_serialPort.BytesToRead < (recvBufObj.data_buf.Length - recvBufObj.data_len))
-                             ? _serialPort.BytesToRead
+                            receivedBufSize = (port.BytesToRead < (recvBufObj.data_buf.Length - recvBufObj.data_len))
+                             ? port.BytesToRead
                              : (recvBufObj.data_buf.Length - recvBufObj.data_len);
                             // Read can return fewer bytes than asked, so data_len grows by the
                             // actual count.
-                            receivedByteIndex = _serialPort.Read(recvBufObj.data_buf, recvBufObj.data_len, receivedBufSize);
+                            receivedByteIndex = port.Read(recvBufObj.data_buf, recvBufObj.data_len, receivedBufSize);
 
                             recvBufObj.data_len += receivedByteIndex;
                             if (recvBufObj.data_buf.Length <= recvBufObj.data_len)
@@ -545,22 +546,35 @@ namespace TelsaVan.ShopUserPc.Controller
                 int recvBufSize = 0;
                 int readed = 0;
 
-                while (_serialPort.BytesToRead > 0)
+                SerialPort port = _serialPort;
+                if (port == null)
                 {
-                    // Limits the read to the space left in the 1024-byte buffer; zero space ends
-                    // the loop.
-                    recvBufSize = (((bufOffset + _serialPort.BytesToRead) < _recvBuf.Length) ? _serialPort.BytesToRead : _recvBuf.Length - bufOffset);
-                    if (0 >= recvBufSize)
-                    {
-                        break;
-                    }
+                    return;
+                }
 
-                    readed = _serialPort.Read(_recvBuf, bufOffset, recvBufSize);
-                    if (0 >= readed)
+                try
+                {
+                    while (port.BytesToRead > 0)
                     {
-                        break;
+                        // Limits the read to the space left in the 1024-byte buffer; zero space ends
+                        // the loop.
+                        recvBufSize = (((bufOffset + port.BytesToRead) < _recvBuf.Length) ? port.BytesToRead : _recvBuf.Length - bufOffset);
+                        if (0 >= recvBufSize)
+                        {
+                            break;
+                        }
+
+                        readed = port.Read(_recvBuf, bufOffset, recvBufSize);
+                        if (0 >= readed)
+                        {
+                            break;
+                        }
+                        bufOffset += readed;
                     }
-                    bufOffset += readed;
+                }
+                catch (Exception ex)
+                {
+                    Callalio.PcLibrary.KnLog.writeLog(ex.Message);
                 }
 
                 Callalio.PcLibrary.KnLog.writeLog(String.Format("onDataReceivedSerialPort recv done={0}", bufOffset));
