@@ -387,10 +387,13 @@ namespace TelsaVan.ShopUserPc
             {
                 if (_formDlgWidget != null)
                 {
-                    // Closing here does not null the field. The IsDisposed check in
-                    // SetWidgetOrderCount covers the closed instance.
+                    // A widget that was never shown closes and is disposed; the field is then nulled,
+                    // so the widget is created again when the setting is turned back on. A shown
+                    // widget cancels this close and stays for UpdateWidget to hide.
                     _formDlgWidget.Owner = null;
                     _formDlgWidget.Close();
+                    if (_formDlgWidget.IsDisposed)
+                        _formDlgWidget = null;
                 }
             }
         }
