@@ -229,7 +229,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
             // means no issuer was chosen.
             if (des.req_card_cd.Equals("-1")) return "카드사를 선택 해 주십시오";
             if (15 > des.req_card_no.Length) return "올바른 카드번호를 입력 해 주십시오";
-            if (4 != des.req_expire_date.Length) return "카드의 유효일자를 선택 해 주십시오";
+            if (4 != des.req_expire_date.Length || des.req_expire_date_yy.Equals("-1") || des.req_expire_date_mm.Equals("-1")) return "카드의 유효일자를 선택 해 주십시오";
 
             // Null means the input passed. The caller treats both null and empty as a pass.
             return null;
