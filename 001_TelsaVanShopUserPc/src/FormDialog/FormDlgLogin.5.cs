@@ -251,7 +251,8 @@ namespace TelsaVan.ShopUserPc.FormDialog
                 }
                 else
                 {
-                    if (bIsSslError && !_didSSLFallbackAttempt && check_use_https.Checked)
+                    if (bIsSslError && !_didSSLFallbackAttempt && check_use_https.Checked
+                        && DialogResult.Yes == KnDevexpressFunc.ShowMessage("HTTPS 연결에 실패했습니다.\r\n암호화되지 않은 HTTP 연결로 다시 시도하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                     {
                         _didSSLFallbackAttempt = true;
                         check_use_https.Checked = false;
@@ -487,11 +488,10 @@ namespace TelsaVan.ShopUserPc.FormDialog
             // 웹으로부터 정보 다운로드 성공
             if (0 < str.Length)
             {
-                JObject versionInfo = JObject.Parse(str);
-
                 // 버전 체크
                 try
                 {
+                    JObject versionInfo = JObject.Parse(str);
                     appVersionInfo._version = Convert.ToInt32(versionInfo["version"].ToString());
                     appVersionInfo._skip = Convert.ToInt32(versionInfo["skip"].ToString());
 
