@@ -82,9 +82,9 @@ namespace TelsaVan.ShopUserPc.FormDialog
 
         private void FormDlgWidget_Shown(object sender, EventArgs e)
         {
-            // Re-syncs the track bar in case Opacity was changed before showing; the cast
-            // truncates toward zero.
-            trackBarControl_opacity.Value = (int)(this.Opacity * 100);
+            // Re-syncs the track bar in case Opacity was changed before showing; the value
+            // is rounded to the nearest percent.
+            trackBarControl_opacity.Value = (int)Math.Round(this.Opacity * 100);
         }
 
         private void PanelBody_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -116,7 +116,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
         {
             if (this.Visible)
             {
-                trackBarControl_opacity.Value = (int)(this.Opacity * 100);
+                trackBarControl_opacity.Value = (int)Math.Round(this.Opacity * 100);
             }
             else
             {
