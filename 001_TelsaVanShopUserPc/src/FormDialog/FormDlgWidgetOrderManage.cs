@@ -97,6 +97,9 @@ namespace TelsaVan.ShopUserPc.FormDialog
         {
             try
             {
+                foreach (UCWidgetOrder w in Controls.OfType<UCWidgetOrder>())
+                    DoubleClick -= w.Control_DoubleClick;
+
                 // This only detaches the previous rows. The order controls stay in
                 // _state0OrderList and are added again below.
                 Controls.Clear();// 폼 컨트롤 초기화
