@@ -148,7 +148,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                     // For one-click orders (the popup type, or a cost memo containing "원클릭"), only
                     // the phone number is taken from the selection, and the address fields are
                     // left alone.
-                    if (DELIVERYORDERPOPUPTYPE.ONECLICK != _deliveryOrderPopupType || !_order.shop_cost_memo.Contains("원클릭"))
+                    if (DELIVERYORDERPOPUPTYPE.ONECLICK != _deliveryOrderPopupType && !_order.shop_cost_memo.Contains("원클릭"))
                     {
                         _order.arv_person_tel_num = args._selectedPhoneNum.arv_person_tel_num;
                         _order.arv_locate_name = args._selectedPhoneNum.arv_locate_name;
