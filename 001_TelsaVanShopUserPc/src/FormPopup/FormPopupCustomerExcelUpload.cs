@@ -227,7 +227,7 @@ namespace TelsaVan.ShopUserPc.FormPopup {
                 }
 
                 // 데이터 저장
-                foreach (int rowindex in selectedRows) {
+                foreach (int rowindex in selectedRows.Select(h => dt.Rows.IndexOf(gridView.GetDataRow(h))).ToList()) {
                     // 데이터 검증
                     if (false == DataSaveValidationCheck(dt.Rows[rowindex]) || 0 == dt.Rows[rowindex]["tel_num"].ToString().Length) {
                         dt.Rows[rowindex]["proc_result_code"] = 0;
