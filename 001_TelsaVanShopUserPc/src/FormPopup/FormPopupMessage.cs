@@ -204,6 +204,10 @@ namespace TelsaVan.ShopUserPc.FormPopup
             string user_type = "";
             int company_id = 0;
             int driver_id = 0;
+            if (_objMessage == null)
+            {
+                return;
+            }
 
             switch (_objMessage.GetMessageDirection())
             {
