@@ -150,8 +150,8 @@ namespace TelsaVan.ShopUserPc.FormPopup
                     };
 
                     DataTable resultTable = ModelDBServer.DbConnect(parameters, ModelDBServer.PROCEDURE.csp_Order_BindOrderChange, true);
-                    // A reply with code 0 and a non-empty message keeps the popup open. Otherwise
-                    // the form closes with OK.
+                    // A reply with code 0 and a non-empty message keeps the popup open, as does a
+                    // failed call. Otherwise the form closes with OK.
                     if (callResult.SetResult(resultTable) == true && callResult.ResultCode == 0 && callResult.ResultMessage.Length > 0)
                     {
                         FormPopupNotify.Show(this, callResult.ResultMessage, "오류", 0, false);
@@ -161,6 +161,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
                 catch (Exception ex)
                 {
                     AppCore.DetectException(ex.Message, false, false);
+                    return;
                 }
 
                 DialogResult = DialogResult.OK;
