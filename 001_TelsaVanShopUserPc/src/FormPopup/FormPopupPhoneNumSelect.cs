@@ -314,6 +314,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
 
                     dt = null;
                     this.Hide();
+                    return;
                 }
 
                 if (null != dt)
