@@ -33,6 +33,8 @@ namespace Lanlabex.Utility
                 {
                     Stream cStream = cHttpWebResponse.GetResponseStream();
                     string strTemp = "";
+                    Decoder cDecoder = Encoding.UTF8.GetDecoder();
+                    char[] chars = new char[Encoding.UTF8.GetMaxCharCount(8192)];
                     int count = 0;
                     byte[] bytes = new byte[8192];
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -42,7 +44,7 @@ namespace Lanlabex.Utility
                         count = cStream.Read(bytes, 0, bytes.Length);
                         if (count != 0)
                         {
-                            strTemp = Encoding.UTF8.GetString(bytes, 0, count);
+                            strTemp = new string(chars, 0, cDecoder.GetChars(bytes, 0, count, chars, 0));
                             sb.Append(strTemp);
                         }
                     } while (count > 0);
