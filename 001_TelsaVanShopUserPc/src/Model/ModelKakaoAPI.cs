@@ -31,8 +31,7 @@ namespace TelsaVan.ShopUserPc.Model {
             }
 
             /// <summary>
-            /// The argument's fields are not copied; after the null check both fields are reset to
-            /// the same fixed values InitObj sets.
+            /// Copies the argument's fields; a null argument leaves the values InitObj sets.
             /// </summary>
             public void SetObj(ObjWebMapSearchResult obj) {
                 InitObj();
@@ -41,8 +40,8 @@ namespace TelsaVan.ShopUserPc.Model {
                     return;
                 }
 
-                since = "2019-02-22 08:41:20";
-                store_status = "WAITING";
+                since = obj.since;
+                store_status = obj.store_status;
             }
         }
 
@@ -135,9 +134,9 @@ namespace TelsaVan.ShopUserPc.Model {
             }
             catch (WebException webex)
             {
-                // A WebException with no response (e.g. a timeout) has a null Response, so this
-                // handler itself throws.
-                MessageBox.Show(new StreamReader(webex.Response.GetResponseStream()).ReadToEnd().ToString());
+                // A WebException with no response (e.g. a timeout) has a null Response, so its
+                // message is shown instead.
+                MessageBox.Show(webex.Response == null ? webex.Message : new StreamReader(webex.Response.GetResponseStream()).ReadToEnd().ToString());
             }
 
             return res1;
@@ -151,7 +150,7 @@ namespace TelsaVan.ShopUserPc.Model {
 
             try
             {
-                string message = "{\"since\":\"2019-02-22 08:41:20\", \"store_status\":WAITING}";
+                string message = "{\"since\":\"2019-02-22 08:41:20\", \"store_status\":\"WAITING\"}";
 
                 //json 넘어온 데이터 처리 부분
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(WEB_MAP_API_URL);
