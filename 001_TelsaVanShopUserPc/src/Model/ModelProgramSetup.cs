@@ -1015,7 +1015,7 @@ namespace TelsaVan.ShopUserPc.Model
 
         public static void SaveWindowStateSetup(FormWindowState windowState, int windowStateX, int windowStateY, int windowStateWidth, int windowStateHeight)
         {
-            if (FormWindowState.Minimized != Instance._windowState)
+            if (FormWindowState.Minimized != windowState)
             {
                 Instance._windowState = windowState;
                 Instance.device.WriteConfigLong("PROGRAM_SETUP", AppMain.AppCore.Instance.GetLoginUserObj().login_id, "window_state", (int)Instance._windowState);
