@@ -138,6 +138,11 @@ namespace TelsaVan.ShopUserPc.Model
                     this._connSocket = null;
                     return;
                 }
+                catch (FormatException)
+                {
+                    this._connSocket = null;
+                    return;
+                }
             }
 
             try
@@ -182,11 +187,10 @@ namespace TelsaVan.ShopUserPc.Model
                         this._recvHeadPacket._dataLen = (ushort)(this._recvBodyBuffer.Length);
                     }
 
-                    // A _dataLen of 0 requests nothing. ReceiveUntil then returns 0, which the
-                    // check below treats as a failure, so an empty-body packet closes the
-                    // connection.
+                    // A _dataLen of 0 requests nothing. ReceiveUntil then returns 0, and the
+                    // empty-body packet is still dispatched.
                     recvResult = this.ReceiveUntil(this._connSocket, this._recvBodyBuffer, this._recvBodyLength, (this._recvHeadPacket._dataLen - this._recvBodyLength));
-                    if (0 >= recvResult)
+                    if (0 > recvResult)
                     {
                         break;
                     }
