@@ -61,7 +61,7 @@ namespace TelsaVan.ShopUserPc.Model
 
         /// <summary>
         /// Unlike the sync model, the socket is disconnected but never closed here, and the abort
-        /// happens inside the try, so an exception during shutdown skips the abort and Join.
+        /// happens inside the try; socket shutdown errors are absorbed before the abort and Join.
         /// </summary>
         public void Stop()
         {
@@ -72,11 +72,18 @@ namespace TelsaVan.ShopUserPc.Model
                 if (this._connSocket != null)
                 {
                     // Connected only shows the state as of the last operation, so Shutdown can
-                    // still throw; the empty catch below absorbs that.
+                    // still throw; the empty catch here absorbs that.
                     if (this._connSocket.Connected)
                     {
-                        this._connSocket.Shutdown(SocketShutdown.Both);
-                        this._connSocket.Disconnect(false);
+                        try
+                        {
+                            this._connSocket.Shutdown(SocketShutdown.Both);
+                            this._connSocket.Disconnect(false);
+                        }
+                        catch
+                        {
+                            ;
+                        }
                     }
                     this._connSocket = null;
                 }
@@ -103,8 +110,7 @@ namespace TelsaVan.ShopUserPc.Model
 
                 try
                 {
-                    IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(this._serverIp), this._serverPort);
-                    this._connSocket.Connect(endPoint);
+                    this._connSocket.Connect(this._serverIp, this._serverPort);
                 }
                 catch (SocketException)
                 {
@@ -147,9 +153,9 @@ namespace TelsaVan.ShopUserPc.Model
                         this._recvHeadPacket._dataLen = (ushort)(this._recvBodyBuffer.Length);
                     }
 
-                    // A declared length of 0 makes this return 0, which ends the loop below.
+                    // A declared length of 0 makes this return 0, and the empty body is still dispatched.
                     recvResult = this.ReceiveUntil(this._connSocket, this._recvBodyBuffer, this._recvBodyLength, (this._recvHeadPacket._dataLen - this._recvBodyLength));
-                    if (0 >= recvResult)
+                    if (0 > recvResult)
                     {
                         break;
                     }
