@@ -332,7 +332,9 @@ namespace TelsaVan.ShopUserPc.Object
 				}
 
 				// Exceptions thrown inside this handler, such as an overflowing body or invalid
-				// JSON, are not caught by the catch below and reach the caller.
+				// JSON, are caught by the inner catch and give the fixed failure text.
+				try
+				{
 				using(var res2 = (HttpWebResponse)ex.Response)
 				{
 					Stream streamResponse = res2.GetResponseStream();
@@ -383,6 +385,13 @@ namespace TelsaVan.ShopUserPc.Object
 						checkedMessage = "예금주명 확인 실패";
 
 					checkedUserName = "";
+					return false;
+				}
+				}
+				catch(Exception)
+				{
+					checkedUserName = "";
+					checkedMessage = "예금주명 확인 실패";
 					return false;
 				}
 			}
