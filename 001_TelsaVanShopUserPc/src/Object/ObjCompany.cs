@@ -1280,6 +1280,8 @@ namespace TelsaVan.ShopUserPc.Object
                 driver_reorder_penalty_type_cd = KnUtil.GetDataRowInt32(_dr, "driver_reorder_penalty_type_cd");
                 // (68)_기사_재배차_패널티_회수
                 driver_reorder_penalty_count = KnUtil.GetDataRowInt32(_dr, "driver_reorder_penalty_count");
+                // (69)_기사_재배차_패널티_잠금_시간(초)
+                driver_reorder_penalty_lock_sec = KnUtil.GetDataRowInt32(_dr, "driver_reorder_penalty_lock_sec");
                 // (70)_기사_재배차_패널티_점수(건)
                 driver_reorder_penalty_point = KnUtil.GetDataRowInt32(_dr, "driver_reorder_penalty_point");
 
