@@ -167,8 +167,7 @@ namespace TelsaVan.ShopUserPc.Object
         #region ObjCompanyUser DATA IO
 
         /// <summary>
-        /// The authority arrays are assigned by reference, not copied, so after this call both
-        /// objects share them, and a later clear or load on either one changes both.
+        /// The authority arrays are copied, so each object's bits change on their own.
         /// </summary>
         public void SetObj(ObjCompanyUser _obj)
         {
@@ -186,8 +185,8 @@ namespace TelsaVan.ShopUserPc.Object
             this.account_num = _obj.account_num;
             this.authority_level = _obj.authority_level;
             this.authority_level_name = _obj.authority_level_name;
-            this.authority_mask = _obj.authority_mask;
-            this.authority_data = _obj.authority_data;
+            this.authority_mask = (byte[])_obj.authority_mask.Clone();
+            this.authority_data = (byte[])_obj.authority_data.Clone();
             this.memo = _obj.memo;
             this.workstart_date = _obj.workstart_date;
             this.retire_date = _obj.retire_date;
@@ -271,7 +270,7 @@ namespace TelsaVan.ShopUserPc.Object
 , { "@_account_person_name", this.account_person_name } 
 , { "@_account_num", this.account_num } 
 , { "@_authority_level", this.authority_level } 
-, { "@_memo ", this.memo } 
+, { "@_memo", this.memo } 
 , { "@_workstart_date", this.workstart_date } 
 , { "@_retire_date", this.retire_date } 
 , { "@_extra_flag", this.extra_flag } 
