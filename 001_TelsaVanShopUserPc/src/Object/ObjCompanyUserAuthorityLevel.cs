@@ -47,9 +47,8 @@ namespace TelsaVan.ShopUserPc.Object
 		{
 			level_id = _obj.level_id;
 			level_name = _obj.level_name;
-			// Shares the source array instead of copying it, so changes to either object's bits
-			// show in both.
-			authority_data = _obj.authority_data;
+			// Takes its own copy of the source array, so each object's bits change on their own.
+			authority_data = (byte[])_obj.authority_data.Clone();
 		}
 
 		//=============================================================================================================
