@@ -1227,7 +1227,7 @@ namespace TelsaVan.ShopUserPc.Object
 
         /// <summary>
         /// Members are numbered 0..16 in order. The link field in order_flag is read through a
-        /// four-bit mask, so the order of members matters.
+        /// five-bit mask, so the order of members matters.
         /// </summary>
         public enum ORDER_FLAG
         {
@@ -1744,29 +1744,29 @@ namespace TelsaVan.ShopUserPc.Object
         }
 
         /// <summary>
-        /// The low four bits of order_flag hold the link source. This replaces them and keeps every
+        /// The low five bits of order_flag hold the link source. This replaces them and keeps every
         /// higher bit. Example: 0x23 with LINK_KAKAO (4) gives 0x24.
         /// </summary>
         public void SetOrderFlagWithLinkMask(ORDER_FLAG _flag)
         {
-            // The mask keeps bits 4 and up. Built as an unchecked cast because 0xfffffff0 does not
+            // The mask keeps bits 5 and up. Built as an unchecked cast because 0xffffffe0 does not
             // fit in a positive int.
-            int mask_flag_0 = unchecked((int)0xfffffff0);
+            int mask_flag_0 = unchecked((int)0xffffffe0);
 
             order_flag &= mask_flag_0;
-            // Only values 0..15 fit in the four bits that the mask clears. A larger enum value
+            // Only values 0..31 fit in the five bits that the mask clears. A larger enum value
             // sets bits outside that field.
             order_flag |= (int)(_flag);
         }
 
         /// <summary>
-        /// Compares the whole low four-bit field for equality, not a single bit. So NONE matches
+        /// Compares the whole low five-bit field for equality, not a single bit. So NONE matches
         /// any order whose link field is zero, whatever its higher bits.
         /// </summary>
         public bool IsHaveOrderFlagWithLinkMask(ORDER_FLAG _flag)
         {
-            // Only the link field is compared. Values above 15 can never equal this masked result.
-            int mask_flag_0 = 0xf;
+            // Only the link field is compared. Values above 31 can never equal this masked result.
+            int mask_flag_0 = 0x1f;
 
             int get = (mask_flag_0) & (order_flag);
             if ((int)(_flag) == get)
