@@ -57,9 +57,12 @@ namespace TelsaVan.ShopUserPc.Object
                 {
                     using (MemoryStream memoryStream = new MemoryStream(webClient.DownloadData(url)))
                     {
-                        // The stream is disposed after FromStream, while GDI+ expects the source
-                        // stream of an Image to stay open for the image's lifetime.
-                        image = Image.FromStream(memoryStream);
+                        // The stream is disposed after decoding, so the image is copied into a
+                        // Bitmap that does not depend on the source stream.
+                        using (Image sourceImage = Image.FromStream(memoryStream))
+                        {
+                            image = new Bitmap(sourceImage);
+                        }
                     }
                 }
 
