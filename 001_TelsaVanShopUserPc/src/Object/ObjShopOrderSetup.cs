@@ -51,8 +51,8 @@ namespace TelsaVan.ShopUserPc.Object
         }
 
         /// <summary>
-        /// SetObj never sets shop_id and InitObj resets it to 0, so this method returns false even
-        /// after a successful load; callers should check the fields instead.
+        /// SetObj never sets shop_id, so it is taken from _obj_id when a row is loaded; returns true
+        /// after a successful load.
         /// </summary>
         public bool LoadFromDB(long _obj_id)
         {
@@ -69,6 +69,7 @@ namespace TelsaVan.ShopUserPc.Object
                 if (((dt != null) && (0 < dt.Rows.Count)) && (0 < dt.Rows.Count))
                 {
                     this.SetObj(dt.Rows[0]);
+                    this.shop_id = (int) _obj_id;
                 }
             }
             catch (Exception e)
