@@ -135,7 +135,7 @@ namespace TelsaVan.ShopUserPc.Parser
                                 OnNewCall(GetNumericString(cidStr));
                             }
                         }
-                        _recvedString = _recvedString.Remove(iSIndex, iEIndex + 1);
+                        _recvedString = _recvedString.Remove(iSIndex, iEIndex - iSIndex + 1);
                     }
                 }
                     break;
@@ -172,6 +172,7 @@ namespace TelsaVan.ShopUserPc.Parser
                             // This removes everything through the ETX, including any bytes before
                             // the STX, and the loop repeats for further records in the same read.
                             _recvedString = _recvedString.Remove(0, iEIndex + 1);
+                            iSIndex = _recvedString.IndexOf(CHR_S_TEXT, 0);
                         }
                     }
                 }
