@@ -359,7 +359,8 @@ namespace TelsaVan.ShopUserPc.Parser
             int tmpLen = 0;
 
             // 프로토콜상 SOD를 기다리는 데이타인 경우
-            if (IsWaitDataStart() == true)
+            bool sodInThisRead = IsWaitDataStart();
+            if (sodInThisRead == true)
             {
                 // matchOffset ends as the start marker's position within the read, counted from
                 // readOffset.
@@ -394,8 +395,9 @@ namespace TelsaVan.ShopUserPc.Parser
             {
                 // tmpLen counts bytes from the start marker. For example, a marker at 0 with
                 // length 2 and an end marker at 7 with length 2 gives 2 + 5 + 2 = 9.
-                tmpLen += _protocolSOD.Length;
-                for (int i = matchOffset + _protocolSOD.Length; i < readLength - _protocolEOD.Length + 1; i++)
+                int sodLenInRead = sodInThisRead ? _protocolSOD.Length : 0;
+                tmpLen += sodLenInRead;
+                for (int i = matchOffset + sodLenInRead; i < readLength - _protocolEOD.Length + 1; i++)
                 {
                     Array.Copy(readBuf, readOffset + i, _protocolTmpEOD, 0, _protocolTmpEOD.Length);
                     if (_protocolTmpEOD.SequenceEqual(_protocolEOD) == true)
@@ -411,14 +413,14 @@ namespace TelsaVan.ShopUserPc.Parser
                 {
                     // With no end marker, tmpLen is extended to the end of the read so that all
                     // remaining bytes are saved and the frame stays open.
-                    tmpLen += _protocolEOD.Length - 1;
+                    tmpLen = readLength - matchOffset;
                 }
             }
             else
             {
                 // 수신된 모든 데이타를 저장
                 findEOD = true;
-                tmpLen = readLength;
+                tmpLen = readLength - matchOffset;
             }
 
             realSaveLen = tmpLen;
