@@ -61,8 +61,8 @@ namespace TelsaVan.ShopUserPc.Parser
             if (null == recvDataString)
                 return false;
 
-            //배달 주문전표에 주문채널이 요기요와 할리스APP 이 포함되어있는지 체크를 해준뒤에 파싱선언.
-            if (-1 >= recvDataString.IndexOf("주문  채널 : 요기요") || -1 >= recvDataString.IndexOf("주문  채널 : 할리스APP"))
+            //배달 주문전표에 주문채널이 요기요 또는 할리스APP 이 포함되어있는지 체크를 해준뒤에 파싱선언.
+            if (-1 >= recvDataString.IndexOf("주문  채널 : 요기요") && -1 >= recvDataString.IndexOf("주문  채널 : 할리스APP"))
                 return false;
 
             // The FuseCRM Type_01 engine is used as is. If that engine's layout changes, slips
