@@ -235,6 +235,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 int start = recvLineString.IndexOf("" + ((char)(0x1d)) + '!' + '\0') + ("" + ((char)(0x1d)) + '!' + '\0').Length;
 
                 int end = recvLineString.Length;
+                start = Math.Min(start, end);
                 if (start > -1 && end > -1)
                 {
                     lineOffset = i + 1;
