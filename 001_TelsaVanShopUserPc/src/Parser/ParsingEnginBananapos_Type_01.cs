@@ -45,7 +45,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (-1 < alternativeAddressPos)
                 {
                     int alternativeAddressEndPos = desObj.arv_locate_address.LastIndexOf(")");
-                    if (-1 < alternativeAddressEndPos)
+                    if (alternativeAddressPos < alternativeAddressEndPos)
                     {
                         desObj.arv_locate_alternative_address = desObj.arv_locate_address.Substring(alternativeAddressPos + 1, alternativeAddressEndPos - alternativeAddressPos - 1).Trim();
                         if (-1 < desObj.arv_locate_alternative_address.IndexOf("번길") || -1 < desObj.arv_locate_alternative_address.IndexOf("로 "))
@@ -152,8 +152,8 @@ namespace TelsaVan.ShopUserPc.Parser
 
 
         /// <summary>
-        /// The phone is the 13 characters two positions after the "◐" marker; a shorter line
-        /// throws. Dashed or "=" lines end the search with an empty result.
+        /// The phone is up to 13 characters two positions after the "◐" marker; a shorter line
+        /// gives what it holds. Dashed or "=" lines end the search with an empty result.
         /// </summary>
         string      GetParsingValueCallNum(string[] recvData, ref int lineOffset)
         {
@@ -177,7 +177,8 @@ namespace TelsaVan.ShopUserPc.Parser
 
                     lineOffset = iPos + 1;
 
-                    string callNum = recvLineData.Substring(addrStartPos + 2, 13);
+                    int callNumStart = Math.Min(addrStartPos + 2, recvLineData.Length);
+                    string callNum = recvLineData.Substring(callNumStart, Math.Min(13, recvLineData.Length - callNumStart));
 
                     return KnUtil.GetDigitString( callNum).Replace("-", "").Trim();
                 }
