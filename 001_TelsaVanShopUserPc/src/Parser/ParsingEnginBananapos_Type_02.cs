@@ -54,7 +54,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (-1 < bpos)
                 {
                     int epos = desObj.arv_locate_address.LastIndexOf(")");
-                    if (-1 < epos)
+                    if (bpos < epos)
                     {
                         desObj.arv_locate_alternative_address = desObj.arv_locate_address.Substring(bpos + 1, epos - bpos - 1).Trim();
                         // The main address is cut before the bracket only when the bracketed part
