@@ -48,7 +48,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (-1 < bpos)
                 {
                     int epos = desObj.arv_locate_address.LastIndexOf(")");
-                    if (-1 < epos)
+                    if (bpos < epos)
                     {
                         desObj.arv_locate_alternative_address = desObj.arv_locate_address.Substring(bpos + 1, epos - bpos - 1).Trim();
                         if (-1 < desObj.arv_locate_alternative_address.IndexOf("번길") || -1 < desObj.arv_locate_alternative_address.IndexOf("로 "))
