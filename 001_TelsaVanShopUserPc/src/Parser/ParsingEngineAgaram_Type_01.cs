@@ -93,7 +93,7 @@ namespace TelsaVan.ShopUserPc.Parser
 
 
                	// The amount marker line must also contain ")", as in "금액: 31,000원 ( - 0원 쿠폰 ) =
-               	// 31,000원". The digits are taken only between the marker and the last ")".
+               	// 31,000원". The digits are taken only between the marker and the first "(" after it.
                	if(SetParsingValueStartLine(customerCostFindText, parseLineDatas, ref lineOffset))
                 {
                     desObj.customer_cost = GetParsingValueCustomerCost(parseLineDatas, ref lineOffset);
@@ -235,9 +235,14 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (-1 < endOffset)
                 {
                     lineOffset = line + 1;
-                    // Example: "금액: 31,000원 ( - 0원 쿠폰 )" yields the digits before the last ")",
-                    // here "310000". The coupon figure falls inside that range.
-                    return KnUtil.ParseInt32(KnUtil.GetDigitString(readLine.Substring(startOffset, endOffset - startOffset).Trim().Replace(",", "").Replace("\r", "").Replace("\n", "")));
+                    int amountEnd = readLine.IndexOf("(", startOffset);
+                    if (-1 == amountEnd)
+                    {
+                        amountEnd = endOffset;
+                    }
+                    // Example: "금액: 31,000원 ( - 0원 쿠폰 )" yields the digits before the first "(",
+                    // here "31000". The coupon figure falls outside that range.
+                    return KnUtil.ParseInt32(KnUtil.GetDigitString(readLine.Substring(startOffset, amountEnd - startOffset).Trim().Replace(",", "").Replace("\r", "").Replace("\n", "")));
                 }
             }
 
