@@ -147,11 +147,13 @@ namespace TelsaVan.ShopUserPc.Parser
                 }
                 int startPos;
                 // After the first address line, any later line without an address label is
-                // skipped, not appended.
+                // appended whole as a continuation.
                 if (ocX.Contains(arvLocateAddressFindText1))
                     startPos = ocX.IndexOf(arvLocateAddressFindText1) + arvLocateAddressFindText1.Length;
                 else if (ocX.Contains(arvLocateAddressFindText2))
                     startPos = ocX.IndexOf(arvLocateAddressFindText2) + arvLocateAddressFindText2.Length;
+                else if (isFindFlag)
+                    startPos = 0;
                 else
                     continue;
                 isFindFlag = true;
