@@ -162,7 +162,7 @@ namespace TelsaVan.ShopUserPc.Parser
                     return "";
                 }
 
-                string linestring2 = linestring.Replace("\x1BE\0", "")
+                string linestring2 = linestring.Replace("\u001BE\0", "")
                                                 .Replace("\x1B!\0", "")
                                                 .Replace("\x1B!", "")
                                                 .Replace("\x18", "")
@@ -195,7 +195,7 @@ namespace TelsaVan.ShopUserPc.Parser
                     continue;
                 }
 
-                string linestring2 = linestring.Replace("\x1BE\0", "")
+                string linestring2 = linestring.Replace("\u001BE\0", "")
                                                 .Replace("\x1B!\0", "")
                                                 .Replace("\x1B!", "")
                                                 .Replace("\x18", "")
@@ -246,7 +246,7 @@ namespace TelsaVan.ShopUserPc.Parser
 
                 // Control bytes become spaces here rather than being removed, so words around them
                 // stay apart inside a line.
-                string linestring2 = linestring.Replace("\x1BE\0", "")
+                string linestring2 = linestring.Replace("\u001BE\0", "")
                                                 .Replace("\n", " ")
                                                 .Replace("\r", "")
                                                 .Replace("\0", " ")
