@@ -228,12 +228,12 @@ namespace TelsaVan.ShopUserPc.Parser
 
                 // Removes escape sequences and single control bytes so only printable address text
                 // is joined.
-                string linestring2 = linestring.Replace("\x1B2", "")
-                                                .Replace("\x1Ba", "")
-                                                .Replace("\x1BE", "")
+                string linestring2 = linestring.Replace("\u001B2", "")
+                                                .Replace("\u001Ba", "")
+                                                .Replace("\u001BE", "")
                                                 .Replace("\x1B!", "")
                                                 .Replace("\x1BM", "")
-                                                .Replace("\x1DB", "")
+                                                .Replace("\u001DB", "")
                                                 .Replace("\x01", "")
                                                 .Replace("\n", "")
                                                 .Replace("\r", "")
@@ -290,12 +290,12 @@ namespace TelsaVan.ShopUserPc.Parser
                     continue;
                 }
 
-                string linestring2 = linestring.Replace("\x1B2", "")
-                                                .Replace("\x1Ba", "")
-                                                .Replace("\x1BE", "")
+                string linestring2 = linestring.Replace("\u001B2", "")
+                                                .Replace("\u001Ba", "")
+                                                .Replace("\u001BE", "")
                                                 .Replace("\x1B!", "")
                                                 .Replace("\x1BM", "")
-                                                .Replace("\x1DB", "")
+                                                .Replace("\u001DB", "")
                                                 .Replace("\x01", "")
                                                 .Replace("\n", "")
                                                 .Replace("\r", "")
