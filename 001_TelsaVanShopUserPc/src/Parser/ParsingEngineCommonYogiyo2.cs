@@ -49,7 +49,7 @@ namespace TelsaVan.ShopUserPc.Parser
 
         private string _endText = "------------------------------------------";
         private string _orderNumFindText = "주문 번호: ";
-        private string _payTypeFindText = "결제 방법: ";
+        private string _payTypeFindText = "결제 방법:";
         private string _customerRequestMemoFindText = "요청 사항:";
         private string _arvLocateAddressFindText = "배달 주소:";
         private string _callNumFindText = "연락처: ";
@@ -271,8 +271,8 @@ namespace TelsaVan.ShopUserPc.Parser
         }
 
         /// <summary>
-        /// Starts after the request label line and joins the following lines with no separator, up
-        /// to the next dashed rule. Text on the label line itself is not kept. If no rule follows,
+        /// Starts with the text after the request label and joins the following lines with no separator, up
+        /// to the next dashed rule. Text on the label line after the label is kept. If no rule follows,
         /// the result is empty.
         /// </summary>
         private string GetParsingValueCustomerRequestMemo(string[] recvData, ref int lineOffset)
@@ -298,6 +298,7 @@ namespace TelsaVan.ShopUserPc.Parser
                     if(-1 >= start) continue;
                     
                     isExistTargetText = true;
+                    retSb.Append(readLine.Substring(start + _customerRequestMemoFindText.Length).Replace("\0","").Replace("\n","").Replace("\r",""));
                     continue;
                 }
 
@@ -314,7 +315,7 @@ namespace TelsaVan.ShopUserPc.Parser
         }
 
         /// <summary>
-        /// Gathers lines after the address label, up to the next dashed rule. A newline is inserted
+        /// Gathers lines after the address label, up to the next dashed rule or phone label. A newline is inserted
         /// before each road-name or lot-number tag so the caller can split them.
         /// </summary>
         private string GetParsingValueArvLocateAddress(string[] recvData, ref int lineOffset)
@@ -330,6 +331,11 @@ namespace TelsaVan.ShopUserPc.Parser
                     if (-1 < readLine.IndexOf(_endText))
                     {
                         lineOffset = line + 1;
+                        return retSb.ToString().Trim().Replace("\0", "");
+                    }
+                    if (-1 < readLine.IndexOf(_callNumFindText))
+                    {
+                        lineOffset = line;
                         return retSb.ToString().Trim().Replace("\0", "");
                     }
                 }
