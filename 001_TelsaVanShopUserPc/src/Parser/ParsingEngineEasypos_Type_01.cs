@@ -204,8 +204,8 @@ namespace TelsaVan.ShopUserPc.Parser
         }
 
         /// <summary>
-        /// This collects from the offset with no label. The offset moves past the end line, so the
-        /// "[식별  번호]" lookup that follows starts after it.
+        /// This collects from the offset with no label. The offset moves past the end line, unless
+        /// that line holds the "[식별  번호]" label, so the lookup that follows can find it there.
         /// </summary>
         private string GetParsingValueArvLocateAddress2(string[] recvData, ref int lineOffset)
         {
@@ -221,7 +221,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 || (-1 < recvData_.IndexOf("주문자:")) 
                 || (-1 < recvData_.IndexOf("\x001Ba0\x001B!")))
                 {
-                    lineOffset = i; lineOffset++;
+                    lineOffset = i; if (-1 == recvData_.IndexOf("[식별  번호]")) { lineOffset++; }
                     return sb.ToString().Trim();
                 }
 
