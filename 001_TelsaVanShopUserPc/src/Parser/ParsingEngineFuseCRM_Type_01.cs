@@ -129,8 +129,8 @@ namespace TelsaVan.ShopUserPc.Parser
             return Lanlabex.Utility.KnUtil.ParseInt32(strArray[strArray.Length - 1].Replace(",", ""));
         }
         /// <summary>
-        /// Only the first line is examined. Any line without a known phrase returns prepaid at
-        /// once, so later lines are never checked.
+        /// Lines are examined from the start line onward until a known phrase is found. If none
+        /// is found, prepaid is returned.
         /// </summary>
         private int GetParsingValueCustomerPayTypeCd(string[] recvData, ref int lineOffset, ref ObjOrder desObj)
         {
@@ -148,7 +148,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 }
                 else
                 {
-                    return (int)ObjOrder.CUST_PAY_TYPE.FIRST_PAID;// 찾지 못하면, 선결제로 일단 한다.
+                    continue;
                 }
             }
             return (int)ObjOrder.CUST_PAY_TYPE.FIRST_PAID;// 찾지 못하면, 선결제로 일단 한다.
