@@ -21,7 +21,7 @@ namespace TelsaVan.ShopUserPc.Parser
         {
             try
             {
-                recvDataString = recvDataString.Replace("\0", "").Replace("\x1Ba", "").Replace("\x1B@", "").Replace("\x1BE", "").Replace("\x1B", "").Replace("\x01", "").Replace("\x05", "").Replace("\x18", "").Replace("\x10", "");
+                recvDataString = recvDataString.Replace("\0", "").Replace("\u001Ba", "").Replace("\x1B@", "").Replace("\u001BE", "").Replace("\x1B", "").Replace("\x01", "").Replace("\x05", "").Replace("\x18", "").Replace("\x10", "");
 
                 #region < 라인별로 자르고, 기본 데이터 세팅 >
 
