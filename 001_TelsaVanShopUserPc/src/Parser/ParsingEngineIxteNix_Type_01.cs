@@ -375,7 +375,7 @@ namespace TelsaVan.ShopUserPc.Parser
 
                 if (bIntro && 2 == bIntroLine)
                 {
-                    refStartValueIndex += referenceStringStart.Length;
+                    refStartValueIndex = (-1 == refStartValueIndex) ? 0 : refStartValueIndex + referenceStringStart.Length;
                     int refStartValueLength = recvData_.Length;
 
                     if (-1 < recvData_.IndexOf("\x001B"))
