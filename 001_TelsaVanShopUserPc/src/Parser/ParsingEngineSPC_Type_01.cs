@@ -17,7 +17,7 @@ namespace TelsaVan.ShopUserPc.Parser
         readonly string customerCostFindText1 = "합계금액", customerCostFindText2 = "총 합 계 :";
         readonly string customerPayTypeCdFindText = "결제방법 :";
 
-        public bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
+        public override bool ProcParsing(string recvDataString, string orderNumHead, ref Object.ObjOrder desObj)
         {
             try
             {
