@@ -235,8 +235,8 @@ namespace TelsaVan.ShopUserPc.Parser
 
             }
 
-            // When no stop line follows, the gathered address is discarded and "" is returned.
-            return "";
+            // When no stop line follows, the gathered address is returned as it stands.
+            return sb.ToString().Trim();
 
         }
 
@@ -395,7 +395,12 @@ namespace TelsaVan.ShopUserPc.Parser
                 }
             }
 
-            // If no end marker is found, cash (0) is returned.
+            // If no end marker is found, the gathered text is mapped the same way, and text with no
+            // keyword gives cash (0).
+            string payTypeRest = sb.ToString();
+            if (payTypeRest.IndexOf("현금") > -1) { return 0; }
+            if (payTypeRest.IndexOf("카드") > -1) { return 1; }
+            if (payTypeRest.IndexOf("선결제") > -1 || payTypeRest.IndexOf("선불") > -1) { return 2; }
             return 0;
         }
 
