@@ -87,7 +87,7 @@ namespace TelsaVan.ShopUserPc.Printer
                 return false;
             }
 
-            if (!portNum.Substring(0, 3).ToUpper().Equals("COM"))
+            if (portNum.Length < 3 || !portNum.Substring(0, 3).ToUpper().Equals("COM"))
             {
                 SetLastErrorMessage("연결할 올바른 포트번호가 필요합니다");
                 return false;
