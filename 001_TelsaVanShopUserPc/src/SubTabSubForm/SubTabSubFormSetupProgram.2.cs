@@ -486,9 +486,9 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
       }
       else
       {
-        // Only the list box index is checked here. The stored group and index are filled in by
-        // SelectedIndexChanged whenever that index is 0 or more.
-        if (0 > this.ListBoxShopRequestMemoList.SelectedIndex)
+        // Both the list box index and the stored group and index are checked here, because the
+        // stored pair can be cleared while a selection is still shown.
+        if (0 > this.ListBoxShopRequestMemoList.SelectedIndex || this._selectedRequestMemo[0] == null || this._selectedRequestMemo[1] == null)
         {
           KnDevexpressFunc.ShowMessage("이동하실 문구를 선택하지 않았습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
