@@ -130,8 +130,10 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
           }
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        KnLog.writeLog(ex.Message);
+        KnDevexpressFunc.ShowMessage(ex.Message, "조회", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       finally
       {
