@@ -555,6 +555,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     textedit_customer_num.Text = _objCustomer.customer_num;
                     textedit_customer_name.Text = _objCustomer.customer_name;
                     textedit_customer_tel_num.Text = _objCustomer.tel_num;
+                    TbxOrderCountDone.Text = _objCustomer.order_count_accept.ToString();
 
                     // state
                     combo_customer_state.Properties.Items.Clear();
@@ -596,6 +597,7 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     textedit_customer_num.Text = "";
                     textedit_customer_name.Text = "";
                     textedit_customer_tel_num.Text = "";
+                    TbxOrderCountDone.Text = "";
 
                     // state
                     combo_customer_state.Properties.Items.Clear();
