@@ -129,9 +129,11 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                KnLog.writeLog(ex.Message);
+                gridControl.DataSource = null;
+                KnDevexpressFunc.ShowMessage(ex.Message, "조회", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -139,7 +141,8 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
             }
 
             // Runs after the fetch even when it failed or returned null, so the filter always
-            // matches the current controls. The grid then keeps whatever data it showed before.
+            // matches the current controls. After a null result the grid keeps whatever data it
+            // showed before; after a failure it is cleared.
             GridViewFilter();
         }
 
