@@ -165,8 +165,10 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                KnLog.writeLog(ex.Message);
+                KnDevexpressFunc.ShowMessage(ex.Message, "조회 실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
             }
             finally
