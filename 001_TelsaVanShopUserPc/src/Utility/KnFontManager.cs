@@ -855,7 +855,7 @@ namespace TelsaVan.ShopUserPc.Utility
 
                 if (ctrl.Properties.Buttons != null && 0 < ctrl.Properties.Buttons.Count)
                 {
-                    foreach (DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit property in ctrl.Properties.Buttons)
+                    foreach (DevExpress.XtraEditors.Controls.EditorButton property in ctrl.Properties.Buttons)
                     {
                         font = GetDefaultFont(property.Appearance.Font.Size, property.Appearance.Font.Style);
 
@@ -869,17 +869,17 @@ namespace TelsaVan.ShopUserPc.Utility
 
                         if (font != null) property.AppearanceDisabled.Options.UseFont = true;
 
-                        font = GetDefaultFont(property.AppearanceFocused.Font.Size, property.AppearanceFocused.Font.Style);
+                        font = GetDefaultFont(property.AppearanceHovered.Font.Size, property.AppearanceHovered.Font.Style);
 
-                        if (font != null) property.AppearanceFocused.Font = font;
+                        if (font != null) property.AppearanceHovered.Font = font;
 
-                        if (font != null) property.AppearanceFocused.Options.UseFont = true;
+                        if (font != null) property.AppearanceHovered.Options.UseFont = true;
 
-                        font = GetDefaultFont(property.AppearanceReadOnly.Font.Size, property.AppearanceReadOnly.Font.Style);
+                        font = GetDefaultFont(property.AppearancePressed.Font.Size, property.AppearancePressed.Font.Style);
 
-                        if (font != null) property.AppearanceReadOnly.Font = font;
+                        if (font != null) property.AppearancePressed.Font = font;
 
-                        if (font != null) property.AppearanceReadOnly.Options.UseFont = true;
+                        if (font != null) property.AppearancePressed.Options.UseFont = true;
                     }
                 }
 
