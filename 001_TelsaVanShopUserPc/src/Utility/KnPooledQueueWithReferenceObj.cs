@@ -65,7 +65,10 @@ namespace TelsaVan.ShopUserPc.Utility
             bool bIsNoneReference = obj.DelReference();
             if (bIsNoneReference)
             {
-                _pool.Enqueue(obj);
+                lock (_lock)
+                {
+                    _pool.Enqueue(obj);
+                }
             }
         }
 
