@@ -24,7 +24,7 @@ namespace TelsaVan.ShopUserPc.Parser
         {
             try
             {
-                recvDataString = recvDataString.Replace("\0", "").Replace("\x1Ba0", "").Replace("\x1B!", "").Replace("\x02", "").Replace("\x1B!", "").Replace("\x10", "");
+                recvDataString = recvDataString.Replace("\0", "").Replace("\u001Ba0", "").Replace("\x1B!", "").Replace("\x02", "").Replace("\x1B!", "").Replace("\x10", "");
 
                 #region < 라인별로 자르고, 기본 데이터 세팅 >
 
