@@ -84,6 +84,8 @@ namespace ShopUserPc.Tests
         [InlineData(ParserOrderInputBase.PARSER_TYPE.EASYPOS, "[ 배달영수증 ]\n[고객  주소] 서울 강동구 30\n[식별  번호] 010-8100-8888\n주문자: 홍\n", "01081008888", "서울 강동구 30")]
         [InlineData(ParserOrderInputBase.PARSER_TYPE.UNIONPOS, "\u001B@핸드폰:: 010-8200-1111\n주      소:: 서울 강서구 31\n--------------------\n\u001Bi", "01082001111", "서울 강서구 31")]
         [InlineData(ParserOrderInputBase.PARSER_TYPE.CNTTECH_MRPIZZA, "전화 : 010-8200-2222\n주    소 : 서울 강서구 32\n--------------------\n", "01082002222", "서울 강서구 32")]
+        [InlineData(ParserOrderInputBase.PARSER_TYPE.YOGIYO, "\u001B!0배\0달 주\0소\n\u001BE\u0001(지번)서울 영등포구 38\u001BE\0\n------------------\n연\0락\0처: 010-8200-8888\n\u001DV\u0001", "01082008888", "서울 영등포구 38")]
+        [InlineData(ParserOrderInputBase.PARSER_TYPE.YOGIYO2, "주문 번호: 555-515\n결제 방법:카드\n요청 사항: 문앞\n------------------------------------------\n배달 주소:\n(지번)서울 영등포구 37\n연락처: 010-8200-7777\n------------------------------------------\n", "01082007777", "서울 영등포구 37")]
         public void ReceiptOfEachPosTypeBecomesAnOrder(ParserOrderInputBase.PARSER_TYPE type, string receipt, string telNum, string address)
         {
             ObjOrder order = Parse(type, Encoding.Default.GetBytes(receipt));
@@ -173,6 +175,14 @@ namespace ShopUserPc.Tests
         {
             typeof(ControllerOrderInput).Assembly.GetType("TelsaVan.ShopUserPc.Model.ModelProgramSetup")
                 .GetMethod("SaveOrderInputParsingVersion").Invoke(null, new object[] { version });
+        }
+
+        [Fact]
+        public void AgaramReceiptAmountIsTheAmountBeforeTheCouponNote()
+        {
+            ObjOrder order = Parse(ParserOrderInputBase.PARSER_TYPE.AGARAM, Encoding.Default.GetBytes("주방용전표(배달용)\n주  문  코  드 : 12\n------------------------------------------\n☎: 010-1234-5678 (일반)\n금액: 31,000원 ( - 0원 쿠폰 ) = 31,000원\n------------------------------------------\n서울 강남구 1\n------------------------------------------\n"));
+
+            Assert.Equal(31000, order.customer_cost);
         }
     }
 }
