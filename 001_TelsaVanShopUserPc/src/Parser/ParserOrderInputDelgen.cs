@@ -91,10 +91,8 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (altAddressStartIndex > -1)
                 {
                     int altAddressEndIndex = desObj.arv_locate_address.LastIndexOf("]");
-                    // When there is a '[' but no ']', the address is left whole. If ']' comes
-                    // before '[', Substring gets a negative length and throws, and the catch turns
-                    // that into false.
-                    if (altAddressEndIndex > -1)
+                    // When there is no ']' after the last '[', the address is left whole.
+                    if (altAddressEndIndex > altAddressStartIndex)
                     {
                         desObj.arv_locate_alternative_address = desObj.arv_locate_address.Substring(altAddressStartIndex + 1, altAddressEndIndex - (altAddressStartIndex + 1));
                         desObj.arv_locate_address = desObj.arv_locate_address.Substring(0, altAddressStartIndex);
