@@ -113,7 +113,7 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (0 < altAddressStartIndex)
                 {
                     int altAddressEndIndex = desObj.arv_locate_address.IndexOf("]");
-                    if (0 < altAddressEndIndex)
+                    if (altAddressStartIndex < altAddressEndIndex)
                     {
                         string tempAddress = desObj.arv_locate_address;
                         // When text follows ']', it is taken as the detail part and added to both
