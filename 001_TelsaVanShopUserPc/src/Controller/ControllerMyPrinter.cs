@@ -40,9 +40,7 @@ namespace TelsaVan.ShopUserPc.Controller
                 return;
 
                 // A port is opened only when its name starts with "COM" and is not "COM0".
-                // Substring(0, 3) throws for a non-empty name shorter than three characters, so a
-                // value like "CO" aborts setup before port 2 is looked at.
-                if (0 < Model.ModelProgramSetup.Instance._printPort1.Length
+                if (3 <= Model.ModelProgramSetup.Instance._printPort1.Length
                     && Model.ModelProgramSetup.Instance._printPort1.Substring(0, 3).ToUpper().Equals("COM")
                     && false == Model.ModelProgramSetup.Instance._printPort1.ToUpper().Equals("COM0"))
                 {
@@ -67,7 +65,7 @@ namespace TelsaVan.ShopUserPc.Controller
                         }
                     }
                 }
-                if (0 < Model.ModelProgramSetup.Instance._printPort2.Length
+                if (3 <= Model.ModelProgramSetup.Instance._printPort2.Length
                     && Model.ModelProgramSetup.Instance._printPort2.Substring(0, 3).ToUpper().Equals("COM")
                     && false == Model.ModelProgramSetup.Instance._printPort2.ToUpper().Equals("COM0"))
                 {
