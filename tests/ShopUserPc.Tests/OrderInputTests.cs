@@ -108,6 +108,43 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void ReceiptWhoseCutCommandComesInALaterReadBecomesAnOrder()
+        {
+            // the POS sends the slip, then the cut command (the end marker) in a write of its own
+            ParserOrderInputBase parser = ControllerOrderInput.ObtainParser(ParserOrderInputBase.PARSER_TYPE.OKPOS);
+            ObjOrder order = null;
+            parser._notify += (sender, what, obj) => order = (ObjOrder)obj;
+            bool isDone = false;
+            foreach (string read in new[] { "\u001B@배달전표\n전화번호: 010-5555-1111\n주    소: 서울 성동구 5\n--------------------\n", "\u001Bi" })
+            {
+                byte[] buf = new byte[1024];
+                int len = Encoding.Default.GetBytes(read, 0, read.Length, buf, 0);
+                parser.SaveReadDataAndParsing(buf, 0, len, ref isDone);
+            }
+
+            Assert.NotNull(order);
+            Assert.Equal("01055551111", order.arv_person_tel_num);
+        }
+
+        [Fact]
+        public void BananaposSlipWithASeoulLandlineBecomesAnOrder()
+        {
+            ObjOrder order = Parse(ParserOrderInputBase.PARSER_TYPE.BANANAPOS, Encoding.Default.GetBytes("★배달전표\nNO: 21\n◐ 02-123-4567\n◐ 서울 은평구 20\n======================\n"));
+
+            Assert.Equal("021234567", order.arv_person_tel_num);
+            Assert.Equal("서울 은평구 20", order.arv_locate_address.Trim());
+        }
+
+        [Fact]
+        public void PosfeedSlipWithABlankLineAfterTheAddressKeepsItsPaymentAndTotal()
+        {
+            ObjOrder order = Parse(ParserOrderInputBase.PARSER_TYPE.POSFEED, Encoding.Default.GetBytes("\u001B@0001\n고객연락처: 010-8000-1111\n\u001D!\0서울 노원구 15\n\n결제수단 카드\n총결제금액 12,000원\n\u001B@"));
+
+            Assert.Equal((int)ObjOrder.CUSTOMER_PAY_TYPE.CARD, order.customer_pay_type_cd);
+            Assert.Equal(12000, order.customer_cost);
+        }
+
+        [Fact]
         public void ReceiptWrittenToTheOrderInputPortBecomesAnOrder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "orderinput" + Process.GetCurrentProcess().Id);
