@@ -66,7 +66,7 @@ namespace TelsaVan.ShopUserPc.Controller
             }
             dynamic header = sheet.get_Range(sheet.Cells[row, 1], sheet.Cells[row, lastCol]);
             header.Font.Bold = true;
-            header.Interior.Color = System.Drawing.Color.FromArgb(238, 238, 238);
+            header.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(238, 238, 238));
             header.HorizontalAlignment = XL_CENTER;
 
             int total = 0;
