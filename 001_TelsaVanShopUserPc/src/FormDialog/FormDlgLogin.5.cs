@@ -453,6 +453,8 @@ namespace TelsaVan.ShopUserPc.FormDialog
                     {
                         string line = "";
                         byte[] buffer = new byte[2048];
+                        System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
+                        char[] chars = new char[System.Text.Encoding.UTF8.GetMaxCharCount(2048)];
                         System.Text.StringBuilder sb = new System.Text.StringBuilder();
                         var cnt = 0;
                         do
@@ -460,7 +462,7 @@ namespace TelsaVan.ShopUserPc.FormDialog
                             cnt = respStream.Read(buffer, 0, buffer.Length);
                             if (cnt != 0)
                             {
-                                line = System.Text.Encoding.UTF8.GetString(buffer, 0, cnt);
+                                line = new string(chars, 0, decoder.GetChars(buffer, 0, cnt, chars, 0));
                                 sb.Append(line);
                             }
                         } while (cnt > 0);
