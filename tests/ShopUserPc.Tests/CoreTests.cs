@@ -76,5 +76,16 @@ namespace ShopUserPc.Tests
             Assert.Equal(1, result.ResultCode);
             Assert.NotEqual("", result.ResultMessage);
         }
+
+        [Fact]
+        public void SyncServer_ALoginWithoutSyncAddressDoesNotThrowOutOfTheConnectionThread()
+        {
+            // GetSyncServerIP gives "" when the login names no sync server; the form still starts the
+            // connection thread, whose body must end quietly (an exception there ends the program)
+            Type type = Shop.GetType("TelsaVan.ShopUserPc.Model.ModelSyncServer");
+            object sync = Activator.CreateInstance(type, "", 0);
+            Assert.Null(Record.Exception(() => type.GetMethod("RunningLoop").Invoke(sync, null)));
+            Assert.False((bool)type.GetMethod("IsRunning").Invoke(sync, null));
+        }
     }
 }
