@@ -130,6 +130,25 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void OneNetCardChargeDialogRefusesAMissingExpiryMonth()
+        {
+            Login();
+            using (var dlg = new FormDlgChargeCashPointCardPayOneNet(50003))
+            {
+                Func<string, object> field = name => typeof(FormDlgChargeCashPointCardPayOneNet).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                ((TextEdit)field("ctr_tbx_req_product_amt")).Text = "10,000";
+                ((TextEdit)field("ctr_tbx_req_card_no")).Text = "9410-1234-5678-9012";
+                foreach (var keyed in new[] { Tuple.Create("ctr_cbx_req_card_cd", "029"), Tuple.Create("ctr_cbx_req_expire_yy", "30") })
+                {
+                    var combo = (ComboBoxEdit)field(keyed.Item1);
+                    combo.SelectedIndex = combo.Properties.Items.Cast<ZenComboBoxItem>().ToList().FindIndex(i => (string)i.Key == keyed.Item2);
+                }
+                object[] args = { 50003, Activator.CreateInstance(Shop.GetType("TelsaVan.ShopUserPc.Object.ObjPgCardPayRequestOnenet")) };
+                Assert.Equal("카드의 유효일자를 선택 해 주십시오", Call(dlg, "SetDlgControlData", args));
+            }
+        }
+
+        [Fact]
         public void CardChargeIsDeclinedUntilTheTestApprovesThenRaisesTheShopsCash()
         {
             SetBilling("0");

@@ -150,6 +150,35 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void PhraseMoveDownRightAfterAddingAPhraseAsksForASelection()
+        {
+            Setup("LoadListShopReqMemoSetup");
+            var phrases = (System.Collections.Generic.List<System.Collections.Generic.List<string>>)Field(SetupType.GetProperty("Instance").GetValue(null), "_listShopReqMemo");
+            string added = "상용구 시험 " + DateTime.Now.Ticks;
+            using (var page = new TelsaVan.ShopUserPc.SubTabSubForm.SubTabSubFormSetupProgram(new TelsaVan.ShopUserPc.Utility.EventAggregator()))
+            using (var timer = AnswerModalDialogs(System.Windows.Forms.DialogResult.OK))
+            {
+                page.GetType().GetMethod("LoadShopRequestMemoList", All).Invoke(page, null);
+                ((DevExpress.XtraEditors.ListBoxControl)Field(page, "ListBoxShopRequestMemoList")).SelectedIndex = 0;
+                string first = phrases[0][0];
+                timer.Start();
+                try
+                {
+                    // the add keeps the list's selection shown but clears the chosen phrase
+                    ((System.Windows.Forms.Control)Field(page, "TbxShopRequestMemo")).Text = added;
+                    page.GetType().GetMethod("BtnListShopReqMemoAdd_Click", All).Invoke(page, new object[] { null, EventArgs.Empty });
+                    page.GetType().GetMethod("BtnListShopReqMemoDown_Click", All).Invoke(page, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(first, phrases[0][0]);
+                }
+                finally
+                {
+                    phrases.ForEach(g => g.Remove(added));
+                    Setup("SaveListShopReqMemoSetup");
+                }
+            }
+        }
+
+        [Fact]
         public void EditedProductKeepsItsPlaceAndANewOneGoesLast()
         {
             using (var page = new TelsaVan.ShopUserPc.SubTabSubForm.SubTabSubFormSetupProduct())
