@@ -201,6 +201,28 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void StatisticsCustomer_SavingALoadedCustomerKeepsItsOrderCount()
+        {
+            var customer = new ObjCustomer { shop_id = Login().shop_id, state_cd = 1, customer_name = "주문 고객", order_count_accept = 7 };
+            customer.tel_num = "0105" + DateTime.Now.ToString("HHmmssff");
+            long id = customer.SaveToDB().ResultValue;
+            Assert.True(0 < id);
+
+            using (var page = new SubTabSubFormStatisticsCustomer())
+            using (var timer = AnswerModalDialogs(DialogResult.OK))
+            {
+                Func<string, object[], object> call = (name, args) => typeof(SubTabSubFormStatisticsCustomer).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, args);
+                call("SetCustomerInfo", new object[] { id, true });   // the customer opened from the list, then 저장
+                timer.Start();
+                call("ButtonCustomerInfoSave_Click", new object[] { null, EventArgs.Empty });
+            }
+
+            var loaded = new ObjCustomer();
+            Assert.True(loaded.LoadFromDB(id));
+            Assert.Equal(7, loaded.order_count_accept);
+        }
+
+        [Fact]
         public void NoticePopup_ShowsTheNoticeAndMarksItRead()
         {
             ObjNotice notice = new ObjNotice();
