@@ -938,7 +938,7 @@ namespace TelsaVan.ShopUserPc
             }
 
             AppCore.Instance.PlaySound(ControllerMySoundPlayer.PLAY_SOUND_TYPE.EFFECT_MESSAGE_RECEIVE);
-            CallObvaTraback(cid);
+            CallOrderCallback(cid);
         }
 
         private void StopUsbPort()

@@ -157,9 +157,9 @@ namespace TelsaVan.ShopUserPc
                         FormOrderDelivery form = subControl as FormOrder.FormOrderDelivery;
                         RestoreReserveFormOrderDelivery(form);
                     }
-                    else if (typeof(FormObvaTra) == subControl.GetType())
+                    else if (typeof(FormOrderCall) == subControl.GetType())
                     {
-                        FormObvaTra form = subControl as FormOrder.FormObvaTra;
+                        FormOrderCall form = subControl as FormOrder.FormOrderCall;
                         form.Close();
                     }
                     else if (typeof(FormOrderOneClick) == subControl.GetType())

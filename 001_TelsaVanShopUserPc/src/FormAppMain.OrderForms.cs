@@ -225,7 +225,7 @@ namespace TelsaVan.ShopUserPc
                                 break;
                         }
                     }
-                    else if (typeof(FormObvaTra) == type)
+                    else if (typeof(FormOrderCall) == type)
                     {
                         //최대 인덱스 
                         visible_index = 0;
@@ -236,9 +236,9 @@ namespace TelsaVan.ShopUserPc
                             {
                                 for (int x = 0; x < tab_order.TabPages[y].Controls.Count; ++x)
                                 {
-                                    if (typeof(FormObvaTra) == tab_order.TabPages[y].Controls[x].GetType())
+                                    if (typeof(FormOrderCall) == tab_order.TabPages[y].Controls[x].GetType())
                                     {
-                                        FormObvaTra tmp = tab_order.TabPages[y].Controls[x] as FormObvaTra;
+                                        FormOrderCall tmp = tab_order.TabPages[y].Controls[x] as FormOrderCall;
 
                                         if (0 == tmp.ObjCallOrder.call_id && visible_index < tmp.VisibleIndoex)
                                         {
@@ -254,10 +254,10 @@ namespace TelsaVan.ShopUserPc
 
                         ////////////////////////////////////////////////////
 
-                        FormObvaTra newFormObvaTra = formOrderBase as FormObvaTra;
-                        newFormObvaTra.VisibleIndoex = visible_index;
+                        FormOrderCall newFormOrderCall = formOrderBase as FormOrderCall;
+                        newFormOrderCall.VisibleIndoex = visible_index;
 
-                        if (0 < newFormObvaTra.ObjCallOrder.call_id)
+                        if (0 < newFormOrderCall.ObjCallOrder.call_id)
                         {
                             tabText = "주문상세";
                         }
@@ -269,9 +269,9 @@ namespace TelsaVan.ShopUserPc
 
                         // An empty _cid marks a manually created order, and the title shows "수동"
                         // instead of a number.
-                        if (0 < newFormObvaTra._cid.Length)
+                        if (0 < newFormOrderCall._cid.Length)
                         {
-                            tabText += ":" + KnUtil.FormatTelNumber(newFormObvaTra._cid);
+                            tabText += ":" + KnUtil.FormatTelNumber(newFormOrderCall._cid);
                         }
                         else
                         {
@@ -312,7 +312,7 @@ namespace TelsaVan.ShopUserPc
             }
         }
 
-        public void DeliveryObvaTraback(long orderId, FormOrderDelivery.DELIVERYORDERPOPUPTYPE type)
+        public void DeliveryOrderCallback(long orderId, FormOrderDelivery.DELIVERYORDERPOPUPTYPE type)
         {
             try
             {
@@ -336,7 +336,7 @@ namespace TelsaVan.ShopUserPc
             }
         }
 
-        public void DeliveryObvaTraback(ObjOrder obj, FormOrderDelivery.DELIVERYORDERPOPUPTYPE type)
+        public void DeliveryOrderCallback(ObjOrder obj, FormOrderDelivery.DELIVERYORDERPOPUPTYPE type)
         {
             try
             {
@@ -358,7 +358,7 @@ namespace TelsaVan.ShopUserPc
             }
         }
 
-        public void DeliveryObvaTraback(ObjShopCall obj)
+        public void DeliveryOrderCallback(ObjShopCall obj)
         {
             try
             {

@@ -130,7 +130,7 @@ namespace TelsaVan.ShopUserPc
 			if (array[2].Equals("201", StringComparison.OrdinalIgnoreCase))
 			{
 				AppCore.Instance.PlaySound(ControllerMySoundPlayer.PLAY_SOUND_TYPE.EFFECT_MESSAGE_RECEIVE);
-				this.CallObvaTraback(array[0]);
+				this.CallOrderCallback(array[0]);
 			}
 		}
 
@@ -629,7 +629,7 @@ namespace TelsaVan.ShopUserPc
 				{
 					base.Invoke(new MethodInvoker(delegate()
 					{
-						DeliveryObvaTraback(recvOrder, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.EXTERN);
+						DeliveryOrderCallback(recvOrder, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.EXTERN);
 					}));
 					return true;
 				}
@@ -757,7 +757,7 @@ namespace TelsaVan.ShopUserPc
 			}
 		}
 
-		public void CallObvaTraback(string cid)
+		public void CallOrderCallback(string cid)
 		{
 			try
 			{
@@ -780,7 +780,7 @@ namespace TelsaVan.ShopUserPc
 			}
 		}
 
-		public void CallObvaTraback(long callOrderId)
+		public void CallOrderCallback(long callOrderId)
 		{
 			try
 			{
@@ -804,11 +804,11 @@ namespace TelsaVan.ShopUserPc
 		private void ShowCallOrder(string cid)
 		{
 			this.SetRightPanelVisible(true);
-			FormObvaTra form = new FormObvaTra(cid, new FormObvaTra.DlgObvaTrabackFunc(this.CallOrderSaveCallback));
+			FormOrderCall form = new FormOrderCall(cid, new FormOrderCall.DlgOrderCallbackFunc(this.CallOrderSaveCallback));
 			this.AddOrderForm(form);
 		}
 
-		public void ShowCallObvaTraback(long callOrderId)
+		public void ShowCallOrderCallback(long callOrderId)
 		{
 			try
 			{
@@ -832,7 +832,7 @@ namespace TelsaVan.ShopUserPc
 		private void ShowCallOrder(long callOrderId)
 		{
 			this.SetRightPanelVisible(true);
-			FormObvaTra form = new FormObvaTra(callOrderId, new FormObvaTra.DlgObvaTrabackFunc(this.CallOrderSaveCallback));
+			FormOrderCall form = new FormOrderCall(callOrderId, new FormOrderCall.DlgOrderCallbackFunc(this.CallOrderSaveCallback));
 			this.AddOrderForm(form);
 		}
 
@@ -910,7 +910,7 @@ namespace TelsaVan.ShopUserPc
 			{
 				for (int i = 0; i < count; i++)
 				{
-					FormOrderDelivery formOrderDelivery = new FormOrderDelivery(new FormOrderDelivery.DlgObvaTrabackFunc(this.DeliveryOrderSaveCallback));
+					FormOrderDelivery formOrderDelivery = new FormOrderDelivery(new FormOrderDelivery.DlgOrderCallbackFunc(this.DeliveryOrderSaveCallback));
 					formOrderDelivery._onCloseEvent += this.FormOrderDelivery_OnCloseEvent;
 					// Each prebuilt form reports its own close, so it can be returned to the
 					// reserve.

@@ -316,7 +316,7 @@ namespace ShopUserPc.Tests
                 long callId = 0;
                 ShopSession.Login();
                 var main = new TelsaVan.ShopUserPc.FormAppMain();
-                var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("01012345678", id => callId = id);
+                var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("01012345678", id => callId = id);
                 var timer = ShopSession.AnswerModalDialogs(DialogResult.No);
                 try
                 {

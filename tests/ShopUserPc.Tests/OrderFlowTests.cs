@@ -192,7 +192,7 @@ namespace ShopUserPc.Tests
                     var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = System.Windows.Forms.DockStyle.Fill };
                     main.Controls.Add(tabs);
                     main.Show();
-                    var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("01012345678", null) { TopLevel = false };
+                    var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("01012345678", null) { TopLevel = false };
                     form.Parent = tabs.TabPages.Add("신규주문(1):010-1234-5678");
                     form.Show();
 
@@ -215,7 +215,7 @@ namespace ShopUserPc.Tests
         [Fact]
         public void PhoneOrderForm_DeleteRemovesTheRowTheGridShowsFocused()
         {
-            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormObvaTra("", null))
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("", null))
             using (var timer = AnswerModalDialogs(System.Windows.Forms.DialogResult.Yes))
             {
                 Func<string, object[], object> call = (name, args) => form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);

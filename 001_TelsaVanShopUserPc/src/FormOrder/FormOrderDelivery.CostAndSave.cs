@@ -539,8 +539,8 @@ namespace TelsaVan.ShopUserPc.FormOrder
                         }
                     }
                 }
-                if(null != _deliveryObvaTraback)
-                    _deliveryObvaTraback(_result.ResultValue);
+                if(null != _deliveryOrderCallback)
+                    _deliveryOrderCallback(_result.ResultValue);
                 // The first saved order of a group supplies the group id that later members store
                 // as bind_order_id.
                 if(1 < _bindOrderTotalCount && 0 == _bindOrderId)

@@ -40,9 +40,9 @@ namespace TelsaVan.ShopUserPc.FormOrder
             ONECLICK    // 원클릭 오더
         }
 
-        public delegate void DlgObvaTrabackFunc(long key);
+        public delegate void DlgOrderCallbackFunc(long key);
         public delegate void OnCloseEventHandler(FormOrderDelivery form);
-        private DlgObvaTrabackFunc _deliveryObvaTraback;
+        private DlgOrderCallbackFunc _deliveryOrderCallback;
         
         private ObjOrder _order = new ObjOrder();
         private FormPopupPhoneNumSelect _dlgPopupCustomerTelNum;
@@ -156,14 +156,14 @@ namespace TelsaVan.ShopUserPc.FormOrder
 
     #endregion Public Function
 
-        public FormOrderDelivery(DlgObvaTrabackFunc callback)
+        public FormOrderDelivery(DlgOrderCallbackFunc callback)
         {
             InitializeComponent();
             
             InitAddressSelectControl();
 
             SetFont();
-            _deliveryObvaTraback = callback;            
+            _deliveryOrderCallback = callback;            
 
             InitControl();
 

@@ -119,7 +119,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             order.arv_locate_memo = locate.memo;
             order.shop_cost = locate.delivery_cost;
             order.shop_cost_memo = "원클릭";
-            AppCore.Instance.AppMainform.DeliveryObvaTraback(order, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.ONECLICK);
+            AppCore.Instance.AppMainform.DeliveryOrderCallback(order, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.ONECLICK);
         }
 
         private void BtnAdd_Click(object sender, EventArgs e)

@@ -170,7 +170,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
             {
                 if (this._objOrder != null && 0 < this._objOrder.call_id && AppCore.Instance.AppMainform != null)
                 {
-                    AppCore.Instance.AppMainform.CallObvaTraback(this._objOrder.call_id);
+                    AppCore.Instance.AppMainform.CallOrderCallback(this._objOrder.call_id);
                 }
             }
             catch (System.Exception)
@@ -193,7 +193,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
             {
                 if (this._objOrder != null && 0 < this._objOrder.call_id && AppCore.Instance.AppMainform != null)
                 {
-                    AppCore.Instance.AppMainform.DeliveryObvaTraback(this._objOrder);
+                    AppCore.Instance.AppMainform.DeliveryOrderCallback(this._objOrder);
                 }
             }
             catch (System.Exception)

@@ -18,7 +18,7 @@ using TelsaVan.ShopUserPc.Utility;
 namespace TelsaVan.ShopUserPc.MainTabSubForm
 {
     /// <summary>
-    /// 접수목록 : the shop's call orders (phone orders taken in FormObvaTra) of one day. A row opens
+    /// 접수목록 : the shop's call orders (phone orders taken in FormOrderCall) of one day. A row opens
     /// the call menu (edit, request delivery, print).
     /// </summary>
     public partial class MainTabSubFormCallList : MainTabSubFormBase
@@ -142,7 +142,7 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
 
         private void BtnNewCall_Click(object sender, EventArgs e)
         {
-            AppCore.Instance.AppMainform.CallObvaTraback("");
+            AppCore.Instance.AppMainform.CallOrderCallback("");
         }
 
         private void GridView_RowClick(object sender, RowClickEventArgs e)

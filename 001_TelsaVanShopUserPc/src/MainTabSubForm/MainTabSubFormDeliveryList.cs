@@ -343,7 +343,7 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
         {
             if (objOrder != null && 0 < objOrder.order_id)
             {
-                AppCore.Instance.AppMainform.DeliveryObvaTraback(objOrder.order_id, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.SAVED);
+                AppCore.Instance.AppMainform.DeliveryOrderCallback(objOrder.order_id, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.SAVED);
             }
         }
 
@@ -366,7 +366,7 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
 
         private void BtnNewOrder_Click(object sender, EventArgs e)
         {
-            AppCore.Instance.AppMainform.DeliveryObvaTraback(0, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
+            AppCore.Instance.AppMainform.DeliveryOrderCallback(0, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
         }
 
         private void BtnOneClick_Click(object sender, EventArgs e)
@@ -480,7 +480,7 @@ namespace TelsaVan.ShopUserPc.MainTabSubForm
             {
                 obj.order_id = 0;
                 obj.state_cd = 0;
-                AppCore.Instance.AppMainform.DeliveryObvaTraback(obj, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.COPY);
+                AppCore.Instance.AppMainform.DeliveryOrderCallback(obj, FormOrderDelivery.DELIVERYORDERPOPUPTYPE.COPY);
             }
         }
 

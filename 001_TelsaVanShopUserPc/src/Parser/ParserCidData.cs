@@ -197,7 +197,7 @@ namespace TelsaVan.ShopUserPc.Parser
             }
             if (null != TelsaVan.ShopUserPc.AppMain.AppCore.Instance.AppMainform)
             {
-                TelsaVan.ShopUserPc.AppMain.AppCore.Instance.AppMainform.CallObvaTraback(cid);
+                TelsaVan.ShopUserPc.AppMain.AppCore.Instance.AppMainform.CallOrderCallback(cid);
 
             }
         }

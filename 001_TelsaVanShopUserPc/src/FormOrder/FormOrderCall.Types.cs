@@ -14,17 +14,17 @@ using DevExpress.XtraEditors;
 namespace TelsaVan.ShopUserPc.FormOrder
 {
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    public partial class FormObvaTra : FormOrderBase
+    public partial class FormOrderCall : FormOrderBase
     {
         /// <summary>
         /// Callback signature carrying a single long key.
         /// </summary>
-        public delegate void DlgObvaTrabackFunc(long key);
+        public delegate void DlgOrderCallbackFunc(long key);
 
         /// <summary>
         /// Handler signature that receives the form raising the event.
         /// </summary>
-        public delegate void OnCloseEventHandler(FormObvaTra form);
+        public delegate void OnCloseEventHandler(FormOrderCall form);
 
         enum SUB_TAB_PAGE_TYPE
         {

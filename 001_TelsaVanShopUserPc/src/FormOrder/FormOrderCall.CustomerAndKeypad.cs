@@ -32,7 +32,7 @@ using DevExpress.XtraBars;
 
 namespace TelsaVan.ShopUserPc.FormOrder
 {
-    public partial class FormObvaTra : FormOrderBase
+    public partial class FormOrderCall : FormOrderBase
     {
         #region 생성자, 초기화
         /// <summary>
@@ -40,7 +40,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FormObvaTra_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormOrderCall_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
 
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-    public partial class FormObvaTra : FormOrderBase
+    public partial class FormOrderCall : FormOrderBase
     {
         private int _visibleIndex = 0;
         public int VisibleIndoex
@@ -31,7 +31,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
 
         // 콜백
         // 상담 종료시 다이얼로그 클로징 하기 위한 콜백지정
-        private DlgObvaTrabackFunc _callObvaTraback = null;
+        private DlgOrderCallbackFunc _callOrderCallback = null;
 
         /*
          * 상담전용 호 처리 구색
@@ -132,7 +132,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
          
         */
         // 일반 상담
-        public FormObvaTra(long callOrderId, DlgObvaTrabackFunc callback)
+        public FormOrderCall(long callOrderId, DlgOrderCallbackFunc callback)
         {
             InitializeComponent();
             InitAddressSelectControl();
@@ -145,17 +145,17 @@ namespace TelsaVan.ShopUserPc.FormOrder
                 _objCallOrder.LoadFromDB(callOrderId);
                 _cid = _objCallOrder.caller_id;
             }
-            _callObvaTraback = callback;
+            _callOrderCallback = callback;
         }
         // 일반 호 처리
-        public FormObvaTra(string cid, DlgObvaTrabackFunc callback)
+        public FormOrderCall(string cid, DlgOrderCallbackFunc callback)
         {
             InitializeComponent();
             InitAddressSelectControl();
             SetFont();
             InitControl();
             _cid = cid;
-            _callObvaTraback = callback;
+            _callOrderCallback = callback;
         }
         /// <summary>
         /// Chooses the bookmark or no-bookmark address control from the program setup. Only
@@ -279,7 +279,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
             BtnKeyPad.BringToFront();
             UcTouchKeyPad.BringToFront();
         }
-        private void FormObvaTra_Load(object sender, EventArgs e)
+        private void FormOrderCall_Load(object sender, EventArgs e)
         {
             // Sets the default payment type from setup. A stored call can override it below.
             // Values outside 0 to 2 leave all buttons unchanged.
@@ -428,9 +428,9 @@ namespace TelsaVan.ShopUserPc.FormOrder
         }
 
         /*
-         FormObvaTra_Shown: 전화 수신 접수창의 자동닫기 타이머를 설정한다.
+         FormOrderCall_Shown: 전화 수신 접수창의 자동닫기 타이머를 설정한다.
          */
-        private void FormObvaTra_Shown(object sender, EventArgs e)
+        private void FormOrderCall_Shown(object sender, EventArgs e)
         {
             // The start time is taken at Shown rather than in the constructor, so loading time
             // does not count against the countdown.

@@ -1,6 +1,6 @@
 namespace TelsaVan.ShopUserPc.FormOrder
 {
-    partial class FormObvaTra
+    partial class FormOrderCall
     {
         #region Windows Form 디자이너에서 생성한 코드
 
@@ -1007,18 +1007,18 @@ namespace TelsaVan.ShopUserPc.FormOrder
             this.timer_auto_close.Interval = 500;
             this.timer_auto_close.Tick += new System.EventHandler(this.TimerAutoCloseTick);
             // 
-            // FormObvaTra
+            // FormOrderCall
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(970, 585);
             this.Controls.Add(this.xtraScrollableControl);
             this.Controls.Add(this.panel1);
-            this.Name = "FormObvaTra";
+            this.Name = "FormOrderCall";
             this.Text = "전화접수";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormObvaTra_FormClosing);
-            this.Load += new System.EventHandler(this.FormObvaTra_Load);
-            this.Shown += new System.EventHandler(this.FormObvaTra_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormOrderCall_FormClosing);
+            this.Load += new System.EventHandler(this.FormOrderCall_Load);
+            this.Shown += new System.EventHandler(this.FormOrderCall_Shown);
             this.xtraScrollableControl.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.textedit_customer_tel_num.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TbxCallDatetime.Properties)).EndInit();

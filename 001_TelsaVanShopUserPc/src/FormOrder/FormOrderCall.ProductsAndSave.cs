@@ -28,7 +28,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
     /// <summary>
     /// 전화 주문
     /// </summary>
-    public partial class FormObvaTra : FormOrderBase
+    public partial class FormOrderCall : FormOrderBase
     {
         #region 주소선택 이벤트 핸들러
         private void UcAddressSelect_EventHandlerAddressSelect(object sender, object args)
@@ -751,9 +751,9 @@ namespace TelsaVan.ShopUserPc.FormOrder
                     }
                 }
 
-                if (_callObvaTraback != null)
+                if (_callOrderCallback != null)
                 {
-                    _callObvaTraback.Invoke(_objCallOrder.call_id);
+                    _callOrderCallback.Invoke(_objCallOrder.call_id);
                 }
 
                 // Auto print happens only on a plain save that closes the form, not on delivery,
@@ -777,7 +777,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
 
                 if (doDelivery)
                 {
-                    AppCore.Instance.AppMainform.DeliveryObvaTraback(_objCallOrder);
+                    AppCore.Instance.AppMainform.DeliveryOrderCallback(_objCallOrder);
                 }
                 if (doClose)
                 {
