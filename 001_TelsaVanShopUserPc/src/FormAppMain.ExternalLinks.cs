@@ -179,7 +179,7 @@ namespace TelsaVan.ShopUserPc
                         // Post-increment compares the count from before this failed attempt, so
                         // the popup appears on the 32nd consecutive failure (count 31 > 30), then
                         // the counter restarts at zero and retries continue on later calls.
-                        if (30 < _externApiBaeminReconnectTryCount++)
+                        if (BAEMIN_RECONNECT_TRY_ALRAM_COUNT < _externApiBaeminReconnectTryCount++)
                         {
                             _externApiBaeminReconnectTryCount = 0;
                             FormPopupNotify.Show(this, "[배민연동]을 시작할 수 없습니다. \n※배달의 민족이 실행되고 있어야 연동됩니다.", "에러", 10000, false);

@@ -50,7 +50,7 @@ namespace TelsaVan.ShopUserPc
 					// Post-increment: the old count is compared, then bumped. The popup fires once
 					// the count was already 31, i.e. on the 32nd failed check in a row, and the
 					// count restarts at 0.
-					if (30 < this._externApiKtopenapiReconnectTryCount++)
+					if (KT_OPEN_API_RECONNECT_TRY_ALRAM_COUNT < this._externApiKtopenapiReconnectTryCount++)
 					{
 						this._externApiKtopenapiReconnectTryCount = 0;
 						FormPopupNotify.Show(this, string.Format("{0} \r\n\r\n{1}", (!this._isKtopenApuAlreayLogined) ? "KT 통화매니저 연동을 시작할 수 없습니다. 아이디 및 비밀번호를 확인 해 주십시오." : "이미 다른곳에서 KT 통화매니저 사용(로그인) 중이라 연동을 시작할 수 없습니다.", this._ktopenapiLoginErrorMsg), "에러", 10000, false);
@@ -315,7 +315,7 @@ namespace TelsaVan.ShopUserPc
 					// third tick, when the delay count passes 2, so on ticks 3, 6, 9 and so on. On
 					// tick 31 a popup is shown instead and the count restarts.
 					this._orderParsingReconnectTryCount++;
-					if (30 < this._orderParsingReconnectTryCount)
+					if (PARSING_RECONNECT_TRY_ALRAM_COUNT < this._orderParsingReconnectTryCount)
 					{
 						this._orderParsingReconnectTryCount = 0;
 						FormPopupNotify.Show(this, "[출력연동]을 시작할 수 없습니다. 확인 해 주십시오.", "에러", 10000, false);
@@ -323,7 +323,7 @@ namespace TelsaVan.ShopUserPc
 					else
 					{
 						this._orderParsingRestartDelayCount++;
-						if (2 < this._orderParsingRestartDelayCount)
+						if (PARSING_RESTART_DELAY_COUNT < this._orderParsingRestartDelayCount)
 						{
 							this._orderParsingRestartDelayCount = 0;
 							this.StartOrderInputParsing();
