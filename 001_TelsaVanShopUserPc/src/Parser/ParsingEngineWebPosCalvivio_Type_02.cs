@@ -358,30 +358,8 @@ namespace TelsaVan.ShopUserPc.Parser
                 {
                     lineOffset = i;
 
-                    string payType = sb.ToString();
                     // Text matching no keyword counts as card (1).
-                    int ret = 1;
-                    if (payType.IndexOf("현금") > -1)
-                    {
-                        // 현금
-                        ret = 0;
-                    }
-                    else if (payType.IndexOf("카드") > -1)
-                    {
-                        // 카드
-                        ret = 1;
-                    }
-                    else if (payType.IndexOf("선결제") > -1)
-                    {
-                        // 외상
-                        ret = 2;
-                    }
-                    else if (payType.IndexOf("선불") > -1)
-                    {
-                        // 외상
-                        ret = 2;
-                    }
-                    return ret;
+                    return GetPayTypeCd(sb.ToString(), 1);
                 }
 
 
@@ -397,11 +375,36 @@ namespace TelsaVan.ShopUserPc.Parser
 
             // If no end marker is found, the gathered text is mapped the same way, and text with no
             // keyword gives cash (0).
-            string payTypeRest = sb.ToString();
-            if (payTypeRest.IndexOf("현금") > -1) { return 0; }
-            if (payTypeRest.IndexOf("카드") > -1) { return 1; }
-            if (payTypeRest.IndexOf("선결제") > -1 || payTypeRest.IndexOf("선불") > -1) { return 2; }
-            return 0;
+            return GetPayTypeCd(sb.ToString(), 0);
+        }
+
+        /// <summary>
+        /// Maps pay text: 현금 0, 카드 1, 선결제 or 선불 2; text matching no keyword gives noKeywordCd.
+        /// </summary>
+        private static int GetPayTypeCd(string payType, int noKeywordCd)
+        {
+            int ret = noKeywordCd;
+            if (payType.IndexOf("현금") > -1)
+            {
+                // 현금
+                ret = 0;
+            }
+            else if (payType.IndexOf("카드") > -1)
+            {
+                // 카드
+                ret = 1;
+            }
+            else if (payType.IndexOf("선결제") > -1)
+            {
+                // 외상
+                ret = 2;
+            }
+            else if (payType.IndexOf("선불") > -1)
+            {
+                // 외상
+                ret = 2;
+            }
+            return ret;
         }
 
 
