@@ -221,5 +221,26 @@ namespace ShopUserPc.Tests
 
             Assert.Equal(31000, order.customer_cost);
         }
+
+        [Fact]
+        public void SlipsOfFiveLayoutsGiveThePayTypeAmountPhoneAndKeyTheyPrint()
+        {
+            // BananaPOS bill: the card line comes after the delivery-fee line
+            Assert.Equal((int)ObjOrder.CUSTOMER_PAY_TYPE.CARD, Parse(ParserOrderInputBase.PARSER_TYPE.BANANAPOS, Encoding.Default.GetBytes("◐ 계 산 서 ◑\n주문: 2024-03-05 14:07\n◐ 010-8000-6666\n◐ 서울 은평구 20\n----------\n주문금액: 23,500\n배달료: 2,000\n카    드: 25,500\n합계: 25,500\n")).customer_pay_type_cd);
+            // Delgen: a Seoul landline is shorter than 13 characters
+            Assert.Equal("021234567", Parse(ParserOrderInputBase.PARSER_TYPE.DELGEN, Encoding.Default.GetBytes("\u001B@배 달 전 표\u001BdNo: t___00054C3\u001Bd      01-01 12:00\u001B!\u001Bd☎ 02-123-4567\u001Bd서울 도봉구 19\u001B!\u001Bd\u0010\u001Bd\u001Bi")).arv_person_tel_num);
+            // CubePos: the total is printed above the pay type
+            ObjOrder order = Parse(ParserOrderInputBase.PARSER_TYPE.CUBEPOS, Encoding.Default.GetBytes("계 산 서\n주문번호 : 183\n합계금액 :     13600\n결제예정수단:          카드\n수신번호 : 010-7000-2222 고객명 : 홍\n주소 : 서울 강북구 12\n"));
+            Assert.Equal(13600, order.customer_cost);
+            Assert.Equal((int)ObjOrder.CUSTOMER_PAY_TYPE.CARD, order.customer_pay_type_cd);
+            // MomsTouch: the amount has a thousands comma
+            Assert.Equal(15000, Parse(ParserOrderInputBase.PARSER_TYPE.MOMSTOUCH, Encoding.Default.GetBytes("배달주문서\n받을금액          15,000\n전화번호 : 010-6000-2222\n지번주소 : 서울 중랑구 9\n-------------\n")).customer_cost);
+            // OKPOS: an order at 14:07 is keyed 1407, not 0207 as one at 2:07 in the morning
+            Assert.Equal("OK-112403051407", Parse(ParserOrderInputBase.PARSER_TYPE.OKPOS, Encoding.Default.GetBytes("\u001B@배달전표\n전화번호: 010-5555-1111\n주문시각: 2024-03-05 14:07\n주    소: 서울 성동구 5\n--------------------\n\u001Bi")).extern_data_string);
+            // UnionPOS: the key holds the minute the slip was read (on a 24-hour clock)
+            DateTime before = DateTime.Now;
+            string key = Parse(ParserOrderInputBase.PARSER_TYPE.UNIONPOS, Encoding.Default.GetBytes("\u001B@핸드폰:: 010-8200-1111\n주      소:: 서울 강서구 31\n--------------------\n\u001Bi")).extern_data_string;
+            Assert.Contains(key, new[] { "UP-11" + before.ToString("yyMMddHHmm"), "UP-11" + DateTime.Now.ToString("yyMMddHHmm") });
+        }
     }
 }

@@ -205,9 +205,8 @@ namespace TelsaVan.ShopUserPc.Parser
                 if (-1 < findIndex)
                 {
                     lineOffset = offsetIndex + 1;
-                    // Reads a fixed 13-character window after "☎ ", then keeps digits only. A
-                    // shorter line throws, and the caller catches it.
-                    return KnUtil.GetDigitString(tempLine.Substring(findIndex + 2, 13))
+                    // Reads at most 13 characters after "☎ ", then keeps digits only.
+                    return KnUtil.GetDigitString(tempLine.Substring(findIndex + 2, Math.Min(13, tempLine.Length - findIndex - 2)))
                         .Replace("-", "").Trim();
                 }
             }

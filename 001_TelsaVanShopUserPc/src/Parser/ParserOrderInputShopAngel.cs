@@ -100,13 +100,11 @@ namespace TelsaVan.ShopUserPc.Parser
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 // The external number is "SA-" plus the last two phone digits plus the call time,
-                // e.g. phone 01012345678 at 2024-03-05 14:07 gives "SA-78" + "2403050207"; "hh" is
-                // a 12-hour clock, so morning and afternoon times at the same minute give the same
-                // suffix.
+                // e.g. phone 01012345678 at 2024-03-05 14:07 gives "SA-78" + "2403051407".
                 if( 2 < desObj.arv_person_tel_num.Length)
-                { desObj.extern_data_string = this.GetAttacthTextOrderNumHead() + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddhhmm"); }
+                { desObj.extern_data_string = this.GetAttacthTextOrderNumHead() + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddHHmm"); }
                 else
-                { desObj.extern_data_string = this.GetAttacthTextOrderNumHead() + "00" + desObj.call_datetime.ToString("yyMMddhhmm"); }
+                { desObj.extern_data_string = this.GetAttacthTextOrderNumHead() + "00" + desObj.call_datetime.ToString("yyMMddHHmm"); }
 
                 // 요청사항은 5번째 줄부터 검색
                 lineOffset = 5;

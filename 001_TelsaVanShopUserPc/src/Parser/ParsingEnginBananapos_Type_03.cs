@@ -267,10 +267,6 @@ namespace TelsaVan.ShopUserPc.Parser
                 int fsX = ocX.Length;
                 if (-1 < fsX)
                 {
-                    // Only the first line at the offset is examined. Whatever it holds, the method
-                    // returns, so the payment label must be the very next line.
-                    lineOffset = i + 1;
-
                     string accX = ocX.Substring(startPos, fsX - startPos).Trim().Replace("-", "");
                     int rValue = 0;
                     // Prepaid is checked first, so a line with both words gives 2. Dashes are
@@ -279,6 +275,10 @@ namespace TelsaVan.ShopUserPc.Parser
                         rValue = 2;
                     else if (-1 < accX.IndexOf("카    드") || -1 < accX.IndexOf("카드"))
                         rValue = 1;
+                    // Lines without a payment word are passed over; the offset moves past the
+                    // payment line only when one is found.
+                    if (rValue == 0) continue;
+                    lineOffset = i + 1;
                     return rValue;
                 }
             }

@@ -94,8 +94,8 @@ namespace TelsaVan.ShopUserPc.Parser
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 // 임시번호 생성
-                if (desObj.arv_person_tel_num.Length > 2) desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddhhmm");
-                else desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddhhmm");
+                if (desObj.arv_person_tel_num.Length > 2) desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddHHmm");
+                else desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddHHmm");
 
 
                 desObj.shop_request_memo = GetParsingValueCustomerRequestMemo(recvData, ref lineOffset);

@@ -81,15 +81,15 @@ namespace TelsaVan.ShopUserPc.Parser
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 // The key is the head plus the last two phone digits plus the order time in a
-                // 12-hour clock, e.g. phone "01012345678" at 2:05 PM on 3 Feb 2024 gives
-                // head+"78"+"2402030205". AM and PM times give the same key.
+                // 24-hour clock, e.g. phone "01012345678" at 2:05 PM on 3 Feb 2024 gives
+                // head+"78"+"2402031405".
                 if (2 < desObj.arv_person_tel_num.Length)
                 {
-                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddhhmm");
+                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddHHmm");
                 }
                 else
                 {
-                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddhhmm");
+                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddHHmm");
                 }
 
 

@@ -78,14 +78,14 @@ namespace TelsaVan.ShopUserPc.Parser
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 // The key is the head plus the last two phone digits plus the order time in a
-                // 12-hour clock; with two digits or fewer, "00" is used.
+                // 24-hour clock; with two digits or fewer, "00" is used.
                 if (2 < desObj.arv_person_tel_num.Length)
                 {
-                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddhhmm");
+                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddHHmm");
                 }
                 else
                 {
-                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddhhmm");
+                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddHHmm");
                 }
 
 

@@ -64,20 +64,18 @@ namespace TelsaVan.ShopUserPc.Parser
                 }
                 
                 desObj.SetOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
-                // The key is built from call_datetime before it is set below, so it uses whatever
-                // time desObj already held.
-                if (2 < desObj.arv_person_tel_num.Length)
-                {
-                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddhhmm");
-                }
-                else
-                {
-                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddhhmm");
-                }
                 // This layout has no order time field to read, so the order time is the time of
                 // parsing.
                 desObj.call_datetime = DateTime.Now;
                 desObj.order_biz_date = KnUtil.GetIntDateYMD(desObj.call_datetime);
+                if (2 < desObj.arv_person_tel_num.Length)
+                {
+                    desObj.extern_data_string = orderNumHead + desObj.arv_person_tel_num.Substring(desObj.arv_person_tel_num.Length - 2, 2) + desObj.call_datetime.ToString("yyMMddHHmm");
+                }
+                else
+                {
+                    desObj.extern_data_string = orderNumHead + "00" + desObj.call_datetime.ToString("yyMMddHHmm");
+                }
 
                 desObj.arv_locate_memo = GetParsingValueArvLocateMemo(_recvData, ref _index);
                 desObj.state_cd = 0;

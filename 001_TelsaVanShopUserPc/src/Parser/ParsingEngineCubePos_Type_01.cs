@@ -80,15 +80,15 @@ namespace TelsaVan.ShopUserPc.Parser
                 
 
 
+                if(SetParsingValueStartLine(customerCostFindText, parseLineDatas, ref lineOffset))
+                {
+                    desObj.customer_cost = GetParsingValueCustomerCost(parseLineDatas, ref lineOffset);
+                }
+                
                 if(SetParsingValueStartLine(customerPayTypeCdFindText, parseLineDatas, ref lineOffset))
                 {
                     desObj.customer_pay_type_cd = GetParsingValueCustomerPayTypeCd(parseLineDatas, ref lineOffset, ref desObj);
                     desObj.customer_pay_type_memo = "";
-                }
-                
-                if(SetParsingValueStartLine(customerCostFindText, parseLineDatas, ref lineOffset))
-                {
-                    desObj.customer_cost = GetParsingValueCustomerCost(parseLineDatas, ref lineOffset);
                 }
                 
 

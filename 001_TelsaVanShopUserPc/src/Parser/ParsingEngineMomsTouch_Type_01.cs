@@ -89,12 +89,11 @@ namespace TelsaVan.ShopUserPc.Parser
         }
 
         /// <summary>
-        /// Only the label text is removed; commas or a currency sign left in the line go to
-        /// ParseInt32 as they are.
+        /// The label text is removed and only the digits are kept, so "15,000" gives 15000.
         /// </summary>
         private int GetParsingValueCustomerCost(string[] recvData, ref int lineOffset)
         {
-            return Lanlabex.Utility.KnUtil.ParseInt32(recvData[lineOffset].Replace(customerCostFindText, "").Trim());
+            return Lanlabex.Utility.KnUtil.ParseInt32(Lanlabex.Utility.KnUtil.GetDigitString(recvData[lineOffset].Replace(customerCostFindText, "")));
         }
 
         private string GetParsingValueOrderUniqueNumber(string[] recvData, ref int lineOffset)
