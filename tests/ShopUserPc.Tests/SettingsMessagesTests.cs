@@ -213,5 +213,42 @@ namespace ShopUserPc.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Ad101CallerIdChoiceIsShownAgainAfterARestartAndCanBeTurnedOff()
+        {
+            object setup = SetupType.GetProperty("Instance").GetValue(null);
+            Setup("LoadCidSetup");
+            bool zcall = (bool)Field(setup, "_isUseCidZcall"), ad101 = (bool)Field(setup, "_isUseCidAd101");
+            Func<TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormProgramSetup, object> devicePage = tab =>
+            {
+                tab.GetType().GetMethod("InitSubForm", All).Invoke(tab, null);
+                ((DevExpress.XtraEditors.CheckButton)Field(tab, "ChkSetupDevice")).Checked = true;
+                return ((System.Windows.Forms.Control)Field(tab, "PnBody")).Controls[0];
+            };
+            try
+            {
+                using (var tab = new TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormProgramSetup(new TelsaVan.ShopUserPc.Utility.EventAggregator()))
+                {
+                    ((System.Windows.Forms.RadioButton)Field(devicePage(tab), "RbIsUseCidAd101")).Checked = true;
+                }
+                // a new start: config.ini read anew, then the page opened again
+                KnConfig.prepareInstance(null);
+                using (var tab = new TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormProgramSetup(new TelsaVan.ShopUserPc.Utility.EventAggregator()))
+                {
+                    object page = devicePage(tab);
+                    Assert.True(((System.Windows.Forms.RadioButton)Field(page, "RbIsUseCidAd101")).Checked);
+                    ((System.Windows.Forms.RadioButton)Field(page, "RbIsNotUse")).Checked = true;
+                }
+                KnConfig.prepareInstance(null);
+                Setup("LoadCidSetup");
+                Assert.False((bool)Field(setup, "_isUseCidAd101"));
+            }
+            finally
+            {
+                Setup("SaveCidSetupIsUseCidZcall", zcall);
+                Setup("SaveCidSetupIsUseCidAd101", ad101);
+            }
+        }
     }
 }

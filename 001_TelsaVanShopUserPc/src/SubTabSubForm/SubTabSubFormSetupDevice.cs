@@ -121,11 +121,15 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 
             combo_cid_deivce_port.Enabled = (0 != ModelProgramSetup.Instance._cidDeviceType); // 0 = 사용 안함, 그 외 = 사용 중
 
-            // A stored false leaves the radio buttons as they are, with RbIsNotUse checked by
-            // default.
+            // With both flags stored false the radio buttons stay as they are, with RbIsNotUse
+            // checked by default.
             if (ModelProgramSetup.Instance._isUseCidZcall)
             {
                 RbIsUseCidZcall.Checked = true;
+            }
+            else if (ModelProgramSetup.Instance._isUseCidAd101)
+            {
+                RbIsUseCidAd101.Checked = true;
             }
 
             // Enable the port count combo before its value is picked, so it matches the stored
