@@ -207,8 +207,8 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
 				if (0 < _selectMessage.nid)
 				{
 					TbxDriverCompanyName.Text = _selectMessage.company_name;
-					TbxDriverNum.Text = _selectMessage.tel_num;
-					TbxMessageDatetime.Text = KnUtil.FormatTelNumber(_selectMessage.reg_datetime.ToString());
+					TbxDriverNum.Text = KnUtil.FormatTelNumber(_selectMessage.tel_num);
+					TbxMessageDatetime.Text = _selectMessage.reg_datetime.ToString();
 
 					// 영업소가 송신자, 라이더가 수신자	--> 발신메시지
 					if (_selectMessage.from_id == AppMain.AppCore.Instance.GetLoginUserShopID())
