@@ -639,10 +639,10 @@ namespace TelsaVan.ShopUserPc
                     monthlyCount = _shopOrderRegistrationSetting.order_monthly_count;
                 }
 
-                // The limits are strict: with a daily maximum of 100, a count of 100 still passes
-                // and only 101 blocks. The maximums compared here were read before
+                // A count that has reached the maximum blocks: with a daily maximum of 100, a count
+                // of 100 blocks. The maximums compared here were read before
                 // LoadMaxCountFromDB ran, and only the counts come from that reload.
-                if (dailyMaxCount < dailyCount)
+                if (dailyMaxCount <= dailyCount)
                 {
                     KnDevexpressFunc.ShowMessage("일 최대 콜수를 초과하였습니다.", MessageBoxIcon.Warning);
                     return false;
@@ -650,7 +650,7 @@ namespace TelsaVan.ShopUserPc
 
                 // The daily limit is checked first, so when both limits are exceeded only the
                 // daily message is shown.
-                if (monthlyMaxCount < monthlyCount)
+                if (monthlyMaxCount <= monthlyCount)
                 {
                     KnDevexpressFunc.ShowMessage("월 최대 콜수를 초과하였습니다.", MessageBoxIcon.Warning);
                     return false;

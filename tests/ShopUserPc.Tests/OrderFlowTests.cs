@@ -309,5 +309,36 @@ namespace ShopUserPc.Tests
                 Assert.Equal(at, saved.date_1);
             });
         }
+
+        [Fact]
+        public void NewDeliveryOrder_IsRefusedOnceTodaysOrThisMonthsCountHasReachedTheShopsLimit()
+        {
+            using (var main = new TelsaVan.ShopUserPc.FormAppMain())
+            using (var timer = AnswerModalDialogs(System.Windows.Forms.DialogResult.OK))
+            {
+                try
+                {
+                    timer.Start();
+                    var tabs = (DevExpress.XtraTab.XtraTabControl)FormField(main, "tab_order");
+                    ObjShopOrderRegistrationSetting setting = main.ShopOrderRegistrationSetting;
+                    // the shop's limits with ORDER_COUNT_LIMIT on: the daily one at today's count, the monthly one at this
+                    // month's count, then both above; a new order, asked for as the delivery list's 신규 does, opens a form only then
+                    foreach (int[] above in new[] { new[] { 0, 1 }, new[] { 1, 0 }, new[] { 1, 1 } })
+                    {
+                        setting.LoadMaxCountFromDB(Login().shop_id);
+                        setting.SetOrderRegistrationFlag(ObjShopOrderRegistrationSetting.ORDER_REGISTRATION_FLAG.ORDER_COUNT_LIMIT, true);
+                        setting.order_daily_max_count = setting.order_daily_count + above[0];
+                        setting.order_monthly_max_count = setting.order_monthly_count + above[1];
+                        int open = tabs.TabPages.Count;
+                        main.DeliveryOrderCallback(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
+                        Assert.Equal(open + above[0] * above[1], tabs.TabPages.Count);
+                    }
+                }
+                finally
+                {
+                    Call("SetMainForm", new object[] { null });
+                }
+            }
+        }
     }
 }
