@@ -340,5 +340,12 @@ namespace ShopUserPc.Tests
                 }
             }
         }
+
+        [Fact]
+        public void OrderBundleList_ShowsAnOrderTakenAs31AndChangedToCashAsBToCash()
+        {
+            // as the bundle list's pay-type column builds its text: original 31, now cash (0), an order in progress
+            Assert.Equal("B▶현금", ObjOrder.GetCustPayTypeStringWithOriginal(31, 0, 2, 0, 0));
+        }
     }
 }

@@ -1480,8 +1480,6 @@ namespace TelsaVan.ShopUserPc.Object
             // For example, original 0 and current 22 give "현금▶카". Any code not listed falls to the
             // default letter.
             string str_1 = "";
-            // This switch has no case for 31, so an original type of 31 shows the default letter.
-            // The current-type switch below maps 31 to "B".
             switch (_originalPayType)
             {
                 case 0: str_1 = "현금"; break;
@@ -1493,6 +1491,7 @@ namespace TelsaVan.ShopUserPc.Object
                 case 12: str_1 = "가"; break;
                 case 21: str_1 = "네"; break;
                 case 22: str_1 = "카"; break;
+                case 31: str_1 = "B"; break;
                 default: str_1 = "기"; break;
             }
 
