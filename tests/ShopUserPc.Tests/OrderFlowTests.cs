@@ -333,6 +333,8 @@ namespace ShopUserPc.Tests
                         main.DeliveryOrderCallback(0, TelsaVan.ShopUserPc.FormOrder.FormOrderDelivery.DELIVERYORDERPOPUPTYPE.NEW);
                         Assert.Equal(open + above[0] * above[1], tabs.TabPages.Count);
                     }
+                    // the count reload keeps the shop's other order-taking settings (the seed's bind discount)
+                    Assert.Equal(500, setting.order_bind_discount_cost);
                 }
                 finally
                 {

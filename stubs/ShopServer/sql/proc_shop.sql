@@ -259,18 +259,20 @@ language sql stable as $$
         from orders o where o.shop_id = s.shop_id) k
 $$;
 
--- today's and this month's order counts of the caller's shop (with its max counts)
+-- today's and this month's order counts of the caller's shop, in the row of its order-taking settings
+-- (LoadMaxCountFromDB reads the whole row into the main form's settings)
+drop function if exists csp_order_count_ObjLoad(text, int);
 create or replace function csp_order_count_ObjLoad(_login_key text, _shop_id int default 0)
-returns table (shop_id int, order_monthly_max_count int, order_daily_max_count int, order_monthly_count int,
-               order_daily_count int)
+returns table (shop_id int, card_payment_use int, order_bind_option_flag int, order_bind_discount_cost int,
+               order_registration_use int, order_registration_flag int, order_monthly_max_count int,
+               order_daily_max_count int, order_cost_pay_type_cd int, order_fee_fix_amount int, order_fee_percent_amount int,
+               driver_fee_fix_amount int, driver_fee_percent_amount int, reg_datetime timestamp, agency_order_flag int,
+               agency_order_fee int, agency_order_fee_measure int, agency_order_keyphone_recv_line_num text,
+               keyphone_server_flag int, keyphone_server_ip text, keyphone_server_login_id text, obtain_company_id int,
+               obtain_company_order_fee int, order_monthly_count int, order_daily_count int, monthly_use_count int,
+               daily_use_count int)
 language sql stable as $$
-    select s.shop_id, coalesce(r.order_monthly_max_count, 0), coalesce(r.order_daily_max_count, 0),
-           (select count(*)::int from orders o where o.shop_id = s.shop_id and o.state_cd <> 7
-                                            and o.order_biz_date / 100 = srv_ymd(now()::timestamp) / 100),
-           (select count(*)::int from orders o where o.shop_id = s.shop_id and o.state_cd <> 7
-                                            and o.order_biz_date = srv_ymd(now()::timestamp))
-    from login_session_get(_login_key) s
-    left join shop_order_registration_setting r on r.shop_id = s.shop_id
+    select * from csp_Shop_OrderRegistrationSetting_ObjLoad(_login_key, _shop_id)
 $$;
 
 -- the password of the caller's login user: the old one must match, the new one has 4 characters or more
