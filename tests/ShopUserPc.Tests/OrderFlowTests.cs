@@ -349,5 +349,85 @@ namespace ShopUserPc.Tests
             // as the bundle list's pay-type column builds its text: original 31, now cash (0), an order in progress
             Assert.Equal("B▶현금", ObjOrder.GetCustPayTypeStringWithOriginal(31, 0, 2, 0, 0));
         }
+
+        [Fact]
+        public void PhoneOrderForm_QuantityChangesTheRowTheGridShowsFocused()
+        {
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("", null))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                Func<string, object[], object> call = (name, args) => form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)FormField(form, "gridView");
+
+                // 후라이드 치킨 with 옵션 없음 and again with 순살 변경: two rows; the second focused, 수량 → 3
+                call("UcShopProductSelect_EventHandlerSelectedProductItem", new object[] { null, new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_qty = 1, shop_product_price = 18000 } });
+                call("UcShopProductSelect_EventHandlerSelectedProductItem", new object[] { null, new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_option_id = 2, shop_product_option_name = "순살 변경", shop_product_qty = 1, shop_product_price = 20000 } });
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => 2 == Convert.ToInt32(view.GetDataRow(h)["shop_product_option_id"]));
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                    {
+                        f.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "3";
+                        f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                call("ButtonProductCount_Click", new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(new[] { "0 1 18000", "2 3 60000" }, form.GetGridViewDataSource().Rows.Cast<DataRow>().Select(r => r["shop_product_option_id"] + " " + r["shop_product_qty"] + " " + r["shop_product_price"]));
+                Assert.Equal("78,000", ((System.Windows.Forms.Control)FormField(form, "textedit_customer_cost")).Text);
+            }
+        }
+
+        [Fact]
+        public void PhoneOrderForm_KeypadBackspaceLeavesTheCaretWhereTheRemovedLetterWas()
+        {
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("", null))
+            {
+                object pad = FormField(form, "UcTouchKeyPad");
+                Action<string> press = caption => form.GetType().GetMethod("UcTouchKeyPad_EventHandlerValueChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new[] { pad, ((DataTable)((GridControl)FormField(pad, "gridControl")).DataSource).Rows.Cast<DataRow>().Single(r => caption == r["key_caption"].ToString()) });
+
+                // the request memo combo, then the memo: "abcd" with the caret after "b", ◀ (then A on the memo)
+                foreach (string name in new[] { "CbCustomerRequestMemo", "memoedit_customer_request_memo" })
+                {
+                    var edit = (DevExpress.XtraEditors.TextEdit)FormField(form, name);
+                    typeof(System.Windows.Forms.Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
+                    edit.Text = "abcd";
+                    edit.SelectionStart = 2;
+                    press("◀");
+                    Assert.Equal("acd", edit.Text);
+                    Assert.Equal(1, edit.SelectionStart);
+                }
+                press("A");
+                Assert.Equal("aAcd", ((System.Windows.Forms.Control)FormField(form, "memoedit_customer_request_memo")).Text);
+            }
+        }
+
+        [Fact]
+        public void PhoneOrderForm_CustomerSearchListShowsTheNumbersFormatted()
+        {
+            // two past orders of one number to two places: a search by part of the number lists both
+            string tel = NewTel();
+            foreach (string address in new[] { "서울 강남구 역삼동 754", "서울 강남구 삼성동 159" })
+            {
+                var order = new ObjOrder { state_cd = 2, arv_locate_name = address, arv_locate_address = address, arv_person_tel_num = tel };
+                Assert.True(0 < order.SaveToDB().ResultValue);
+            }
+
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("", null))
+            {
+                ((System.Windows.Forms.Control)FormField(form, "textedit_customer_tel_num")).Text = tel.Substring(3);
+                form.GetType().GetMethod("TexteditCustomerTelNum_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                var popup = (System.Windows.Forms.Form)FormField(form, "_dlgPopupCustomerTelNum");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)FormField(popup, "gridView");
+
+                Assert.True(popup.Visible);
+                Assert.Equal(new[] { tel.Substring(0, 3) + "-" + tel.Substring(3, 4) + "-" + tel.Substring(7) }, Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellDisplayText(h, "arv_person_tel_num")).Distinct());
+                Assert.Equal(2, view.RowCount);
+                popup.Hide();
+            }
+        }
     }
 }

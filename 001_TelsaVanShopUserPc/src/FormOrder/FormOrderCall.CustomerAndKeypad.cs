@@ -456,7 +456,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                                         else if (0 < selectionStart)
                                         {
                                             cbFocusControl.Text = cbFocusControl.Text.Remove(selectionStart - 1, 1);
-                                            cbFocusControl.SelectionStart = selectionStart;
+                                            cbFocusControl.SelectionStart = selectionStart - 1;
                                         }
                                     }
                                     else if (typeof(TextEdit) == this._focusedControl.GetType() ||
@@ -475,7 +475,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                                         else if (0 < selectionStart)
                                         {
                                             teFocusControl.Text = teFocusControl.Text.Remove(selectionStart - 1, 1);
-                                            teFocusControl.SelectionStart = selectionStart;
+                                            teFocusControl.SelectionStart = selectionStart - 1;
                                         }
                                     }
                                 }

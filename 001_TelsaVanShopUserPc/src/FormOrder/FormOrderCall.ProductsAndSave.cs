@@ -319,12 +319,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                             return;
                         }
 
-                        // The match is on the product code alone, not on option or view_seq. If a
-                        // product appears more than once, the first row in the table is
-                        // overwritten with the focused row's data, and that may not be the focused
-                        // row.
-                        string _rowFilter = string.Format("shop_product_code = '{0}'", _changeProduct.shop_product_code);
-                        DataRow[] _changeRows = _orderTable.Select(_rowFilter);
+                        DataRow[] _changeRows = { gridView.GetFocusedDataRow() };
                         if (_changeRows != null && _changeRows.Length > 0)
                         {
                             if (_changeRows[0] != null)

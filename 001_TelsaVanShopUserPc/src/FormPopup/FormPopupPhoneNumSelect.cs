@@ -199,7 +199,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
 
                 switch (sFieldName)
                 {
-                    case "ARV_PERSON_TEL_NUM":
+                    case "arv_person_tel_num":
                         if (null == e.Value)
                         {
                             e.DisplayText = "-";
@@ -211,7 +211,7 @@ namespace TelsaVan.ShopUserPc.FormPopup
                             e.DisplayText = KnUtil.FormatTelNumber(sTelNo);
                         }
                         break;
-                    case "ARV_PERSON_TEL_COUNT":
+                    case "arv_person_tel_count":
                         if (null == e.Value)
                         {
                             e.DisplayText = "0";
