@@ -121,7 +121,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void RiderMessagePageShowsANewRiderMessageWhenSwitchedTo()
+        public void RiderMessagePageShowsANewRiderMessageWhenSwitchedToAndItsRiderPhoneFormattedWhenClicked()
         {
             using (var messages = new TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormMessage())
             {
@@ -133,6 +133,11 @@ namespace ShopUserPc.Tests
                 object page = ((System.Windows.Forms.Control)Field(messages, "PnBody")).Controls[0];
                 Assert.Contains(((System.Windows.Forms.Control)Field(page, "PnMessageList")).Controls.Cast<TelsaVan.ShopUserPc.UserControls.UCMessagePanel>(),
                     p => p._messageInfo.nid == saved.ResultValue);
+
+                var panel = ((System.Windows.Forms.Control)Field(page, "PnMessageList")).Controls.Cast<TelsaVan.ShopUserPc.UserControls.UCMessagePanel>().Single(p => p._messageInfo.nid == saved.ResultValue);
+                panel.GetType().GetMethod("PanelClick", All).Invoke(panel, new object[] { panel, EventArgs.Empty });   // the message clicked
+                Assert.Equal("010-3100-0002", ((System.Windows.Forms.Control)Field(page, "TbxDriverNum")).Text);   // 한기사's 01031000002
+                Assert.Equal(panel._messageInfo.reg_datetime.ToString(), ((System.Windows.Forms.Control)Field(page, "TbxMessageDatetime")).Text);
             }
         }
 
@@ -248,24 +253,6 @@ namespace ShopUserPc.Tests
             {
                 Setup("SaveCidSetupIsUseCidZcall", zcall);
                 Setup("SaveCidSetupIsUseCidAd101", ad101);
-            }
-        }
-
-        [Fact]
-        public void RiderMessagePageShowsTheChosenMessagesRiderPhoneFormatted()
-        {
-            using (var messages = new TelsaVan.ShopUserPc.MainTabSubForm.MainTabSubFormMessage())
-            {
-                messages.GetType().GetMethod("InitSubForm", All).Invoke(messages, null);
-                ObjProcedureResult saved = new ObjMessageInfo(ObjMessageInfo.MESSAGE_DIRECTION.SHOP_TO_DRIVER) { to_id = 2, message_body = "라이더 연락처 " + DateTime.Now.Ticks }.SaveToDB();
-                Assert.True(0 < saved.ResultCode, saved.ResultMessage);
-
-                ((DevExpress.XtraEditors.CheckButton)Field(messages, "ChkMessageDriver")).Checked = true;
-                object page = ((System.Windows.Forms.Control)Field(messages, "PnBody")).Controls[0];
-                var panel = ((System.Windows.Forms.Control)Field(page, "PnMessageList")).Controls.Cast<TelsaVan.ShopUserPc.UserControls.UCMessagePanel>().Single(p => p._messageInfo.nid == saved.ResultValue);
-                panel.GetType().GetMethod("PanelClick", All).Invoke(panel, new object[] { panel, EventArgs.Empty });   // the message clicked
-                Assert.Equal("010-3100-0002", ((System.Windows.Forms.Control)Field(page, "TbxDriverNum")).Text);   // 한기사's 01031000002
-                Assert.Equal(panel._messageInfo.reg_datetime.ToString(), ((System.Windows.Forms.Control)Field(page, "TbxMessageDatetime")).Text);
             }
         }
     }
