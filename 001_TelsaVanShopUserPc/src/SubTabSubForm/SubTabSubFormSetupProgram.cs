@@ -667,9 +667,9 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     BtnAddressFilterWord14
                 };
 
-                // Only the first Count buttons are touched, so buttons beyond the list keep their
-                // earlier text and visibility. With more than 15 words, buttons[k] throws, and the
-                // catch below reports it as a DB error.
+                // Buttons beyond the list are hidden after the loop, so a deleted word does not stay
+                // on one. With more than 15 words, buttons[k] throws, and the catch below reports it
+                // as a DB error.
                 for (var k = 0; k < _addressList.Count; k++)
                 {
                     buttons[k].Text = _addressList[k];
@@ -704,6 +704,10 @@ namespace TelsaVan.ShopUserPc.SubTabSubForm
                     }
 
                     KnLog.Debug(buttons[k].Text);
+                }
+                for (var k = _addressList.Count; k < buttons.Length; k++)
+                {
+                    buttons[k].Visible = false;
                 }
             }
             catch (Exception e)
