@@ -116,5 +116,21 @@ namespace ShopUserPc.Tests
             Assert.Equal(1, cleared.ResultCode);
             Assert.Equal(before, shop.shop_config_flag);
         }
+
+        [Fact]
+        public void OrderExtraFlagBitIsSetAndCleared()
+        {
+            var order = new ObjOrder { state_cd = 2, arv_locate_name = "부가 플래그 시험", arv_person_tel_num = "01077770001", shop_cost = 3500 };
+            long orderId = order.SaveToDB().ResultValue;
+            var fast = ObjOrder.ORDER_EXTRA_FLAG.EXTRA_INFO_FLAG_FAST_DELIVERY;
+
+            Assert.Equal(1, ObjOrder.SetOrderExtraFlagToDB(orderId, fast, true).ResultCode);
+            Assert.True(order.LoadFromDB(orderId) && order.GetOrderExtraFlag(fast));
+
+            Assert.Equal(1, ObjOrder.SetOrderExtraFlagToDB(orderId, fast, false).ResultCode);
+            Assert.True(order.LoadFromDB(orderId));
+            Assert.False(order.GetOrderExtraFlag(fast));
+            order.StateChange(7);
+        }
     }
 }

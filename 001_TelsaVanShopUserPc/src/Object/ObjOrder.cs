@@ -1836,8 +1836,8 @@ namespace TelsaVan.ShopUserPc.Object
         }
 
         /// <summary>
-        /// An order id of 0 returns a default result without calling the database. Only the bit
-        /// value is sent, and _is_set is not passed to the procedure.
+        /// An order id of 0 returns a default result without calling the database. _is_set false
+        /// sends 0, so the procedure clears the bit instead of setting it.
         /// </summary>
         public static ObjProcedureResult SetOrderExtraFlagToDB(long _order_id, ObjOrder.ORDER_EXTRA_FLAG _extra_flag_bit_set_value, bool _is_set = true)
         {
@@ -1856,6 +1856,7 @@ namespace TelsaVan.ShopUserPc.Object
                 {
                     { "@_order_id", _order_id},
                     { "@_extra_flag_bit_value", (int)(_extra_flag_bit_set_value) },
+                    { "@_extra_flag_is_set", _is_set ? 1 : 0 },
                 };
 
                 // error_point is filled by the call, but this method does not read it.

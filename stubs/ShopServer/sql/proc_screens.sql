@@ -400,6 +400,27 @@ begin
     return query select 1, v_order.order_id, '주문 상태가 변경되었습니다.'::text;
 end $$;
 
+-- sets one extra-flag bit (ObjOrder.ORDER_EXTRA_FLAG) of an order of the caller's shop, or clears it when
+-- _extra_flag_is_set is 0; answers the order's new extra_flag
+create or replace function csp_Order_ExtraFlagSet2(_login_key text, _order_id bigint, _extra_flag_bit_value int default 0,
+    _extra_flag_is_set int default 1)
+returns table (result_code int, result_value bigint, result_message text) language plpgsql as $$
+declare
+    v_order orders%rowtype;
+begin
+    update orders o set extra_flag = case when coalesce(_extra_flag_is_set, 1) = 0 then o.extra_flag & ~_extra_flag_bit_value
+                                          else o.extra_flag | _extra_flag_bit_value end
+    from login_session_get(_login_key) s
+    where o.order_id = _order_id and o.shop_id = s.shop_id
+    returning o.* into v_order;
+    if v_order.order_id is null then
+        return query select 0, 0::bigint, '주문 정보가 없습니다.'::text;
+        return;
+    end if;
+    perform joblog_add(102, v_order.company_id, v_order.shop_id, v_order.order_id);
+    return query select 1, v_order.extra_flag::bigint, '저장되었습니다.'::text;
+end $$;
+
 -- delivery statistics: the caller's shop's orders per day over _fr_dt.._to_dt (yyyyMMdd); fees and amounts of
 -- completed orders, amounts split by the customer's pay type (0 cash, 1 card, 2 prepaid)
 create or replace function csp_OrderTodayReport(_login_key text, _fr_dt int, _to_dt int)
