@@ -187,6 +187,7 @@ namespace TelsaVan.ShopUserPc.Model {
             csp_PgCardPayRequestOnenet_ObjSave,
             csp_PgCardPayRequestPayjoa_ObjSave,
             csp_PgCardPayRequestPayup_ObjSave,
+            csp_PgCardPayRequestPaystory_ObjSave,
             csp_PgCardPayRequestWelcomepay_ObjSave,
             csp_Shop_ObjSave,
             csp_Shop_ConfigFlagItemSet,

@@ -328,7 +328,7 @@ namespace TelsaVan.ShopUserPc.Object
                     {"@_req_mgr_amt", req_mgr_amt},
                     {"@_req_mgr_msg", req_mgr_msg},
                 },
-                  ModelDBServer.PROCEDURE.csp_PgCardPayRequestWelcomepay_ObjSave, true);
+                  ModelDBServer.PROCEDURE.csp_PgCardPayRequestPaystory_ObjSave, true);
                 // Only reached when the call returns without throwing.
                 objResult.SetResult(dataResult);
             }

@@ -29,13 +29,13 @@ begin
     return query select 1, v_id, ''::text;
 end $$;
 
--- the gateways that take the req_* request (PayUp, Welcomepay, Payjoa, KICC, LetsParm, OneNet): one
+-- the gateways that take the req_* request (PayUp, Welcomepay, Payjoa, KICC, LetsParm, OneNet, PayStory): one
 -- parameter list for all, each gateway sending its own part of it
 do $$
 declare
     v_name text;
 begin
-    foreach v_name in array array['Payup', 'Welcomepay', 'Payjoa', 'Kiccpay', 'Letsparm', 'Onenet'] loop
+    foreach v_name in array array['Payup', 'Welcomepay', 'Payjoa', 'Kiccpay', 'Letsparm', 'Onenet', 'Paystory'] loop
         execute format($f$
             create or replace function csp_PgCardPayRequest%s_ObjSave(_login_key text,
                 _reg_user_type_cd int default 0, _reg_user_id int default 0, _req_agency_cd int default null,
