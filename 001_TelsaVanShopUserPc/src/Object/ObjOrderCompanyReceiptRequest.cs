@@ -180,7 +180,7 @@ namespace TelsaVan.ShopUserPc.Object {
                 var dic_arg = new System.Collections.Generic.Dictionary<string, object> {
                                                                                              { "@_order_id", order_id }
                                                                                          };
-                var re_dt = ModelDBServer.DbConnect(dic_arg, ModelDBServer.PROCEDURE.csp_OrderCashReceiptRequest_Cancel);
+                var re_dt = ModelDBServer.DbConnect(dic_arg, ModelDBServer.PROCEDURE.csp_OrderCompanyReceiptRequest_Cancel);
                 result.SetResult(re_dt);
             } catch (Exception _ex) {
                 AppCore.DetectException(_ex.Message);
