@@ -178,6 +178,7 @@ namespace TelsaVan.ShopUserPc.Model {
             csp_OrderCashReceiptRequest_ObjLoad,
             csp_OrderCompanyReceiptRequest_ObjSave,
             csp_OrderCompanyReceiptRequest_Cancel,
+            csp_OrderCompanyReceiptRequest_ObjLoad,
             csp_OrderCustAdditionalCost_Get,
             csp_OrderCustAdditionalCostLocate_ObjSave,
             csp_OrderCustAdditionalCostLocate_ObjDel,

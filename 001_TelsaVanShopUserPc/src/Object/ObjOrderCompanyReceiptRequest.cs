@@ -198,7 +198,7 @@ namespace TelsaVan.ShopUserPc.Object {
                 var dic_arg = new System.Collections.Generic.Dictionary<string, object> {
                                                                                              { "@_order_id", _order_id }
                                                                                          };
-                var re_dt = ModelDBServer.DbConnect(dic_arg, ModelDBServer.PROCEDURE.csp_OrderCashReceiptRequest_ObjLoad);
+                var re_dt = ModelDBServer.DbConnect(dic_arg, ModelDBServer.PROCEDURE.csp_OrderCompanyReceiptRequest_ObjLoad);
                 // Rows after the first are ignored.
                 if (re_dt != null && 0 < re_dt.Rows.Count) {
                     SetObj(re_dt.Rows[0]);
