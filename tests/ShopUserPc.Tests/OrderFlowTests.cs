@@ -429,5 +429,41 @@ namespace ShopUserPc.Tests
                 popup.Hide();
             }
         }
+
+        private class ProxyUnreachableFrom : System.Net.IWebProxy
+        {
+            private readonly System.Net.IWebProxy _real = System.Net.WebRequest.DefaultWebProxy;
+            private int _requests;
+            public int From;
+            public System.Net.ICredentials Credentials { get; set; }
+            public Uri GetProxy(Uri uri) { return ++_requests < From ? _real.GetProxy(uri) : new Uri("http://127.0.0.1:1"); }
+            public bool IsBypassed(Uri uri) { return false; }
+        }
+
+        [Fact]
+        public void PhoneOrderForm_IsNotReportedSavedWhenItsProductLineIsNotStored()
+        {
+            long reported = 0;
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            using (var form = new TelsaVan.ShopUserPc.FormOrder.FormOrderCall("", id => reported = id))
+            using (var timer = AnswerModalDialogs(System.Windows.Forms.DialogResult.OK))
+            {
+                ((System.Windows.Forms.Control)FormField(form, "textedit_customer_tel_num")).Text = NewTel();
+                form.GetType().GetMethod("UcShopProductSelect_EventHandlerSelectedProductItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new ObjShopCallProduct { shop_product_code = "11", shop_product_name = "후라이드 치킨", shop_product_qty = 1, shop_product_price = 18000 } });
+                timer.Start();
+                // the call is stored and its lines cleared; the back-end is then out of reach for its product line
+                System.Net.WebRequest.DefaultWebProxy = new ProxyUnreachableFrom { From = 3 };
+                try
+                {
+                    form.GetType().GetMethod("SaveObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { true, false, false });
+                }
+                finally
+                {
+                    System.Net.WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.Equal(0, reported);
+            }
+        }
     }
 }

@@ -727,7 +727,7 @@ namespace TelsaVan.ShopUserPc.FormOrder
                     };
                     // All stored product rows for this call are deleted and the grid rows are
                     // written again. Saving again therefore replaces the list and does not append
-                    // to it. If a row save fails partway, the list is left incomplete.
+                    // to it. If a row save fails, the failure is shown and the form stays open.
                     ModelDBServer.DbConnectReturnNone(dicParam, ModelDBServer.PROCEDURE.csp_ShopCallProduct_ClearList, true);
 
                     // ShopCallProduct 데이터 저장
@@ -742,7 +742,11 @@ namespace TelsaVan.ShopUserPc.FormOrder
                         objCallProduct.SetObj(dataRow);
                         objCallProduct.call_id = _objCallOrder.call_id;
 
-                        objCallProduct.SaveToDB();
+                        if (!objCallProduct.SaveToDB())
+                        {
+                            KnDevexpressFunc.ShowMessage("저장이 실패 하였습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
                 }
 

@@ -244,11 +244,11 @@ namespace TelsaVan.ShopUserPc.Object {
         /// <summary>
         /// DB에 저장
         /// </summary>
-        public void SaveToDB() {
+        public bool SaveToDB() {
             try {
                 // Parameter names must match the stored procedure's parameters one for one; adding
                 // a field here means updating the procedure as well.
-                ModelDBServer.DbConnectReturnNone(
+                return null != ModelDBServer.DbConnect(
                     new Dictionary<string, object>() {
                         // 상품주문결과
 						{"@_call_id", this.call_id},
@@ -266,10 +266,10 @@ namespace TelsaVan.ShopUserPc.Object {
                         {"@_shop_product_option_price", this.shop_product_option_price}
                     }, ModelDBServer.PROCEDURE.csp_ShopCallProduct_ObjSave, true);
             } catch (Exception _ex) {
-                // Failures are only logged and never rethrown, so the caller cannot tell whether
-                // the save succeeded.
+                // Failures are only logged, never rethrown; the caller gets false.
                 KnLog.writeLog(_ex.Message);
             }
+            return false;
         }
         #endregion 멤버 함수 : DB에 저장
     }
