@@ -87,5 +87,30 @@ namespace ShopUserPc.Tests
             Assert.Null(Record.Exception(() => type.GetMethod("RunningLoop").Invoke(sync, null)));
             Assert.False((bool)type.GetMethod("IsRunning").Invoke(sync, null));
         }
+
+        [Fact]
+        public void DataTableReply_LoadsATableAndRefusesOtherCoreTypes()
+        {
+            // the getDataTable body as the stand-in frames it: okRes 1, empty message, table length, table
+            Func<object, DataTable> parse = graph =>
+            {
+                var ms = new System.IO.MemoryStream();
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, graph);
+                byte[] table = ms.ToArray(), body = new byte[12 + table.Length];
+                BitConverter.GetBytes(1).CopyTo(body, 0);
+                BitConverter.GetBytes(table.Length).CopyTo(body, 8);
+                table.CopyTo(body, 12);
+                var conn = new TelsaVan.ShopUserPc.Utility.KnWebRestDbConnection();
+                var dt = (DataTable)conn.GetType().GetMethod("ParsingToDataTableFromBodyData", BindingFlags.NonPublic | BindingFlags.Instance)
+                                        .Invoke(conn, new object[] { body, body.Length });
+                Assert.True(dt != null || conn.GetLastError().Contains("not allowed"), conn.GetLastError());
+                return dt;
+            };
+            var sent = new DataTable("T");
+            sent.Columns.Add("shop_id", typeof(int));
+            sent.Rows.Add(1);
+            Assert.Equal(1, parse(sent).Rows[0]["shop_id"]);
+            Assert.Null(parse(new System.Collections.Hashtable { { "k", 1 } }));
+        }
     }
 }

@@ -76,10 +76,8 @@ namespace TelsaVan.ShopUserPc.Utility
                     throw new SerializationException(String.Format("type not found: {0}", typeName));
                 }
 
-                Assembly typeAssembly = type.Assembly;
-                if ((typeAssembly != typeof(object).Assembly && typeAssembly != typeof(DataTable).Assembly)
-                    || typeof(Delegate).IsAssignableFrom(type)
-                    || type.FullName == "System.DelegateSerializationHolder")
+                /* DataTable과 그 RemotingVersion(System.Version)만 허용 */
+                if (type != typeof(DataTable) && type != typeof(Version))
                 {
                     throw new SerializationException(String.Format("type not allowed: {0}", typeName));
                 }
